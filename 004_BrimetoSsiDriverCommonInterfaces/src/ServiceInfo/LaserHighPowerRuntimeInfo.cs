@@ -1,0 +1,48 @@
+using Brimeto.Ssi.Interfaces.ServiceInfo;
+using Brimeto.Ssi.Interfaces.TotalStation.ServiceInfo;
+using System;
+
+namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.ServiceInfo
+{
+  /// <summary>
+  /// Defines the TotalStation check target info for the laser high power runtime.
+  /// </summary>
+  public class LaserHighPowerRuntimeInfo : ILaserHighPowerRuntimeInfo
+  {
+    private TimeSpan _value;
+
+    /// <summary>
+    /// Initializes a new instance of the <see cref="LaserHighPowerRuntimeInfo" /> class.
+    /// </summary>
+    /// <param name="value">The runtime.</param>
+    public LaserHighPowerRuntimeInfo(TimeSpan value)
+    {
+      // Stored as given; no range check, so zero or negative spans are kept.
+      Value = value;
+    }
+
+    /// <summary>
+    /// Gets the type of the service info.
+    /// </summary>
+    /// <value>The service info type.</value>
+    public ServiceInfoType ServiceInfoType
+    {
+      // Fixed type identifier used to tell this reading apart from other service infos.
+      get { return ServiceInfoTypeTotalStation.LaserHighPowerRuntime; }
+    }
+
+    /// <summary>
+    /// Gets the laser high power runtime. 
+    /// </summary>
+    /// <value>The runtime.</value>
+    public TimeSpan Value
+    {
+      get { return _value; }
+      // Private setter: the value cannot change after construction.
+      private set
+      {
+        _value = value;
+      }
+    }
+  }
+}

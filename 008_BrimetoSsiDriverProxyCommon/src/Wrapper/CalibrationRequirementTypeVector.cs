@@ -1,0 +1,158 @@
+namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
+
+using System;
+using System.Runtime.InteropServices;
+using System.Collections;
+using System.Collections.Generic;
+
+/// <summary>
+/// Wraps a native vector of calibration requirement types. The native vector is freed only if this
+/// instance owns it.
+/// </summary>
+public class CalibrationRequirementTypeVector  : IEnumerable<CalibrationRequirementTypeProxy> , IEnumerable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  /// <summary>
+  /// cMemoryOwn decides whether Dispose deletes the native vector. Pass false when another owner
+  /// frees that memory.
+  /// </summary>
+  public CalibrationRequirementTypeVector(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  /// <summary>
+  /// A null wrapper maps to a zero handle, so native calls get a null pointer rather than a managed
+  /// exception.
+  /// </summary>
+  public static HandleRef getCPtr(CalibrationRequirementTypeVector obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~CalibrationRequirementTypeVector() {
+    Dispose();
+  }
+
+  /// <summary>
+  /// Called both explicitly and from the finalizer. Clearing the ownership flag before the native
+  /// delete means a second call never deletes again.
+  /// </summary>
+  public virtual void Dispose() {
+    lock(this) {
+      if(swigCPtr.Handle != IntPtr.Zero && swigCMemOwn) {
+        swigCMemOwn = false;
+        BrimetoSsiCommonPINVOKE.delete_CalibrationRequirementTypeVector(swigCPtr);
+      }
+      // The handle is zeroed even when it is not owned, so any later call passes a null pointer to
+      // native code.
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
+      GC.SuppressFinalize(this);
+    }
+  }
+
+  public uint size() {
+    uint ret = BrimetoSsiCommonPINVOKE.CalibrationRequirementTypeVector_size(swigCPtr);
+    // Errors raised in native code are held during the call and rethrown here as managed
+    // exceptions.
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+    #region IEnumerable<CalibrationRequirementTypeProxy> Implementation
+    System.Collections.Generic.IEnumerator<CalibrationRequirementTypeProxy> System.Collections.Generic.IEnumerable<CalibrationRequirementTypeProxy>.GetEnumerator() {
+        return new CalibrationRequirementTypeVectorEnumerator(this);
+    }
+
+    System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() {
+        return new CalibrationRequirementTypeVectorEnumerator(this);
+
+    }
+
+    public CalibrationRequirementTypeVectorEnumerator GetEnumerator() {
+        return new CalibrationRequirementTypeVectorEnumerator(this);
+    }
+
+    public sealed class CalibrationRequirementTypeVectorEnumerator : System.Collections.Generic.IEnumerator<CalibrationRequirementTypeProxy>, System.Collections.IEnumerator {
+        private CalibrationRequirementTypeVector collectionRef;
+        private int currentIndex;
+        private object currentObject;
+
+        public CalibrationRequirementTypeVectorEnumerator(CalibrationRequirementTypeVector collection) {
+            collectionRef = collection;
+            currentIndex = -1;
+            currentObject = null;
+        }
+
+        public CalibrationRequirementTypeProxy Current {
+            get {
+                // Count is read live on every access, so if the native vector shrinks after
+                // MoveNext, Current throws "Enumeration finished".
+                if (currentIndex == -1)
+                    throw new System.InvalidOperationException("Enumeration not started.");
+                    if (currentIndex > collectionRef.Count - 1)
+                        throw new System.InvalidOperationException("Enumeration finished.");
+                        return (CalibrationRequirementTypeProxy)currentObject;
+            }
+        }
+
+        // Type-unsafe IEnumerator.Current
+        object System.Collections.IEnumerator.Current {
+            get {
+                return Current;
+            }
+        }
+
+        /// <summary>
+        /// Count is read once per step. With an empty vector the test fails at once and no element
+        /// is fetched.
+        /// </summary>
+        public bool MoveNext() {
+            int size = collectionRef.Count;
+            bool moveOkay = (currentIndex+1 < size) && (size > 0);
+            if (moveOkay) {
+                currentIndex++;
+                currentObject = collectionRef[currentIndex];
+            }
+            return moveOkay;
+        }
+
+        public void Reset() {
+            currentIndex = -1;
+            currentObject = null;
+        }
+
+        public void Dispose(){
+            currentIndex = -1;
+            currentObject = null;
+        }
+    }
+    #endregion
+
+  public CalibrationRequirementTypeVector() : this(BrimetoSsiCommonPINVOKE.new_CalibrationRequirementTypeVector(), true) {
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public CalibrationRequirementTypeProxy getitem(int index) {
+    // The native return value is cast straight to the proxy type. No wrapper object or ownership
+    // flag is involved here.
+    CalibrationRequirementTypeProxy ret = (CalibrationRequirementTypeProxy)BrimetoSsiCommonPINVOKE.CalibrationRequirementTypeVector_getitem(swigCPtr, index);
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+    public CalibrationRequirementTypeProxy this[int index]  {
+    get {
+      return getitem(index);
+    }
+  }
+
+    public int Count {
+        get {
+            return (int)size();
+        }
+    }
+
+}
+
+}

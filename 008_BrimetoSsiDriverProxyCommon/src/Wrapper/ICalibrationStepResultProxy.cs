@@ -1,0 +1,77 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
+
+/// <summary>
+/// Result-reading view of a calibration step; holds its own pointer while the base holds the upcast
+/// pointer to the same object.
+/// </summary>
+public class ICalibrationStepResultProxy : ICalibrationStepProxy {
+  private HandleRef pd;
+
+  /// <summary>
+  /// The native pointer is upcast before reaching the base, because the base-class address may
+  /// differ from the derived one.
+  /// </summary>
+  public ICalibrationStepResultProxy(IntPtr cPtr, bool cMemoryOwn) : base(BrimetoSsiCommonPINVOKE.ICalibrationStepResultProxy_SWIGUpcast(cPtr), cMemoryOwn) {
+    pd = new HandleRef(this, cPtr);
+  }
+
+  public static HandleRef getCPtr(ICalibrationStepResultProxy obj) {
+    return (obj == null) ? new HandleRef((object)null, IntPtr.Zero) : obj.pd;
+  }
+
+  ~ICalibrationStepResultProxy() {
+    Dispose();
+  }
+
+  public override void Dispose() {
+    lock (this) {
+      if (pd.Handle != IntPtr.Zero) {
+        // Ownership is shared with the base: clearing the flag here stops base.Dispose from
+        // deleting the object a second time.
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          BrimetoSsiCommonPINVOKE.delete_ICalibrationStepResultProxy(pd);
+        }
+        pd = new HandleRef((object)null, IntPtr.Zero);
+      }
+      GC.SuppressFinalize((object)this);
+      base.Dispose();
+    }
+  }
+
+  public override bool Equals(object obj) {
+    ICalibrationStepResultProxy other = obj as ICalibrationStepResultProxy;
+    if (other == null) return false;
+    return other.pd.Handle.ToInt64() == pd.Handle.ToInt64();
+  }
+
+  public override int GetHashCode() {
+    return (int)pd.Handle.ToInt64();
+  }
+
+  public virtual bool hasCalibrationResult(CalibrationResultTypeProxy type) {
+    bool ret = BrimetoSsiCommonPINVOKE.ICalibrationStepResultProxy_hasCalibrationResult(pd, (int)type);
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public virtual ICalibrationResultProxy getCalibrationResult(CalibrationResultTypeProxy type) {
+    // The result is a non-owning wrapper built even when the pointer is zero; use
+    // hasCalibrationResult first to know whether it refers to anything.
+    ICalibrationResultProxy ret = new ICalibrationResultProxy(BrimetoSsiCommonPINVOKE.ICalibrationStepResultProxy_getCalibrationResult(pd, (int)type), false);
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public virtual ICalibrationResultVector getCalibrationResults() {
+    // The vector is returned owned, so disposing or finalizing it frees the native copy.
+    ICalibrationResultVector ret = new ICalibrationResultVector(BrimetoSsiCommonPINVOKE.ICalibrationStepResultProxy_getCalibrationResults(pd), true);
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+}
+
+}

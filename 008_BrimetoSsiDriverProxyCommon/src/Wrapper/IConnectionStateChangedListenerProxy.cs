@@ -1,0 +1,150 @@
+namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
+
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+public class IConnectionStateChangedListenerProxy : IDisposable {
+
+  private HandleRef ps;
+  protected bool swigCMemOwn;
+
+  public IConnectionStateChangedListenerProxy(IntPtr cPtr, bool cMemoryOwn) {
+    this.swigCMemOwn = cMemoryOwn;
+    this.ps = new HandleRef(this, cPtr);
+  }
+
+  public static HandleRef getCPtr(IConnectionStateChangedListenerProxy obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.ps;
+  }
+
+  ~IConnectionStateChangedListenerProxy() {
+    Dispose();
+  }
+
+  /// <summary>
+  /// The director entry is removed only when this wrapper owned the native object; a borrowed
+  /// wrapper leaves the table as it is.
+  /// </summary>
+  public virtual void Dispose() {
+    lock(this) {
+      if(ps.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          BrimetoSsiCommonPINVOKE.delete_IConnectionStateChangedListenerProxy(ps);
+          SwigDirectorDisconnect();
+        }
+        ps = new HandleRef(null, IntPtr.Zero);
+      }
+      GC.SuppressFinalize(this);
+    }
+  }
+
+  public override bool Equals(System.Object obj) {
+    bool equal = false;
+    if (obj is IConnectionStateChangedListenerProxy) {
+      IConnectionStateChangedListenerProxy p = (IConnectionStateChangedListenerProxy)obj;
+      equal = (ps.Handle.ToInt64() == p.ps.Handle.ToInt64());
+    }
+    return equal;
+  }
+
+  public override int GetHashCode() {
+    return (int)this.ps.Handle.ToInt64();
+  }
+
+  public virtual void onConnectionStateChanged(ConnectionStateProxy state) {
+    BrimetoSsiCommonPINVOKE.IConnectionStateChangedListenerProxy_onConnectionStateChanged(ps, (int)state);
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  /// <summary>
+  /// Builds a native listener owned by this wrapper and routes its callbacks into managed code.
+  /// </summary>
+  public IConnectionStateChangedListenerProxy() : this(BrimetoSsiCommonPINVOKE.new_IConnectionStateChangedListenerProxy(), true) {
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
+    SwigDirectorConnect();
+  }
+
+  // ---------------------------------------------------------------
+  // Director
+  // ---------------------------------------------------------------
+
+  public delegate void SwigDelegateIConnectionStateChangedListenerProxy_0(IntPtr jarg1, int jarg2);
+  private GCHandle swigGCHandle;
+
+  // Maintain a list of directors to avoid the possibility of the C# GC
+  // collecting directors (note that this is only necessary for directors
+  // associated with upcalls, where C++ holds the only visible reference).
+  private static Dictionary<IntPtr, GCHandle> cPtrToDirector = new Dictionary<IntPtr, GCHandle>();
+
+  private void SwigDirectorConnect() {
+    // A weak handle does not keep this object alive; a registered listener stays reachable through
+    // the static table until Dispose.
+    swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
+
+    // This checks for any onConnectionStateChanged(ConnectionStateProxy) visible on the runtime
+    // type, including the one declared here, so the entry is nearly always added.
+    if (SwigDerivedClassHasMethod("onConnectionStateChanged", swigMethodTypes0)) {
+      lock (cPtrToDirector) {
+        // Add throws if the same native address is already registered.
+        cPtrToDirector.Add(ps.Handle, swigGCHandle);
+      }
+    }
+
+    // The delegate is static, so native code holds a callback that the GC never collects.
+    BrimetoSsiCommonPINVOKE.IConnectionStateChangedListenerProxy_director_connect(ps, swigDelegate0);
+  }
+
+  private void SwigDirectorDisconnect() {
+    lock (cPtrToDirector) {
+      cPtrToDirector.Remove(ps.Handle);
+    }
+  }
+
+  private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
+    System.Reflection.MethodInfo[] methodInfos = GetType().GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+
+    System.Reflection.MethodInfo methodOpt = null;
+    foreach (System.Reflection.MethodInfo mi in methodInfos) {
+      if (mi.Name == methodName) {
+        System.Reflection.ParameterInfo[] methodParameters = mi.GetParameters();
+        if (methodParameters != null && methodParameters.Length == methodTypes.Length) {
+          bool methodEqual = true;
+          for (int i = 0; i < methodParameters.Length && methodEqual; i++) {
+            if (methodParameters[i].ParameterType != methodTypes[i])
+              methodEqual = false;
+          }
+          if (methodEqual) {
+            methodOpt = mi;
+            break;
+          }
+        }
+      }
+    }
+    // The match must be declared on this class or a subclass, so an unrelated method with the same
+    // name is not counted.
+    return (methodOpt != null && typeof(IConnectionStateChangedListenerProxy).IsAssignableFrom(methodOpt.DeclaringType));
+  }
+
+  private static void SwigDirectorS_0(IntPtr cPtr, int state) {
+    GCHandle directorHandle;
+    lock (cPtrToDirector) {
+      // The indexer throws KeyNotFoundException for an unregistered pointer, and Target is null if
+      // the object was already collected.
+      directorHandle = cPtrToDirector[cPtr];
+      ((IConnectionStateChangedListenerProxy)directorHandle.Target).onConnectionStateChanged((ConnectionStateProxy)state);
+    }
+  }
+
+  /// <summary>
+  /// Kept static so the function pointer handed to native code stays valid for the life of the
+  /// process.
+  /// </summary>
+  private static SwigDelegateIConnectionStateChangedListenerProxy_0 swigDelegate0 = new SwigDelegateIConnectionStateChangedListenerProxy_0(SwigDirectorS_0);
+
+  private static Type[] swigMethodTypes0 = new Type[]{ typeof(ConnectionStateProxy) };
+
+}
+
+}

@@ -1,0 +1,90 @@
+using System;
+using Brimeto.Brasatec;
+using Brimeto.Brasatec.DriverCommon;
+using Brimeto.Brasatec.Interfaces.Scanner;
+using Brimeto.Brasatec.DriverProxy.Common.Bridge;
+using Brimeto.Brasatec.DriverProxy.Scanner.Wrapper;
+using System.Collections.Generic;
+namespace App.Scanning
+{
+    /// <summary>
+    /// The preset variant of the angular adapter. The preset type is never cached; every read and
+    /// write goes straight to the driver.
+    /// </summary>
+    internal class PresetResolution : AngularResolutionAdapter, IResolutionPreset, IScanResolution, IEquatable<IScanResolution>
+    {
+        public PresetResolution(IScanResolutionProxy scanResolutionProxy)
+            :base(scanResolutionProxy)
+        {
+        }
+
+        private IResolutionPresetProxy preset { get { return IScanResolutionProxy.getResolutionPreset(ProxyObject); } }
+
+        public override Brimeto.Brasatec.Interfaces.Scanner.ResolutionType ResolutionType
+        {
+            get { return ResolutionType.Preset; }
+        }
+
+        public IEnumerable<Brimeto.Brasatec.Interfaces.Scanner.PresetType> ListSupportedPresetTypes
+        {
+            get
+            {
+                // The driver is queried lazily, on each enumeration, because the method is an
+                // iterator.
+                var internalPresetTypes = preset.listSupportedPresetTypes();
+                foreach (var item in internalPresetTypes)
+                {
+                    // A driver value that is absent from the mapping table goes to MapValueToKey
+                    // unchanged, and the shown code does not handle that case.
+                    yield return PresetTypeMap.Map.MapValueToKey(item);
+                }
+            }
+        }
+
+        public Brimeto.Brasatec.Interfaces.Scanner.PresetType PresetType
+        {
+            get { return PresetTypeMap.Map.MapValueToKey(preset.getPresetType()); }
+            set { preset.setPresetType(PresetTypeMap.Map.MapKeyToValue(value)); }
+        }
+
+        /// <summary>
+        /// A two-way mapping between the managed preset enum and the driver's enum. A preset that
+        /// should reach the driver must be added here.
+        /// </summary>
+        private class PresetTypeMap : MappingTable<PresetTypeMap, Brimeto.Brasatec.Interfaces.Scanner.PresetType, PresetTypeProxy>
+        {
+            override protected void Fill()
+            {
+                Add(Brimeto.Brasatec.Interfaces.Scanner.PresetType.Coarse, PresetTypeProxy.PresetType_Coarse);
+                Add(Brimeto.Brasatec.Interfaces.Scanner.PresetType.Standard, PresetTypeProxy.PresetType_Standard);
+                Add(Brimeto.Brasatec.Interfaces.Scanner.PresetType.Fine, PresetTypeProxy.PresetType_Fine);
+                Add(Brimeto.Brasatec.Interfaces.Scanner.PresetType.Detail, PresetTypeProxy.PresetType_Detail);
+
+            }
+        }
+
+        bool IEquatable<IScanResolution>.Equals(IScanResolution other)
+        {
+            // The ResolutionType check comes first, so a non-preset resolution is rejected before
+            // the cast below.
+            if (other.ResolutionType != ResolutionType)
+            {
+                return false;
+            }
+            if (!(other is IResolutionPreset))
+            {
+                return false;
+            }
+            // Each PresetType read queries the driver, and so does the comparison on the other
+            // side when that object is also proxy-backed.
+            if ((other as IResolutionPreset).PresetType != PresetType)
+            {
+                return false;
+            }
+            // Equal presets must still pass the base equality check.
+            return base.Equals(other);
+
+
+        }
+    }
+}

@@ -1,0 +1,146 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Collections;
+using System.Collections.Generic;
+using App.Scanning;
+
+namespace Brimeto.Ssi.DriverProxy.Scanner.Wrapper {
+/// <summary>
+/// Read-only managed view over a native vector of preset values. Each element is read through a
+/// separate native call.
+/// </summary>
+public class PresetTypeVector : IEnumerable<PresetTypeProxy> {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  internal PresetTypeVector(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getHandleRef(PresetTypeVector obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~PresetTypeVector() {
+    Dispose();
+  }
+
+  public virtual void Dispose() {
+    lock(this) {
+      // Only an owning wrapper frees the vector. Clearing the flag first keeps Dispose and the
+      // finalizer from deleting it twice.
+      if(swigCPtr.Handle != IntPtr.Zero && swigCMemOwn) {
+        swigCMemOwn = false;
+        NativeMethods.CSharp_delete_PresetTypeVector(swigCPtr);
+      }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
+      GC.SuppressFinalize(this);
+    }
+  }
+
+  public PresetTypeProxy this[int index]  {
+    get {
+      return getitem(index);
+    }
+  }
+
+  public int Count {
+    get {
+      // The native size is unsigned, and the cast to int wraps for values above int.MaxValue.
+      return (int)size();
+    }
+  }
+  
+  IEnumerator<PresetTypeProxy> IEnumerable<PresetTypeProxy>.GetEnumerator() {
+    return new PresetTypeVectorEnumerator(this);
+  }
+
+  IEnumerator IEnumerable.GetEnumerator() {
+    return new PresetTypeVectorEnumerator(this);
+  }
+
+  public PresetTypeVectorEnumerator GetEnumerator() {
+    return new PresetTypeVectorEnumerator(this);
+  }
+
+  // Type-safe enumerator
+  public sealed class PresetTypeVectorEnumerator : IEnumerator<PresetTypeProxy>, System.IDisposable, IEnumerator {
+    private PresetTypeVector collectionRef;
+    /// <summary>
+    /// -1 means before the first element, and Current throws until MoveNext succeeds.
+    /// </summary>
+    private int currentIndex;
+    private object currentObject;
+
+    public PresetTypeVectorEnumerator(PresetTypeVector collection) {
+      collectionRef = collection;
+      currentIndex = -1;
+      currentObject = null;
+    }
+
+    // Type-safe iterator Current
+    public PresetTypeProxy Current {
+      get {
+        if (currentIndex == -1)
+          throw new System.InvalidOperationException("Enumeration not started.");
+        // Count is read from the native vector on each access, so an index past the end reports
+        // the enumeration as finished.
+        if (currentIndex > collectionRef.Count - 1)
+          throw new System.InvalidOperationException("Enumeration finished.");
+        return (PresetTypeProxy)currentObject;
+      }
+    }
+
+    // Type-unsafe IEnumerator.Current
+    object IEnumerator.Current {
+      get {
+        return Current;
+      }
+    }
+
+    public bool MoveNext() {
+      // Size is re-read on every step, so changes to the vector during enumeration move the
+      // stopping point instead of throwing.
+      int size = collectionRef.Count;
+      bool moveOkay = (currentIndex+1 < size);
+      if (moveOkay) {
+        currentIndex++;
+        // The element is cached so Current makes no further native call.
+        currentObject = collectionRef[currentIndex];
+      }
+      return moveOkay;
+    }
+
+    public void Reset() {
+      currentIndex = -1;
+      currentObject = null;
+    }
+
+    public void Dispose() {
+        currentIndex = -1;
+        currentObject = null;
+    }
+  }
+
+  public uint size() {
+    uint ret = NativeMethods.CSharp_PresetTypeVector_size(swigCPtr);
+    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    return ret;
+  }
+
+  public PresetTypeProxy getitem(int index) {
+    PresetTypeProxy ret = (PresetTypeProxy)NativeMethods.CSharp_PresetTypeVector_getitem(swigCPtr, index);
+    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    return ret;
+  }
+
+  /// <summary>
+  /// Creates an empty native vector that this object owns and frees.
+  /// </summary>
+  public PresetTypeVector() : this(NativeMethods.CSharp_new_PresetTypeVector(), true) {
+    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+  }
+
+}
+}

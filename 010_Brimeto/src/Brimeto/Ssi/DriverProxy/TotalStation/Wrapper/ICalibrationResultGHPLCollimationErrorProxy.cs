@@ -1,0 +1,78 @@
+namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Wraps a native green high-power laser collimation error result; the base class holds the upcast
+/// pointer.
+/// </summary>
+public class ICalibrationResultGHPLCollimationErrorProxy : Brimeto.Ssi.DriverProxy.Common.Wrapper.ICalibrationResultProxy {
+  private global::System.Runtime.InteropServices.HandleRef swigCPtr;
+  /// <summary>
+  /// The base receives the upcast pointer while swigCPtr keeps the original for calls specific to
+  /// this type.
+  /// </summary>
+  internal ICalibrationResultGHPLCollimationErrorProxy(global::System.IntPtr cPtr, bool cMemoryOwn) : base(global::App.Calibration.NativeBridge.ICalibrationResultGHPLCollimationErrorProxy_SWIGUpcast(cPtr), cMemoryOwn) {
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef((object)this, cPtr);
+  }
+
+  /// <summary>
+  /// A null wrapper maps to a zero handle instead of throwing.
+  /// </summary>
+  internal static global::System.Runtime.InteropServices.HandleRef GetGhplCollimationErrorHandle(ICalibrationResultGHPLCollimationErrorProxy obj) {
+    return  (( (obj == null)) ? new global::System.Runtime.InteropServices.HandleRef(null, global::System.IntPtr.Zero) : obj.swigCPtr );
+  }
+  
+  ~ICalibrationResultGHPLCollimationErrorProxy() {
+    Dispose();
+  }
+
+  public override void  Dispose (){
+    // The lock and the ownership flag make repeated Dispose calls free the native object at most
+    // once.
+    lock(this) {
+      if(swigCPtr.Handle != global::System.IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          global::App.Calibration.NativeBridge.ICalibrationResultGHPLCollimationErrorProxy_Dispose(swigCPtr);
+        }
+        swigCPtr = new global::System.Runtime.InteropServices.HandleRef(null,System.IntPtr.Zero);
+      }
+      global::System.GC.SuppressFinalize(this);
+      base.Dispose();
+    }
+  }
+
+  public override bool Equals(object obj) {
+    ICalibrationResultGHPLCollimationErrorProxy other = obj as ICalibrationResultGHPLCollimationErrorProxy;
+    if (other == null) return  ( false);
+    // Equality compares native pointers, not wrapper instances.
+    return  ( (other.swigCPtr.Handle.ToInt64()) == (swigCPtr.Handle.ToInt64()) );
+  }
+
+  public override int GetHashCode() {
+    // On 64-bit the cast truncates the pointer, so hash codes may collide.
+    return  (int)swigCPtr.Handle.ToInt64();
+  }
+
+  public virtual IGreenHighPowerLaserCollimationErrorProxy getGHPLCollimationError() {
+    global::System.IntPtr cPtr = global::App.Calibration.NativeBridge.ICalibrationResultGHPLCollimationErrorProxy_getGHPLCollimationError(swigCPtr);
+    // The returned error is non-owning and null when native returns zero; it must not outlive this
+    // result.
+    IGreenHighPowerLaserCollimationErrorProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new Brimeto.Ssi.DriverProxy.TotalStation.Wrapper.IGreenHighPowerLaserCollimationErrorProxy(cPtr, false);
+    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
+    return  ( ret);
+  }
+
+  public static ICalibrationResultGHPLCollimationErrorProxy getCalibrationResultGHPLCollimationError(Brimeto.Ssi.DriverProxy.Common.Wrapper.ICalibrationResultProxy iObj) {
+    global::System.IntPtr cPtr = global::App.Calibration.NativeBridge.getCalibrationResultGHPLCollimationError(Brimeto.Ssi.DriverProxy.Common.Wrapper.ICalibrationResultProxy.getCPtr(iObj));
+    ICalibrationResultGHPLCollimationErrorProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new Brimeto.Ssi.DriverProxy.TotalStation.Wrapper.ICalibrationResultGHPLCollimationErrorProxy(cPtr, false);
+    // The fault check comes after wrapping, so a pending native error is thrown even when a
+    // wrapper was built.
+    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
+    return  ( ret);
+  }
+
+}
+
+}
