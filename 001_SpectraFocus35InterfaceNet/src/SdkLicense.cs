@@ -95,7 +95,16 @@ namespace SpectraFocus35InterfaceNet
 
         private void fetchLicenseOnlineBt_Click(object sender, EventArgs e)
         {
-
+            // Fetch this host's license from the license server
+            LicenseInfo li = mLic.FetchLicenseOnline();
+            if (li.Status == Status.OK)
+            {
+                MessageBox.Show("License file imported");
+            }
+            else
+            {
+                MessageBox.Show("Error: " + li.Status);
+            }
         }
     }
 }
