@@ -10,9 +10,9 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation
     public abstract class SsiIdleAnglesBase : ISsiIdleAngles
     {
         /// <summary>
-        /// Starts as NotStarted; only subclasses can move it on, through the protected setter.
+        /// Starts as SsiStreamingStopped; only subclasses can move it on, through the protected setter.
         /// </summary>
-        private StreamingState currentStreamingState = StreamingState.NotStarted;
+        private StreamingState currentStreamingState = StreamingState.SsiStreamingStopped;
         private EventHandler<StreamingStateChangedEventArgs> streamingStateChanged;
         private EventHandler<IdleAnglesEventArgs> idleAnglesChanged;
 

@@ -5,9 +5,6 @@ using System.Security;
 using System.Security.Permissions;
 using System.Threading;
 using Brimeto.Ssi.Interfaces.TotalStation;
-using Brimeto.Ssi.Interfaces.TotalStation.GeodeticParameters;
-using Brimeto.Ssi.SystemDiagnostics;
-using Brimeto.Ssi.SystemDiagnostics.ExtensionMethods;
 
 #endregion
 

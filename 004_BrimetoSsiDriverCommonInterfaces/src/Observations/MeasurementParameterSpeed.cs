@@ -30,8 +30,8 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Observations
         /// <returns></returns>
         public IEnumerable<MeasurementMode> ListSupportedMeasurementModes()
         {
-            yield return MeasurementMode.Precise;
-            yield return MeasurementMode.Fast;
+            yield return MeasurementMode.Fine;
+            yield return MeasurementMode.Coarse;
         }
 
 

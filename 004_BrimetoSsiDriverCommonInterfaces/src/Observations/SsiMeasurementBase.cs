@@ -12,7 +12,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Observations
     /// </summary>
     public abstract class SsiMeasurementBase : ISsiMeasurement
     {
-        private MeasurementState _measurementState = MeasurementState.Available;
+        private MeasurementState _measurementState = MeasurementState.NotMeasuring;
 
         /// <summary>
         /// Lists the supported measurement types.

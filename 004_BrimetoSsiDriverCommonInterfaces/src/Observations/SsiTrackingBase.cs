@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Brimeto.Ssi.DriverCommon.Core.Security;
 using Brimeto.Ssi.Interfaces.TotalStation;
 using Brimeto.Ssi.Interfaces.TotalStation.Observations;
 using Brimeto.Ssi.Interfaces.TotalStation.Targets;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Ssi.Interfaces.TotalStation;
 using Brimeto.Ssi.Interfaces.TotalStation.Observations;
-using Brimeto.Ssi.Interfaces.TotalStation.Orientation;
 using Brimeto.Ssi.Interfaces.TotalStation.Search;
 using Brimeto.Ssi.Interfaces.TotalStation.Targets;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Brimeto.Ssi.Core;
-using Brimeto.Ssi.Interfaces.Core;
 using Brimeto.Ssi.Interfaces.TotalStation;
 using Brimeto.Ssi.Interfaces.TotalStation.TargetAiming;
 

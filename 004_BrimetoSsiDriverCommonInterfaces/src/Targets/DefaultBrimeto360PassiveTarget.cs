@@ -21,7 +21,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Targets
 		/// <param name="supportedWorkingModes">List of supported working modes.</param>
 		/// <param name="initialWorkingMode">The working mode of the target at instantiation.</param>
 		public DefaultBrimeto360PassiveTarget(IEnumerable<WorkingMode> supportedWorkingModes, WorkingMode initialWorkingMode)
-			: base(supportedWorkingModes, initialWorkingMode, TargetType.Brimeto360DegPassive)
+			: base(supportedWorkingModes, initialWorkingMode, TargetType.Brimeto360Passive)
 		{ }
 
 		#endregion

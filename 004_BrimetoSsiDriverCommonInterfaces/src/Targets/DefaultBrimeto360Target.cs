@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
-using Brimeto.Ssi.Interfaces.Core;
 using Brimeto.Ssi.Interfaces.TotalStation.Targets;
 
 namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Targets

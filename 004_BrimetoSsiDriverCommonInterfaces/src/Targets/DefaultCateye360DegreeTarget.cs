@@ -22,7 +22,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Targets
 		/// <param name = "initialWorkingMode">The working mode of the target at instantiation.</param>
 		/// <param name = "targetSize">The physical size of the target.</param>
 		public DefaultCateye360DegreeTarget(IEnumerable<WorkingMode> supportedWorkingModes, WorkingMode initialWorkingMode, double targetSize)
-			: base(supportedWorkingModes, initialWorkingMode, targetSize, TargetType.TargetCateye360Deg)
+			: base(supportedWorkingModes, initialWorkingMode, targetSize, TargetType.Cateye360Degree)
 		{
 		}
 

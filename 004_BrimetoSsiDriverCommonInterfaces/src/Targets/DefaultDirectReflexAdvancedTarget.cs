@@ -23,7 +23,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Targets
 		/// <param name = "initialSearchRangeMin">Initial set minimum bound for search range. Must lie inside MinLimit and MaxLimit.</param>
 		/// <param name = "initialSearchRangeMax">Initial set maximum bound for search range. Must lie inside MinLimit and MaxLimit.</param>
 		public DefaultDirectReflexAdvancedTarget(double searchRangeMinLimit, double searchRangeMaxLimit, double initialSearchRangeMin, double initialSearchRangeMax)
-			: base(TargetType.DirectReflexAdv)
+			: base(TargetType.DirectReflexAdvanced)
 		{
 			// The limits must be assigned before the bounds, because the bound setters check
 			// against them. Min is set before Max; if the initial min exceeds the current max, the

@@ -26,7 +26,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Targets
 		/// <param name = "supportedPrism360DegreeLockModes">List of supported working modes.</param>
 		/// <param name = "initialTargetLockMode">The working mode of the target at instantiation.</param>
 		public DefaultPrism360DegreeTarget(IEnumerable<WorkingMode>supportedWorkingModes, WorkingMode initialWorkingMode, double targetSize, IEnumerable<Prism360DegreeTargetLockMode> supportedPrism360DegreeLockModes, Prism360DegreeTargetLockMode initialTargetLockMode)
-			: base(supportedWorkingModes, initialWorkingMode, targetSize, TargetType.Prism360Deg)
+			: base(supportedWorkingModes, initialWorkingMode, targetSize, TargetType.Prism360Degree)
 		{
 			// The sequence is kept by reference and enumerated on each set. If it is null, the
 			// first assignment below throws ArgumentNullException. If it is empty, every mode is

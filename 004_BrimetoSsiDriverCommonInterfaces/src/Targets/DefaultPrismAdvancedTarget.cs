@@ -23,14 +23,14 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Targets
 		/// <param name="supportedWorkingModes">List of supported working modes.</param>
 		/// <param name="initialWorkingMode">The working mode of the target at instantiation.</param>
 		public DefaultPrismAdvancedTarget(IEnumerable<WorkingMode> supportedWorkingModes, WorkingMode initialWorkingMode)
-			: this(supportedWorkingModes, initialWorkingMode, TargetType.PrismAdv)
+			: this(supportedWorkingModes, initialWorkingMode, TargetType.PrismAdvanced)
 		{ }
 
 		internal DefaultPrismAdvancedTarget(IEnumerable<WorkingMode> supportedWorkingModes, WorkingMode initialWorkingMode, TargetType type)
 			: base(type)
 		{
-			// Every advanced prism starts in the Prism state, whatever the type passed.
-			State = TargetState.Prism;
+			// Every advanced prism starts Unlocked, whatever the type passed.
+			State = TargetState.Unlocked;
 			// The list must be stored before WorkingMode is assigned, because the setter validates
 			// against it. An initial mode that is not supported makes the constructor throw.
 			_supportedWorkingModes = supportedWorkingModes;

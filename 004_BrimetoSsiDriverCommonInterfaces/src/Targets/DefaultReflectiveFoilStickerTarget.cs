@@ -22,7 +22,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Targets
 		/// <param name = "initialWorkingMode">The working mode of the target at instantiation.</param>
 		/// <param name = "targetSize">The physical size of the target.</param>
 		public DefaultReflectiveFoilStickerTarget(IEnumerable<WorkingMode> supportedWorkingModes, WorkingMode initialWorkingMode, double targetSize)
-			: base(supportedWorkingModes, initialWorkingMode, targetSize, TargetType.ReflectiveFoil)
+			: base(supportedWorkingModes, initialWorkingMode, targetSize, TargetType.ReflectiveFoilSticker)
 		{
 		}
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
-using Brimeto.Ssi.Core;
 using Brimeto.Ssi.Interfaces.TotalStation;
 using Brimeto.Ssi.Interfaces.TotalStation.Targets;
 

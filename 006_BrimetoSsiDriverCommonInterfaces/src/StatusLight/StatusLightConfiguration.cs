@@ -82,7 +82,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.StatusLight
             get { return _brightness; }
             set
             {
-                if (Brightness < 0 || Brightness > 100)
+                if (value < 0 || value > 100)
                 {
                     throw new ArgumentOutOfRangeException("value", "Only values between 0 and 100 allowed for Brightness");
                 }

@@ -31,7 +31,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Tilt
         protected SsiTiltBase()
         {
             // default down
-            m_streamingState = StreamingState.StreamingDown;
+            m_streamingState = StreamingState.SsiStreamingStopped;
         }
 
         /// <summary>

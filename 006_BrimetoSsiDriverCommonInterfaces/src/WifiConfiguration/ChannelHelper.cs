@@ -12,14 +12,16 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.WifiConfiguration
     public static class ChannelHelper
     {
         /// <summary>
-        /// Relies on the member name being "Channel" followed by digits, so Channel13 gives 13, not
-        /// radio channel 40; it is not the inverse of Map(int) for 5 GHz values.
+        /// Relies on the member name being "Channel" followed by digits; the inverse of Map(int), so
+        /// Channel13 gives radio channel 40.
         /// </summary>
         public static int Map(Channel channel)
         {
             // A value without a defined name prints as a number, and one whose digits don't parse
             // throws FormatException.
-            return int.Parse(channel.ToString().Replace("Channel", ""));
+            int index = int.Parse(channel.ToString().Replace("Channel", ""));
+            // The 5 GHz members number radio channels 40-64, 100-140 and 149-165 in steps of 4.
+            return index < 13 ? index : index < 20 ? 40 + 4 * (index - 13) : index < 31 ? 100 + 4 * (index - 20) : 149 + 4 * (index - 31);
         }
 
         public static Channel Map(int channel)

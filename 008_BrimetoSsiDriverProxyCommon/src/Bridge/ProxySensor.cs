@@ -73,16 +73,16 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge
         {
             protected override void Fill()
             {
-                Add(ConnectionParameterType.ConnectionParameterTypeBluetoothSettings, ConnectionParameterTypeProxy.CPT_BluetoothSettings);
-                Add(ConnectionParameterType.ConnectionParameterTypePin, ConnectionParameterTypeProxy.CPT_PinSettings);
-                Add(ConnectionParameterType.ConnectionParameterTypePuk, ConnectionParameterTypeProxy.CPT_PukSettings);
-                Add(ConnectionParameterType.ConnectionParameterTypeTcpIp, ConnectionParameterTypeProxy.CPT_TCPIPSettings);
-                Add(ConnectionParameterType.ConnectionParameterTypeRadio, ConnectionParameterTypeProxy.CPT_RadioSettings);
-                Add(ConnectionParameterType.ConnectionParameterTypeWifiSettings, ConnectionParameterTypeProxy.CPT_WifiSettings);
-                Add(ConnectionParameterType.ConnectionParameterTypeSerialSettings, ConnectionParameterTypeProxy.CPT_SerialSettings);
-                Add(ConnectionParameterType.ConnectionParameterTypeUsbSettings, ConnectionParameterTypeProxy.CPT_USBSettings);
-                Add(ConnectionParameterType.ConnectionParameterTypeDiagnosticSettings, ConnectionParameterTypeProxy.CPT_DiagnosticSettings);
-                Add(ConnectionParameterType.ConnectionParameterTypeSerialNumber, ConnectionParameterTypeProxy.CPT_SerialNumberSettings);
+                Add(ConnectionParameterType.BluetoothSocketSettings, ConnectionParameterTypeProxy.CPT_BluetoothSettings);
+                Add(ConnectionParameterType.Pin, ConnectionParameterTypeProxy.CPT_PinSettings);
+                Add(ConnectionParameterType.Puk, ConnectionParameterTypeProxy.CPT_PukSettings);
+                Add(ConnectionParameterType.TcpIpSettings, ConnectionParameterTypeProxy.CPT_TCPIPSettings);
+                Add(ConnectionParameterType.RadioCommonSettings, ConnectionParameterTypeProxy.CPT_RadioSettings);
+                Add(ConnectionParameterType.WifiSettings, ConnectionParameterTypeProxy.CPT_WifiSettings);
+                Add(ConnectionParameterType.SerialSettings, ConnectionParameterTypeProxy.CPT_SerialSettings);
+                Add(ConnectionParameterType.UsbSettings, ConnectionParameterTypeProxy.CPT_USBSettings);
+                Add(ConnectionParameterType.DiagnosticSettings, ConnectionParameterTypeProxy.CPT_DiagnosticSettings);
+                Add(ConnectionParameterType.SerialNumber, ConnectionParameterTypeProxy.CPT_SerialNumberSettings);
             }
         }
 
@@ -272,7 +272,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge
         {
             // Feature interfaces are only handed out while connected; any other state, including
             // connecting, throws rather than returning null.
-            if (!(ConnectionState == ConnectionState.ConnectionStateConnected))
+            if (!(ConnectionState == ConnectionState.Connected))
             {
                 throw new NotConnectedException();
             }
@@ -352,7 +352,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge
         /// </summary>
         public override IEnumerable<InterfaceType> ListSupportedInterfaceTypes()
         {
-            if (ConnectionState != ConnectionState.ConnectionStateConnected)
+            if (ConnectionState != ConnectionState.Connected)
             {
                 throw new NotConnectedException();
             }
@@ -424,25 +424,25 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge
             ConnectionParameterTypeProxy connectionParameterTypeProxy = connectionParameterProxy.getConnectionParameterType();
             switch (MappingTable<ConnectionParameterTypeMap, ConnectionParameterType, ConnectionParameterTypeProxy>.Map.MapValueToKey(connectionParameterTypeProxy))
             {
-                case ConnectionParameterType.ConnectionParameterTypeBluetoothSettings:
+                case ConnectionParameterType.BluetoothSocketSettings:
                     return new BluetoothConnectionParameter(connectionParameterProxy);
-                case ConnectionParameterType.ConnectionParameterTypeSerialSettings:
+                case ConnectionParameterType.SerialSettings:
                     return new SerialConnectionParameter(connectionParameterProxy);
-                case ConnectionParameterType.ConnectionParameterTypeWifiSettings:
+                case ConnectionParameterType.WifiSettings:
                     return new WifiConnectionParameter(connectionParameterProxy);
-                case ConnectionParameterType.ConnectionParameterTypeTcpIp:
+                case ConnectionParameterType.TcpIpSettings:
                     return new IpConnectionParameter(connectionParameterProxy);
-                case ConnectionParameterType.ConnectionParameterTypeUsbSettings:
+                case ConnectionParameterType.UsbSettings:
                     return new UsbConnectionParameter(connectionParameterProxy);
-                case ConnectionParameterType.ConnectionParameterTypeRadio:
+                case ConnectionParameterType.RadioCommonSettings:
                     return new RadioConnectionParameter(connectionParameterProxy);
-                case ConnectionParameterType.ConnectionParameterTypeSerialNumber:
+                case ConnectionParameterType.SerialNumber:
                     return new SerialNumberConnectionParameter(connectionParameterProxy);
-                case ConnectionParameterType.ConnectionParameterTypePin:
+                case ConnectionParameterType.Pin:
                     return new PinConnectionParameter(connectionParameterProxy);
-                case ConnectionParameterType.ConnectionParameterTypePuk:
+                case ConnectionParameterType.Puk:
                     return new PukConnectionParameter(connectionParameterProxy);
-                case ConnectionParameterType.ConnectionParameterTypeDiagnosticSettings:
+                case ConnectionParameterType.DiagnosticSettings:
                     return new DiagnosticConnectionParameter(connectionParameterProxy);
                 default:
                     throw new ArgumentException("connectionParameterProxy is not supported");

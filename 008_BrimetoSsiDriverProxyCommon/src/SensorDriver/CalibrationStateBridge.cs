@@ -34,7 +34,7 @@ namespace SensorDriver
             m_CalibrationState = state;
             // A finished or failed step reports 100 percent and any other new state resets to 0,
             // so progress from an earlier run never carries into the next state.
-            m_CalibrationProgress = (state == CalibrationState.CS_Calibrated || state == CalibrationState.CS_Error) ? 100 : 0;
+            m_CalibrationProgress = (state == CalibrationState.Completed || state == CalibrationState.CanceledByUser) ? 100 : 0;
             // The queue is read once into a local so a concurrent reassignment to null between the
             // check and the enqueue cannot cause a null dereference.
             var invokeQueue = EventInvokeQueue;

@@ -27,7 +27,7 @@ namespace SensorDriver {
 		}
 
 		public ConnectionParameterType Type {
-			get { return ConnectionParameterType.Diagnostic; }
+			get { return ConnectionParameterType.DiagnosticSettings; }
 		}
 
 		public void Set(string parameter, object value) {

@@ -68,7 +68,7 @@ namespace CaptureParameters
       // Only image-type captures are wrapped; any other capture type yields null, so callers of
       // CaptureImage and panorama image events must handle a null capture. The wrapper receives a
       // clone, not the proxy the driver returned.
-      return ( proxyObject.getCaptureType() == SsiIwv.Image.CaptureType.Image ) ? new ImageCapture( proxyObject.clone() ) : null;
+      return ( proxyObject.getCaptureType() == SsiWvw.CaptureTypeProxy.CT_Image ) ? new ImageCapture( proxyObject.clone() ) : null;
     }
     #endregion
 

@@ -61,7 +61,7 @@ namespace CaptureParameters
             return captureParameterProxy.getCaptureParameterImageResolution().isSupported(ResolutionMap.Map.MapKeyToValue(imageResolution));
         }
 
-        public CaptureParameterType Type => CaptureParameterType.CPT_IMAGE_RESOLUTION;
+        public CaptureParameterType Type => CaptureParameterType.ImageResolution;
 
         public Resolution Resolution
         {

@@ -26,7 +26,7 @@ namespace CaptureParameters
         {
             get
             {
-                return CaptureParameterType.ImageFormatType;
+                return CaptureParameterType.ImageFormat;
             }
         }
 

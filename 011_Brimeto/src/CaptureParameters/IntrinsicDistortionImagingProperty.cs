@@ -1,4 +1,5 @@
 using Brimeto.Contracts.SpatialImaging;
+using LensType = Brimeto.Vce.Geometry.OpticLens.LensType;
 using Brimeto.ContractsProxy.Bridge;
 using Brimeto.Ssi.DriverProxy.Vision.Wrapper;
 using Brimeto.Ssi.Interfaces.Vision.Property;

@@ -18,7 +18,7 @@ namespace CaptureParameters
         {
             get
             {
-                return CaptureParameterType.DigitalZoom;
+                return CaptureParameterType.VideoDigitalZoom;
             }
         }
 

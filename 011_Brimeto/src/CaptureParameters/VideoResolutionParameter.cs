@@ -17,7 +17,7 @@ namespace CaptureParameters
 		{
 			get
 			{
-				return CaptureParameterType.Video;
+				return CaptureParameterType.VideoResolution;
 			}
 		}
 

@@ -3,6 +3,7 @@ namespace CaptureParameters
     using System;
 
     using Brimeto.Ssi;
+    using Brimeto.Ssi.DriverCommon;
     using Brimeto.Ssi.Interfaces.Vision.Video;
     using Brimeto.Ssi.DriverProxy.Common.Bridge;
     using Brimeto.Ssi.DriverProxy.Vision.Wrapper;

@@ -15,7 +15,7 @@ namespace CaptureParameters
 		{
 			get
 			{
-				return CaptureParameterType.Main;
+				return CaptureParameterType.WhiteBalance;
 			}
 		}
         

@@ -11,6 +11,6 @@ namespace Brimeto.Ssi.Interfaces.Vision.Calibration
         private CalibrationTypeVision(string name) : base(name) { }
 
         public static readonly CalibrationType<CameraCalibration> Camera = new CalibrationType<CameraCalibration>("Camera");
-        public static readonly CalibrationType<CameraCalibration> AutomaticCamera = new CalibrationType<CameraCalibration>("AutomaticCamera");
+        public static readonly CalibrationType<AutomaticCameraCalibration> AutomaticCamera = new CalibrationType<AutomaticCameraCalibration>("AutomaticCamera");
     }
 }

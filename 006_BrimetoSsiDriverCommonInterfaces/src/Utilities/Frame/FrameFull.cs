@@ -1,5 +1,4 @@
 using System;
-using Brimeto.Ssi.DriverCommon.Interfaces.Utilities.Extensions;
 using Brimeto.Ssi.Interfaces.Utilities.Frame;
 using Brimeto.Ssi.Interfaces.Utilities.Types;
 

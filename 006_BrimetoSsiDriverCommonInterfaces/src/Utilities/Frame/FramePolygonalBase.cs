@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Brimeto.Ssi.DriverCommon.Interfaces.Utilities.Extensions;
 using Brimeto.Ssi.Interfaces.Utilities.Frame;
 using Brimeto.Ssi.Interfaces.Utilities.Types;
 

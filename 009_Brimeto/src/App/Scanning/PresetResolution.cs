@@ -22,7 +22,7 @@ namespace App.Scanning
 
         public override Brimeto.Brasatec.Interfaces.Scanner.ResolutionType ResolutionType
         {
-            get { return ResolutionType.Preset; }
+            get { return ResolutionType.PresetAngles; }
         }
 
         public IEnumerable<Brimeto.Brasatec.Interfaces.Scanner.PresetType> ListSupportedPresetTypes
@@ -58,7 +58,7 @@ namespace App.Scanning
                 Add(Brimeto.Brasatec.Interfaces.Scanner.PresetType.Coarse, PresetTypeProxy.PresetType_Coarse);
                 Add(Brimeto.Brasatec.Interfaces.Scanner.PresetType.Standard, PresetTypeProxy.PresetType_Standard);
                 Add(Brimeto.Brasatec.Interfaces.Scanner.PresetType.Fine, PresetTypeProxy.PresetType_Fine);
-                Add(Brimeto.Brasatec.Interfaces.Scanner.PresetType.Detail, PresetTypeProxy.PresetType_Detail);
+                Add(Brimeto.Brasatec.Interfaces.Scanner.PresetType.SuperFine, PresetTypeProxy.PresetType_SuperFine);
 
             }
         }

@@ -29,9 +29,9 @@ namespace App.Scanning
         {
             protected override void Fill()
             {
-                Add(PointFormatType.Cartesian, PointFormatTypeProxy.PointFormat_CartesianCoordinates);
-                Add(PointFormatType.CartesianRGB, PointFormatTypeProxy.PointFormat_CartesianCoordinatesLuminanceRGB);
-                Add(PointFormatType.CartesianLuminance, PointFormatTypeProxy.PointFormat_CartesianCoordinatesAndLuminance);
+                Add(PointFormatType.CartesianCoordinates, PointFormatTypeProxy.PointFormat_CartesianCoordinates);
+                Add(PointFormatType.CartesianCoordinatesLuminanceRGB, PointFormatTypeProxy.PointFormat_CartesianCoordinatesLuminanceRGB);
+                Add(PointFormatType.CartesianCoordinatesAndLuminance, PointFormatTypeProxy.PointFormat_CartesianCoordinatesAndLuminance);
             }
         }
 

@@ -101,11 +101,11 @@ namespace App.Calibration
       // Only Text and Bitmap appear in the type map, so these are the only wrappers built.
       switch (type)
       {
-        case DisplayElementType.Text:
+        case var _ when type == DisplayElementType.Text:
           result = new DisplayTextElement(typeProxy);
           break;
 
-        case DisplayElementType.Bitmap:
+        case var _ when type == DisplayElementType.Bitmap:
           result = new BitmapDisplayElement(typeProxy);
           break;
       }

@@ -5,6 +5,7 @@ using Brimeto.Ssi.DriverProxy.Scanner;
 
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 
+using Brimeto.Ssi;
 using Brimeto.Ssi.Interfaces;
 using Brimeto.Ssi.Interfaces.Scanner;
 using Brimeto.Ssi.Interfaces.TotalStation;

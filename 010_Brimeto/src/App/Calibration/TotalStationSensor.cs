@@ -27,7 +27,7 @@ namespace App.Calibration
         {
             // A sensor that is not connected is rejected up front, so no proxy is ever built for
             // it.
-            if (((SensorBase)sensor).ConnectionState == Brimeto.Ssi.Connection.ConnectionState.NotConnected)
+            if (((SensorBase)sensor).ConnectionState == Brimeto.Ssi.Connection.ConnectionState.Disconnected)
             {
                 throw new NotConnectedException();
             }
@@ -44,7 +44,7 @@ namespace App.Calibration
         /// </summary>
         public override IEnumerable<InstrumentFace> ListSupportedInstrumentFaces()
         {
-            if (((SensorBase)_sensor).ConnectionState == Brimeto.Ssi.Connection.ConnectionState.NotConnected)
+            if (((SensorBase)_sensor).ConnectionState == Brimeto.Ssi.Connection.ConnectionState.Disconnected)
             {
                 throw new NotConnectedException();
             }
@@ -67,7 +67,7 @@ namespace App.Calibration
             // cannot interleave with a face read.
             lock (_lock)
             {
-                if (((SensorBase)_sensor).ConnectionState == Brimeto.Ssi.Connection.ConnectionState.NotConnected)
+                if (((SensorBase)_sensor).ConnectionState == Brimeto.Ssi.Connection.ConnectionState.Disconnected)
                 {
                     throw new NotConnectedException();
                 }
@@ -80,7 +80,7 @@ namespace App.Calibration
         {
             lock (_lock)
             {
-                if (((SensorBase)_sensor).ConnectionState == Brimeto.Ssi.Connection.ConnectionState.NotConnected)
+                if (((SensorBase)_sensor).ConnectionState == Brimeto.Ssi.Connection.ConnectionState.Disconnected)
                 {
                     throw new NotConnectedException();
                 }
@@ -93,14 +93,14 @@ namespace App.Calibration
 
         #region Mapping Table
         /// <summary>
-        /// Only Face_1 and Face_2 are mapped; any other native value has no key to map back to.
+        /// Only Face1 and Face2 are mapped; any other native value has no key to map back to.
         /// </summary>
         private class InstrumentFaceMap : MappingTable<InstrumentFaceMap, InstrumentFace, InstrumentFaceProxy>
         {
             protected override void Fill()
             {
-                Add(InstrumentFace.Face_1, InstrumentFaceProxy.IF_Face1);
-                Add(InstrumentFace.Face_2, InstrumentFaceProxy.IF_Face2);
+                Add(InstrumentFace.Face1, InstrumentFaceProxy.IF_Face1);
+                Add(InstrumentFace.Face2, InstrumentFaceProxy.IF_Face2);
             }
         }
         #endregion

@@ -73,7 +73,7 @@ namespace Brimeto.Ssi.DriverCommon
 			// it.
 			Write(Stage.Fourth, "Log", string.Format("Log file created for {0}", sensorName));
 			// Start a task to write to a log file.
-			new Thread(WriteToLogFile) { IsBackground = true }.Start();
+			new Thread(WriteToLogFile) { IsBackground = true }.Start(logMessageQueue);
 
 		}
 
@@ -211,10 +211,10 @@ namespace Brimeto.Ssi.DriverCommon
 			return method;
 		}
 
-		private void WriteToLogFile() {
-			// A local copy keeps the loop working after Dispose sets the field to null, so
-			// messages already queued are still written.
-			BlockingCollection<string> queue = logMessageQueue;
+		private void WriteToLogFile(object state) {
+			// The queue is handed over at start, so the loop still works after Dispose sets the field to
+			// null, and messages already queued are still written.
+			BlockingCollection<string> queue = (BlockingCollection<string>)state;
 			if (queue == null)
 				return;
 			// IsCompleted is true only after CompleteAdding and once the queue is empty, so

@@ -80,7 +80,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Scanner
         /// <summary>
         /// resolution type of the implemented interface
         /// </summary>
-        public override ResolutionType ResolutionType { get { return ResolutionType.Preset; } }
+        public override ResolutionType ResolutionType { get { return ResolutionType.PresetAngles; } }
         /// <summary>
         /// check if given resolution is equal to this value
         /// </summary>

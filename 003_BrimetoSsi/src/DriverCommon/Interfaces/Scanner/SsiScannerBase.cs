@@ -57,11 +57,9 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Scanner
         /// </summary>
         protected void FireScanComplete()
         {
-            // A scan that ends while Stopping is reported as Stopped; any other completion,
-            // including a natural finish from Scanning, is reported as Idle.
-            ScanningState = ScanningState == ScanState.Stopping
-                ? ScanState.Stopped
-                : ScanState.Idle;
+            // Every completion, after Stopping or a natural finish from Running, ends in Idle
+            // (ScanState has no Stopped state).
+            ScanningState = ScanState.Idle;
         }
 
         /// <summary>
@@ -71,15 +69,15 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Scanner
         /// <param name="format"></param>
         public virtual void FireScanDataEvent(IEnumerable<I3DPoint> pointSet, PointFormatType format)
         {
-            // The first data batch confirms the scan is running, so Starting becomes Scanning
+            // The first data batch confirms the scan is running, so Starting becomes Running
             // before the batch is delivered. This state change is raised even when nobody listens
             // for data.
             if (ScanningState == ScanState.Starting)
-                ScanningState = ScanState.Scanning;
+                ScanningState = ScanState.Running;
             if (ScanData == null)
                 return;
             // Data that arrives after the scan has gone Idle is dropped. Data that arrives while
-            // Stopping, Stopped or suspended is still delivered.
+            // Stopping or suspended is still delivered.
             if (ScanningState == ScanState.Idle)
                 return;
             // fire event
@@ -94,9 +92,9 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Scanner
         public virtual void FireScanStatusUpdateEvent(IScanEstimate scanEstimate, double percentage)
         {
             // Unlike data, a progress update also ends Resuming. This is the point where a resumed
-            // scan is reported as Scanning again.
+            // scan is reported as Running again.
             if (ScanningState == ScanState.Starting || ScanningState == ScanState.Resuming)
-                ScanningState = ScanState.Scanning;
+                ScanningState = ScanState.Running;
             if (ScanProgress == null)
                 return;
             if (ScanningState == ScanState.Idle)

@@ -25,7 +25,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge.Features.Calibration
 
             // Construction needs a live connection because the native calibration interface is
             // obtained from it right away.
-            if (m_ProxySensor.ConnectionState != Connection.ConnectionState.Connected)
+            if (m_ProxySensor.ConnectionState != Brimeto.Ssi.Connection.ConnectionState.Connected)
                 throw new NotConnectedException();
 
             m_Proxy = ISsiCalibrationProxy.getSsiCalibration(interfaceProxy);
@@ -104,7 +104,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge.Features.Calibration
         {
             get
             {
-                if (m_ProxySensor.ConnectionState != Connection.ConnectionState.Connected)
+                if (m_ProxySensor.ConnectionState != Brimeto.Ssi.Connection.ConnectionState.Connected)
                     throw new NotConnectedException();
 
                 if (m_CalibrationContainer != null)
@@ -164,12 +164,12 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge.Features.Calibration
         {
             protected override void Fill()
             {
-                Add(CalibrationState.Canceled, CalibrationStateProxy.CS_Canceled);
-                Add(CalibrationState.Idle, CalibrationStateProxy.CS_Idle);
-                Add(CalibrationState.Prepare, CalibrationStateProxy.CS_Prepare);
-                Add(CalibrationState.WaitForConfirm, CalibrationStateProxy.CS_WaitForConfirm);
-                Add(CalibrationState.Working, CalibrationStateProxy.CS_Working);
-                Add(CalibrationState.Complete, CalibrationStateProxy.CS_Complete);
+                Add(CalibrationState.CanceledByUser, CalibrationStateProxy.CS_Canceled);
+                Add(CalibrationState.Ready, CalibrationStateProxy.CS_Idle);
+                Add(CalibrationState.Preparing, CalibrationStateProxy.CS_Prepare);
+                Add(CalibrationState.WaitForUserAction, CalibrationStateProxy.CS_WaitForConfirm);
+                Add(CalibrationState.Running, CalibrationStateProxy.CS_Working);
+                Add(CalibrationState.Completed, CalibrationStateProxy.CS_Complete);
             }
         }
         

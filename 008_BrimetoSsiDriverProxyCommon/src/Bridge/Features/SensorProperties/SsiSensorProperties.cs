@@ -39,7 +39,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge.Features.SensorProperties
         public SsiSensorProperties(ProxySensor proxySensor, ISsiInterfaceProxy interfaceProxy)
         {
             _sensor = proxySensor;
-            if (_sensor.ConnectionState == Connection.ConnectionState.Connected)
+            if (_sensor.ConnectionState == Brimeto.Ssi.Connection.ConnectionState.Connected)
                 _interface = ISsiSensorPropertiesProxy.getSsiSensorProperties(interfaceProxy);
             else throw new NotConnectedException();
 
@@ -114,7 +114,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge.Features.SensorProperties
         {
             get
             {
-                if (_sensor.ConnectionState == Connection.ConnectionState.Connected)
+                if (_sensor.ConnectionState == Brimeto.Ssi.Connection.ConnectionState.Connected)
                 {
                     if (_sensorNameProperty != null)
                         yield return _sensorNameProperty;

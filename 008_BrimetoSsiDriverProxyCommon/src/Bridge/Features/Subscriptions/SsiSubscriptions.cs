@@ -37,7 +37,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge.Features.Subscriptions
         public SsiSubscriptions(ProxySensor proxySensor, ISsiInterfaceProxy interfaceProxy, SubscriptionTypeMap map)
         {
             _sensor = proxySensor;
-            if (_sensor.ConnectionState == Connection.ConnectionState.Connected)
+            if (_sensor.ConnectionState == Brimeto.Ssi.Connection.ConnectionState.Connected)
             {
                 _interface = ISsiSubscriptionsProxy.getSsiSubscriptions(interfaceProxy);
 
@@ -53,7 +53,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge.Features.Subscriptions
         public SsiSubscriptions(ProxySensor proxySensor, ISsiInterfaceProxy ssiInterfaceProxy)
         {
             _sensor = proxySensor;
-            if (_sensor.ConnectionState == Connection.ConnectionState.Connected)
+            if (_sensor.ConnectionState == Brimeto.Ssi.Connection.ConnectionState.Connected)
             {
                 _ssiInterfaceProxy = ssiInterfaceProxy;
 
@@ -74,7 +74,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge.Features.Subscriptions
         /// </summary>
         public override IEnumerable<SubscriptionType> ListSupportedSubscriptionTypes()
         {
-            if (_sensor.ConnectionState == Connection.ConnectionState.Connected)
+            if (_sensor.ConnectionState == Brimeto.Ssi.Connection.ConnectionState.Connected)
             {
                 var vector = _interface.listSupportedSubscriptionTypes();
                 foreach (var vdValue in vector)
@@ -94,7 +94,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge.Features.Subscriptions
         /// </summary>
         public override bool HasSubscription(SubscriptionType subscriptionType)
         {
-            if (_sensor.ConnectionState == Connection.ConnectionState.Connected)
+            if (_sensor.ConnectionState == Brimeto.Ssi.Connection.ConnectionState.Connected)
                 return _interface.hasSubscription(_subscriptionTypeMap.MapKeyToValue(subscriptionType));
             else throw new NotConnectedException();
         }
@@ -106,7 +106,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge.Features.Subscriptions
         public override ISubscription GetSubscription(SubscriptionType subscriptionType)
         {
             ISubscriptionProxy subscriptionProxy;
-            if (_sensor.ConnectionState == Connection.ConnectionState.Connected)
+            if (_sensor.ConnectionState == Brimeto.Ssi.Connection.ConnectionState.Connected)
                 subscriptionProxy = _interface.getSubscription(_subscriptionTypeMap.MapKeyToValue(subscriptionType));
             else throw new NotConnectedException();
 

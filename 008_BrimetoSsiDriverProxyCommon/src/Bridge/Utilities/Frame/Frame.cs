@@ -102,13 +102,13 @@ public class Frame: IFrame, IEquatable<IFrame>, IProxyObjectHolder<IFrameProxy> 
         /// </summary>
         protected override void Fill()
         {
-            Add(FrameType.FT_Rectangular, FrameTypeProxy.FT_Rectangular);
-            Add(FrameType.FT_RectangularHorizontalComplementary, FrameTypeProxy.FT_RectangularHorizontalComplementary);
-            Add(FrameType.FT_Polygonal, FrameTypeProxy.FT_Polygonal);
-            Add(FrameType.FT_Full, FrameTypeProxy.FT_Full);
-            Add(FrameType.FT_Ring, FrameTypeProxy.FT_Ring);
-            Add(FrameType.FT_Area, FrameTypeProxy.FT_Area);
-            Add(FrameType.FT_Dome, FrameTypeProxy.FT_Dome);
+            Add(FrameType.Rectangle, FrameTypeProxy.FT_Rectangular);
+            Add(FrameType.RectangleComplementary, FrameTypeProxy.FT_RectangularHorizontalComplementary);
+            Add(FrameType.Polygonal, FrameTypeProxy.FT_Polygonal);
+            Add(FrameType.Full, FrameTypeProxy.FT_Full);
+            Add(FrameType.Ring, FrameTypeProxy.FT_Ring);
+            Add(FrameType.Area, FrameTypeProxy.FT_Area);
+            Add(FrameType.Dome, FrameTypeProxy.FT_Dome);
         }
     }
   #region members

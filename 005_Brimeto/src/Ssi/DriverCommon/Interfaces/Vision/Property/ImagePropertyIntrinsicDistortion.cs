@@ -1,5 +1,6 @@
 using Brimeto.Ssi.Interfaces.Vision.Property;
 using Brimeto.Contracts.SpatialImaging;
+using LensType = Brimeto.Vce.Geometry.OpticLens.LensType;
 
 namespace Brimeto.Ssi.DriverCommon.Interfaces.Vision.Property
 {

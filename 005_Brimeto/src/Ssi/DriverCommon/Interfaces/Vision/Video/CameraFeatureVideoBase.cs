@@ -23,7 +23,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Vision.Video
 		/// Streaming starts as Stopped, so the first change to any other state raises
 		/// VideoStreamingStateChanged.
 		/// </summary>
-		private StreamingState _streamingState = StreamingState.Stopped;
+		private StreamingState _streamingState = StreamingState.SsiStreamingStopped;
 
 		/// <summary>
 		/// Default constructor for the class.

@@ -1,5 +1,4 @@
 namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper {
-using Brimeto.Ssi.Core;
 using Brimeto.Contracts;
 using CaptureParameters;
 using System;

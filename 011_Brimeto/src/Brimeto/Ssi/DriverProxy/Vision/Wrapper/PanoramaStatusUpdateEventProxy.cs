@@ -1,6 +1,5 @@
 namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper {
 
-using Brimeto.Ssi.Core;
 using Brimeto.Contracts;
 using CaptureParameters;
 using System;

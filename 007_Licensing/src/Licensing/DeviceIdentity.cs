@@ -1,0 +1,9 @@
+namespace Licensing
+{
+    /// <summary>
+    /// This host, the device a licence file is bound to.
+    /// </summary>
+    internal class DeviceIdentity
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Targets
+{
+    /// <summary>
+    /// An active-track 360 degree target with an ID.
+    /// </summary>
+    public interface IBrimetoActiveTrack360Target : IPrismIdTarget
+    {
+    }
+}

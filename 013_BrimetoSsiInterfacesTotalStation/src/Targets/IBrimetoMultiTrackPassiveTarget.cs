@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Targets
+{
+    /// <summary>
+    /// A passive MultiTrack target.
+    /// </summary>
+    public interface IBrimetoMultiTrackPassiveTarget : IPrismAdvancedTarget
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.TotalStation.Targets
+{
+    /// <summary>
+    /// A prism target measured with fine lock.
+    /// </summary>
+    public interface IPrismFinelockTarget : IPrismTarget
+    {
+    }
+}

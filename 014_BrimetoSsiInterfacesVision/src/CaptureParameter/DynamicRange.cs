@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.Vision.CaptureParameter
+{
+    /// <summary>
+    /// How an image is acquired with respect to its dynamic range.
+    /// </summary>
+    public enum DynamicRange
+    {
+    }
+}

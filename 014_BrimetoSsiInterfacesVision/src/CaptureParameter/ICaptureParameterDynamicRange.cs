@@ -1,0 +1,10 @@
+namespace Brimeto.Ssi.Interfaces.Vision.CaptureParameter
+{
+    /// <summary>
+    /// Dynamic range used to acquire the image.
+    /// </summary>
+    public interface ICaptureParameterDynamicRange : IGeneralCaptureParameter
+    {
+        DynamicRange DynamicRange { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.Vision.CaptureParameter
+{
+    /// <summary>
+    /// Marks a capture parameter that video streaming accepts.
+    /// </summary>
+    public interface IVideoCaptureParameter : ICaptureParameter
+    {
+    }
+}

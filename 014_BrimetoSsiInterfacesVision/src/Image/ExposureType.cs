@@ -1,0 +1,11 @@
+namespace Brimeto.Ssi.Interfaces.Vision.Image
+{
+    /// <summary>
+    /// Kind of an exposure. Values match ExposureTypeProxy.
+    /// </summary>
+    public enum ExposureType
+    {
+        Automatic,
+        Manual,
+    }
+}

@@ -1,0 +1,10 @@
+namespace Brimeto.Ssi.Interfaces.Vision.Image
+{
+    /// <summary>
+    /// Format of a captured image.
+    /// </summary>
+    public interface IImageFormat
+    {
+        ImageFormatType FormatType { get; }
+    }
+}

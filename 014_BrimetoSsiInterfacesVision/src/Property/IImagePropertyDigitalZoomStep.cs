@@ -1,0 +1,10 @@
+namespace Brimeto.Ssi.Interfaces.Vision.Property
+{
+    /// <summary>
+    /// Digital zoom step the image was taken with.
+    /// </summary>
+    public interface IImagePropertyDigitalZoomStep : IImagingProperty
+    {
+        int ZoomStep { get; }
+    }
+}

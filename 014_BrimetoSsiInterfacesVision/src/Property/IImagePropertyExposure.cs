@@ -1,0 +1,12 @@
+using Brimeto.Ssi.Interfaces.Vision.Image;
+
+namespace Brimeto.Ssi.Interfaces.Vision.Property
+{
+    /// <summary>
+    /// Exposure the image was taken with.
+    /// </summary>
+    public interface IImagePropertyExposure : IImagingProperty
+    {
+        IExposure Exposure { get; }
+    }
+}

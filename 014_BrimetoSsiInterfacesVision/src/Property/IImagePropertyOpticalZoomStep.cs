@@ -1,0 +1,10 @@
+namespace Brimeto.Ssi.Interfaces.Vision.Property
+{
+    /// <summary>
+    /// Optical zoom step the image was taken with.
+    /// </summary>
+    public interface IImagePropertyOpticalZoomStep : IImagingProperty
+    {
+        int ZoomStep { get; }
+    }
+}

@@ -1,0 +1,12 @@
+using Brimeto.Ssi.Interfaces.Vision.Image;
+
+namespace Brimeto.Ssi.Interfaces.Vision.Property
+{
+    /// <summary>
+    /// White balance the image was taken with.
+    /// </summary>
+    public interface IImagePropertyWhiteBalance : IImagingProperty
+    {
+        WhiteBalanceType WhiteBalanceType { get; }
+    }
+}

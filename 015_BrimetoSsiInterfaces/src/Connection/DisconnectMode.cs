@@ -1,0 +1,10 @@
+namespace Brimeto.Ssi.Connection
+{
+    /// <summary>
+    /// How a sensor is disconnected.
+    /// </summary>
+    public enum DisconnectMode
+    {
+        Default,
+    }
+}

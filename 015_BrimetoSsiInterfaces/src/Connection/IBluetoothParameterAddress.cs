@@ -1,0 +1,7 @@
+namespace Brimeto.Ssi.Connection
+{
+    public interface IBluetoothParameterAddress : IBluetoothParameter
+    {
+        string Address { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Brimeto.Ssi.Connection
+{
+    public interface IBluetoothParameterComPort : IBluetoothParameter
+    {
+        int Port { get; set; }
+    }
+}

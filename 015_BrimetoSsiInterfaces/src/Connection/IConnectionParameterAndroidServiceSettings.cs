@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Connection
+{
+    public interface IConnectionParameterAndroidServiceSettings : IConnectionParameter
+    {
+        object Context { get; set; }
+
+        string PackageName { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Connection
+{
+    public interface IConnectionParameterBluetoothSocketSettings : IConnectionParameter, IBluetoothSettings
+    {
+        string Name { get; }
+
+        ICommunicator Communicator { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Brimeto.Ssi.Connection
+{
+    public interface IConnectionParameterDiagnosticSettings : IConnectionParameter
+    {
+        void Set(string key, object value);
+    }
+}

@@ -1,0 +1,11 @@
+namespace Brimeto.Ssi.Connection
+{
+    public interface IConnectionParameterIPSettings : IConnectionParameter
+    {
+        string Host { get; set; }
+
+        int Port { get; set; }
+
+        ICommunicator Communicator { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Brimeto.Ssi.Connection
+{
+    public interface IConnectionParameterPin : IConnectionParameter
+    {
+        string Pin { get; set; }
+    }
+}

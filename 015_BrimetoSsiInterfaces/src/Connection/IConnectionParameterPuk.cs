@@ -1,0 +1,7 @@
+namespace Brimeto.Ssi.Connection
+{
+    public interface IConnectionParameterPuk : IConnectionParameter
+    {
+        string Puk { get; set; }
+    }
+}

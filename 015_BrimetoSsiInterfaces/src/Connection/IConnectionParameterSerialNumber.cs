@@ -1,0 +1,7 @@
+namespace Brimeto.Ssi.Connection
+{
+    public interface IConnectionParameterSerialNumber : IConnectionParameter
+    {
+        string SerialNumber { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Brimeto.Ssi.Connection
+{
+    public interface IConnectionParameterWifiSettings : IConnectionParameterIPSettings
+    {
+    }
+}

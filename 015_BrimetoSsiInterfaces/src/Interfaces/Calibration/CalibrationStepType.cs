@@ -1,0 +1,12 @@
+namespace Brimeto.Ssi.Interfaces.Calibration
+{
+    /// <summary>
+    /// Kind of a calibration step.
+    /// </summary>
+    public enum CalibrationStepType
+    {
+        Manual,
+        Automatic,
+        Result
+    }
+}

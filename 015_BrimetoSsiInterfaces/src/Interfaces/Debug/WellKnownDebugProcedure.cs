@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.Debug
+{
+    /// <summary>
+    /// Debug procedures known by name.
+    /// </summary>
+    public enum WellKnownDebugProcedure
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace Brimeto.Ssi.Interfaces.Joystick
+{
+    /// <summary>
+    /// Kind of a joystick turn.
+    /// </summary>
+    public enum JoystickTurnType
+    {
+        VariableDirection,
+        PresetDirection
+    }
+}

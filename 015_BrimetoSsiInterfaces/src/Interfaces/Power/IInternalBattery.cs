@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.Power
+{
+    /// <summary>
+    /// The sensor's internal battery.
+    /// </summary>
+    public interface IInternalBattery : IBattery
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.WifiConfiguration
+{
+    /// <summary>
+    /// Encryption of a Wi-Fi network.
+    /// </summary>
+    public enum EncryptionType
+    {
+    }
+}

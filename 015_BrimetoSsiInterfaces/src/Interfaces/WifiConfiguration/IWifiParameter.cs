@@ -1,0 +1,10 @@
+namespace Brimeto.Ssi.Interfaces.WifiConfiguration
+{
+    /// <summary>
+    /// One Wi-Fi setting.
+    /// </summary>
+    public interface IWifiParameter
+    {
+        WifiParameterType Type { get; }
+    }
+}

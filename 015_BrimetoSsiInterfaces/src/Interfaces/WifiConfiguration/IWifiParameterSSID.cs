@@ -1,0 +1,10 @@
+namespace Brimeto.Ssi.Interfaces.WifiConfiguration
+{
+    /// <summary>
+    /// The Wi-Fi network name.
+    /// </summary>
+    public interface IWifiParameterSSID : IWifiParameter
+    {
+        string SSID { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.Interfaces.WifiConfiguration
+{
+    /// <summary>
+    /// The Wi-Fi settings of the sensor.
+    /// </summary>
+    public class WifiSettings
+    {
+    }
+}

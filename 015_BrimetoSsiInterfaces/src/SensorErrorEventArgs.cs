@@ -1,0 +1,17 @@
+using System;
+
+namespace Brimeto.Ssi
+{
+    /// <summary>
+    /// Data of <see cref="ISensor.ErrorOccurred"/>.
+    /// </summary>
+    public class SensorErrorEventArgs : EventArgs
+    {
+        public SensorErrorEventArgs(string message)
+        {
+            Message = message;
+        }
+
+        public string Message { get; private set; }
+    }
+}
