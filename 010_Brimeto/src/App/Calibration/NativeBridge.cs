@@ -181,7 +181,7 @@ namespace App.Calibration
       public delegate void ArgumentExceptionCallback(string message, string paramName);
     }
     
-    public class ExceptionDispatcher
+    public partial class ExceptionDispatcher
     {
       /// <summary>
       /// The pending slot is per thread. The native call and the check that follows it must run on
@@ -300,7 +300,7 @@ namespace App.Calibration
       }
     };
     
-    private class MeasurementCallbacks
+    private partial class MeasurementCallbacks
     {
       /// <summary>
       /// Kept static for the same reason as the exception delegates: native code keeps the
