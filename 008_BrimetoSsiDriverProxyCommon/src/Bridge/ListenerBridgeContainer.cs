@@ -263,6 +263,28 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge
 
     #region public member methods
     /// <summary>
+    /// Adds an event handler; the first one registers the listener with the driver.
+    /// </summary>
+    public void Add( EventHandler< TEventArgs > handler )
+    {
+      Subscribe();
+      GetListener().EventHandler += handler;
+    }
+
+    /// <summary>
+    /// Removes an event handler; once none is left the listener is removed from the driver.
+    /// </summary>
+    public void Remove( EventHandler< TEventArgs > handler )
+    {
+      if ( listeners.Count > 0 )
+      {
+        listeners[ 0 ].EventHandler -= handler;
+      }
+
+      Unsubscribe();
+    }
+
+    /// <summary>
     /// Gets the listener instance for this SensorBase.
     /// </summary>
     /// <returns>The <see cref="listener"/> instance.</returns>

@@ -5,7 +5,6 @@ using Brimeto.Ssi.DriverCommon.Connection;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.Common.Bridge.Connection;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;
-using Brimeto.Ssi.DriverProxy.Common.Wrapper.Exception;
 
 namespace SensorDriver {
 

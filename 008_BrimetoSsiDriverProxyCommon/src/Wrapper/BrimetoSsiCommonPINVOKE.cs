@@ -1044,6 +1044,12 @@ public class BrimetoSsiCommonPINVOKE {
   [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_ICommunicatorProxy_setMessageReceivedListener")]
   public static extern void ICommunicatorProxy_setMessageReceivedListener(HandleRef jarg1, HandleRef jarg2);
 
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_ICommunicatorProxy_pushMessage")]
+  public static extern void ICommunicatorProxy_pushMessage(HandleRef jarg1, byte[] jarg2, uint jarg3);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_ICommunicatorProxy_onNewMessageReceived")]
+  public static extern void ICommunicatorProxy_onNewMessageReceived(HandleRef jarg1, byte[] jarg2, uint jarg3);
+
   [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_new_ICommunicatorProxy")]
   public static extern IntPtr new_ICommunicatorProxy();
 
@@ -1545,6 +1551,45 @@ public class BrimetoSsiCommonPINVOKE {
   [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_ILongSensorProperty_getValue")]
   public static extern long ILongSensorProperty_getValue(HandleRef jarg1);
 
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_delete_ILuminanceProxy")]
+  public static extern void delete_ILuminanceProxy(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_ILuminanceProxy_getOneByteLuminance")]
+  public static extern IntPtr ILuminanceProxy_getOneByteLuminance(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_IMagnetometerAlignmentProxy_SWIGUpcast")]
+  public static extern IntPtr IMagnetometerAlignmentProxy_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_delete_IMagnetometerAlignmentProxy")]
+  public static extern void delete_IMagnetometerAlignmentProxy(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_IMagnetometerAlignmentProxy_getMagnetometerAlignment")]
+  public static extern IntPtr IMagnetometerAlignmentProxy_getMagnetometerAlignment(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_IMagnetometerCalibrationProxy_SWIGUpcast")]
+  public static extern IntPtr IMagnetometerCalibrationProxy_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_delete_IMagnetometerCalibrationProxy")]
+  public static extern void delete_IMagnetometerCalibrationProxy(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_IMagnetometerCalibrationProxy_getMagnetometerCalibration")]
+  public static extern IntPtr IMagnetometerCalibrationProxy_getMagnetometerCalibration(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_delete_IMessageReceivedListenerProxy")]
+  public static extern void delete_IMessageReceivedListenerProxy(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_IMessageReceivedListenerProxy_onMessageReceived")]
+  public static extern void IMessageReceivedListenerProxy_onMessageReceived(HandleRef jarg1, byte[] jarg2, uint jarg3);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_IOneByteLuminanceProxy_SWIGUpcast")]
+  public static extern IntPtr IOneByteLuminanceProxy_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_delete_IOneByteLuminanceProxy")]
+  public static extern void delete_IOneByteLuminanceProxy(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_IOneByteLuminanceProxy_getLuminance")]
+  public static extern byte IOneByteLuminanceProxy_getLuminance(HandleRef jarg1);
+
   [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_delete_IPowerSourceProxy")]
   public static extern void delete_IPowerSourceProxy(HandleRef jarg1);
 
@@ -1604,6 +1649,9 @@ public class BrimetoSsiCommonPINVOKE {
 
   [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_delete_IRawMessageListenerProxy")]
   public static extern void delete_IRawMessageListenerProxy(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_IRawMessageListenerProxy_onRawMessageUpdate")]
+  public static extern void IRawMessageListenerProxy_onRawMessageUpdate(HandleRef jarg1, int jarg2, byte[] jarg3, uint jarg4);
 
   [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_new_IRawMessageListenerProxy")]
   public static extern IntPtr new_IRawMessageListenerProxy();
@@ -1775,6 +1823,12 @@ public class BrimetoSsiCommonPINVOKE {
 
   [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_ISsiDiagnosticsProxy_removeRawMessageListener")]
   public static extern void ISsiDiagnosticsProxy_removeRawMessageListener(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_ISsiDiagnosticsProxy_sendGetCommand")]
+  public static extern int ISsiDiagnosticsProxy_sendGetCommand(HandleRef jarg1, byte jarg2, byte[] jarg3, uint jarg4, byte jarg5, [In, Out] byte[] jarg6, uint jarg7);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_ISsiDiagnosticsProxy_sendSetCommand")]
+  public static extern void ISsiDiagnosticsProxy_sendSetCommand(HandleRef jarg1, byte jarg2, byte[] jarg3, uint jarg4, byte jarg5);
 
   [DllImport("Brimeto.Ssi.CSWrapped.Common.dll", EntryPoint="CSharp_ISsiDiagnosticsProxy_getSsiDiagnostics")]
   public static extern IntPtr ISsiDiagnosticsProxy_getSsiDiagnostics(HandleRef jarg1);

@@ -120,6 +120,16 @@ namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
         ((ICalibrationProgressListenerProxy)gch.Target).onCalibrationProgressUpdate(new CalibrationProgressProxy(jarg1, false));
       }
     }
+
+    /// <summary>
+    /// True when this object's type declares a method with this name and exactly these parameter types.
+    /// </summary>
+    private bool SwigDerivedClassHasMethod(string methodName, System.Type[] methodTypes) {
+      System.Reflection.MethodInfo methodInfo = this.GetType().GetMethod(methodName,
+        System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic,
+        null, methodTypes, null);
+      return methodInfo != null && typeof(ICalibrationProgressListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    }
   }
 
 }

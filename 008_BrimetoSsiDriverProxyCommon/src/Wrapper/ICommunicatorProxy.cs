@@ -104,6 +104,16 @@ public partial class ICommunicatorProxy : IDisposable {
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
+  public virtual void pushMessage(byte[] message) {
+    BrimetoSsiCommonPINVOKE.ICommunicatorProxy_pushMessage(swigCPtr, message, (uint)message.Length);
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public virtual void onNewMessageReceived(byte[] message) {
+    BrimetoSsiCommonPINVOKE.ICommunicatorProxy_onNewMessageReceived(swigCPtr, message, (uint)message.Length);
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
+  }
+
   /// <summary>
   /// Wrappers built this way own the native object and are registered for callbacks. Wrappers built
   /// from an existing pointer are not registered.

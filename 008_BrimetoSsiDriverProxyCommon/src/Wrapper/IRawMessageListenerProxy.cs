@@ -61,6 +61,12 @@ public partial class IRawMessageListenerProxy : IDisposable {
     // Truncates the pointer to 32 bits; equal handles still give equal hashes, as Equals requires.
     return (int)swigCPtr.Handle.ToInt64();
   }
+
+  public virtual void onRawMessageUpdate(int messageId, byte[] message) {
+    BrimetoSsiCommonPINVOKE.IRawMessageListenerProxy_onRawMessageUpdate(swigCPtr, messageId, message, (uint)message.Length);
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
+  }
+
   public delegate void SwigDelegateIRawMessageListenerProxy_0(IntPtr jarg1, int jarg2, BrimetoSsiCommonPINVOKE.ArrayAndSizeBundle jarg3);
   private static SwigDelegateIRawMessageListenerProxy_0 SwigDelegateIRawMessageListenerProxy_0Instance = new SwigDelegateIRawMessageListenerProxy_0(SwigDirectorOnRawMessageUpdate);
   /// <summary>

@@ -76,6 +76,20 @@ public class ISsiDiagnosticsProxy : ISsiInterfaceProxy {
   }
 
   /// <summary>
+  /// Sends a raw get command; the reply is written into response and its length returned.
+  /// </summary>
+  public virtual int sendGetCommand(byte id, byte[] command, byte responseId, byte[] response) {
+    int ret = BrimetoSsiCommonPINVOKE.ISsiDiagnosticsProxy_sendGetCommand(swigCPtr, id, command, (uint)command.Length, responseId, response, (uint)response.Length);
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  public virtual void sendSetCommand(byte id, byte[] command, byte responseId) {
+    BrimetoSsiCommonPINVOKE.ISsiDiagnosticsProxy_sendSetCommand(swigCPtr, id, command, (uint)command.Length, responseId);
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  /// <summary>
   /// Returns null when the interface is not offered; the wrapper never owns the native object.
   /// </summary>
   public static ISsiDiagnosticsProxy getSsiDiagnostics(ISsiInterfaceProxy iObj) {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Brimeto.ContractsProxy.Bridge;
+using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.Common.Bridge.Utilities.Frame;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;

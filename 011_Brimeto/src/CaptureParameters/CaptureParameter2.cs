@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Brimeto.ContractsProxy.Bridge;
-using Brimeto.Ssi.DriverCommon.Core.Bridge;
+using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.Vision.Wrapper;
 using Brimeto.Ssi.Interfaces.Vision.CaptureParameter;
@@ -21,7 +20,7 @@ namespace CaptureParameters
             captureParameterProxy = ys;
         }
 
-        private class ResolutionMap : MappingTable<ResolutionMap, Resolution, ResolutionProxy>
+        internal class ResolutionMap : MappingTable<ResolutionMap, Resolution, ResolutionProxy>
         {
             protected override void Fill()
             {

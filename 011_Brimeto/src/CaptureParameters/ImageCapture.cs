@@ -4,7 +4,7 @@ namespace CaptureParameters
     using System.IO;
 
     using Brimeto.Ssi.DriverProxy.Common.Bridge;
-    using Brimeto.ContractsProxy.Bridge;
+    using Brimeto.Ssi.DriverCommon;
     using Brimeto.Ssi.DriverProxy.Vision.Wrapper;
     using Brimeto.Ssi.Interfaces;
     using Brimeto.Ssi.Interfaces.Vision.Image;
@@ -265,7 +265,7 @@ namespace CaptureParameters
         {
             get
             {
-                return this.ProxyCapture.getWidth();
+                return (int)this.ProxyCapture.getWidth();
             }
         }
 
@@ -279,7 +279,7 @@ namespace CaptureParameters
         {
             get
             {
-                return this.ProxyCapture.getHeight();
+                return (int)this.ProxyCapture.getHeight();
             }
         }
 

@@ -114,7 +114,7 @@ namespace CaptureParameters
             // callers must handle that.
             switch (imageFormatProxy.getFormatType())
             {
-                case ImageFormatTypeProxy.JPEG:
+                case ImageFormatTypeProxy.IFT_Jpeg:
                     return new JpegImageFormat(imageFormatProxy);
                 default:
                     break;

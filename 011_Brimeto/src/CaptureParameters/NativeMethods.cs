@@ -1091,6 +1091,288 @@ internal class NativeMethods {
 
   [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_new_WhiteBalanceTypeVector")]
   public static extern IntPtr new_WhiteBalanceTypeVector();
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_ICaptureParameterProxy")]
+  public static extern void delete_ICaptureParameterProxy(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterProxy_getType")]
+  public static extern int ICaptureParameterProxy_getType(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterProxy_getCaptureParameterBrightness")]
+  public static extern IntPtr ICaptureParameterProxy_getCaptureParameterBrightness(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterProxy_getCaptureParameterFrame")]
+  public static extern IntPtr ICaptureParameterProxy_getCaptureParameterFrame(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterProxy_getCaptureParameterFrameRateMaximum")]
+  public static extern IntPtr ICaptureParameterProxy_getCaptureParameterFrameRateMaximum(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterProxy_getCaptureParameterImageFormat")]
+  public static extern IntPtr ICaptureParameterProxy_getCaptureParameterImageFormat(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterProxy_getCaptureParameterImageResolution")]
+  public static extern IntPtr ICaptureParameterProxy_getCaptureParameterImageResolution(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterProxy_getCaptureParameterOpticalZoom")]
+  public static extern IntPtr ICaptureParameterProxy_getCaptureParameterOpticalZoom(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterProxy_getCaptureParameterPanoramaOverlap")]
+  public static extern IntPtr ICaptureParameterProxy_getCaptureParameterPanoramaOverlap(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterProxy_getCaptureParameterSharpness")]
+  public static extern IntPtr ICaptureParameterProxy_getCaptureParameterSharpness(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterProxy_getCaptureParameterVideoDigitalZoom")]
+  public static extern IntPtr ICaptureParameterProxy_getCaptureParameterVideoDigitalZoom(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterProxy_getCaptureParameterVideoQuality")]
+  public static extern IntPtr ICaptureParameterProxy_getCaptureParameterVideoQuality(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterProxy_getCaptureParameterVideoResolution")]
+  public static extern IntPtr ICaptureParameterProxy_getCaptureParameterVideoResolution(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterProxy_getCaptureParameterWhiteBalance")]
+  public static extern IntPtr ICaptureParameterProxy_getCaptureParameterWhiteBalance(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_ICaptureParameterImageResolutionProxy")]
+  public static extern void delete_ICaptureParameterImageResolutionProxy(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterImageResolutionProxy_listSupportedResolutions")]
+  public static extern IntPtr ICaptureParameterImageResolutionProxy_listSupportedResolutions(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterImageResolutionProxy_isSupported")]
+  public static extern bool ICaptureParameterImageResolutionProxy_isSupported(HandleRef jarg1, int jarg2);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterImageResolutionProxy_getResolution")]
+  public static extern int ICaptureParameterImageResolutionProxy_getResolution(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterImageResolutionProxy_setResolution")]
+  public static extern void ICaptureParameterImageResolutionProxy_setResolution(HandleRef jarg1, int jarg2);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_ICaptureParameterOpticalZoomProxy")]
+  public static extern void delete_ICaptureParameterOpticalZoomProxy(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterOpticalZoomProxy_getNumberOfSteps")]
+  public static extern int ICaptureParameterOpticalZoomProxy_getNumberOfSteps(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterOpticalZoomProxy_getZoomStep")]
+  public static extern int ICaptureParameterOpticalZoomProxy_getZoomStep(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterOpticalZoomProxy_setZoomStep")]
+  public static extern void ICaptureParameterOpticalZoomProxy_setZoomStep(HandleRef jarg1, int jarg2);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterOpticalZoomProxy_getMagnification")]
+  public static extern double ICaptureParameterOpticalZoomProxy_getMagnification(HandleRef jarg1, int jarg2);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_ICaptureParameterSharpnessProxy")]
+  public static extern void delete_ICaptureParameterSharpnessProxy(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterSharpnessProxy_getMaxSharpnessValue")]
+  public static extern int ICaptureParameterSharpnessProxy_getMaxSharpnessValue(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterSharpnessProxy_getSharpnessModifier")]
+  public static extern int ICaptureParameterSharpnessProxy_getSharpnessModifier(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterSharpnessProxy_setSharpnessModifier")]
+  public static extern void ICaptureParameterSharpnessProxy_setSharpnessModifier(HandleRef jarg1, int jarg2);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_ICaptureParameterPanoramaOverlapProxy")]
+  public static extern void delete_ICaptureParameterPanoramaOverlapProxy(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterPanoramaOverlapProxy_getOverlap")]
+  public static extern int ICaptureParameterPanoramaOverlapProxy_getOverlap(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterPanoramaOverlapProxy_setOverlap")]
+  public static extern void ICaptureParameterPanoramaOverlapProxy_setOverlap(HandleRef jarg1, int jarg2);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_CaptureParameterTypeVector")]
+  public static extern void delete_CaptureParameterTypeVector(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_CaptureParameterTypeVector_size")]
+  public static extern uint CaptureParameterTypeVector_size(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_CaptureParameterTypeVector_getitem")]
+  public static extern int CaptureParameterTypeVector_getitem(HandleRef jarg1, int jarg2);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_new_CaptureParameterTypeVector")]
+  public static extern IntPtr new_CaptureParameterTypeVector();
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_CameraInformationVector")]
+  public static extern void delete_CameraInformationVector(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_CameraInformationVector_size")]
+  public static extern uint CameraInformationVector_size(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_CameraInformationVector_getitem")]
+  public static extern int CameraInformationVector_getitem(HandleRef jarg1, int jarg2);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_new_CameraInformationVector")]
+  public static extern IntPtr new_CameraInformationVector();
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_FrameRateVector")]
+  public static extern void delete_FrameRateVector(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_FrameRateVector_size")]
+  public static extern uint FrameRateVector_size(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_FrameRateVector_getitem")]
+  public static extern int FrameRateVector_getitem(HandleRef jarg1, int jarg2);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_new_FrameRateVector")]
+  public static extern IntPtr new_FrameRateVector();
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_FrameTypeVector")]
+  public static extern void delete_FrameTypeVector(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_FrameTypeVector_size")]
+  public static extern uint FrameTypeVector_size(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_FrameTypeVector_getitem")]
+  public static extern int FrameTypeVector_getitem(HandleRef jarg1, int jarg2);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_new_FrameTypeVector")]
+  public static extern IntPtr new_FrameTypeVector();
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_ICaptureParameterVector")]
+  public static extern void delete_ICaptureParameterVector(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterVector_size")]
+  public static extern uint ICaptureParameterVector_size(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterVector_getitem")]
+  public static extern IntPtr ICaptureParameterVector_getitem(HandleRef jarg1, int jarg2);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_new_ICaptureParameterVector")]
+  public static extern IntPtr new_ICaptureParameterVector();
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterVector_Add")]
+  public static extern void ICaptureParameterVector_Add(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_FocusStateChangedEventProxy")]
+  public static extern void delete_FocusStateChangedEventProxy(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_FocusStateChangedEventProxy_getFocusState")]
+  public static extern int FocusStateChangedEventProxy_getFocusState(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IFrameDecoderProxy_DecodeFrame")]
+  public static extern int IFrameDecoderProxy_DecodeFrame(HandleRef jarg1, byte[] jarg2, int jarg3, [Out] byte[] jarg4, int jarg5);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IImageCaptureProxy_getStream")]
+  public static extern int IImageCaptureProxy_getStream(HandleRef jarg1, [Out] byte[] jarg2, int jarg3);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICameraPropertyProxy_getPixelSize")]
+  public static extern double ICameraPropertyProxy_getPixelSize(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_ICameraPropertyProxy")]
+  public static extern void delete_ICameraPropertyProxy(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicCroppingPropertyProxy_getImageWidth")]
+  public static extern int IIntrinsicCroppingPropertyProxy_getImageWidth(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicCroppingPropertyProxy_getImageHeight")]
+  public static extern int IIntrinsicCroppingPropertyProxy_getImageHeight(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicCroppingPropertyProxy_getSourceColumnInPixel")]
+  public static extern int IIntrinsicCroppingPropertyProxy_getSourceColumnInPixel(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicCroppingPropertyProxy_getSourceRowInPixel")]
+  public static extern int IIntrinsicCroppingPropertyProxy_getSourceRowInPixel(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicCroppingPropertyProxy_getSourceWidthInPixel")]
+  public static extern int IIntrinsicCroppingPropertyProxy_getSourceWidthInPixel(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicCroppingPropertyProxy_getSourceHeightInPixel")]
+  public static extern int IIntrinsicCroppingPropertyProxy_getSourceHeightInPixel(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_IIntrinsicCroppingPropertyProxy")]
+  public static extern void delete_IIntrinsicCroppingPropertyProxy(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicImagePropertyProxy_getWidthInPixel")]
+  public static extern int IIntrinsicImagePropertyProxy_getWidthInPixel(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicImagePropertyProxy_getHeightInPixel")]
+  public static extern int IIntrinsicImagePropertyProxy_getHeightInPixel(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicImagePropertyProxy_getPrincipalDistanceInPixel")]
+  public static extern double IIntrinsicImagePropertyProxy_getPrincipalDistanceInPixel(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicImagePropertyProxy_getPrincipalPointColumnInPixel")]
+  public static extern double IIntrinsicImagePropertyProxy_getPrincipalPointColumnInPixel(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicImagePropertyProxy_getPrincipalPointRowInPixel")]
+  public static extern double IIntrinsicImagePropertyProxy_getPrincipalPointRowInPixel(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_IIntrinsicImagePropertyProxy")]
+  public static extern void delete_IIntrinsicImagePropertyProxy(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicDistortionImagePropertyProxy_getLens")]
+  public static extern int IIntrinsicDistortionImagePropertyProxy_getLens(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicDistortionImagePropertyProxy_getAngularMagnification")]
+  public static extern double IIntrinsicDistortionImagePropertyProxy_getAngularMagnification(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicDistortionImagePropertyProxy_getSymmetric2")]
+  public static extern double IIntrinsicDistortionImagePropertyProxy_getSymmetric2(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicDistortionImagePropertyProxy_getSymmetric4")]
+  public static extern double IIntrinsicDistortionImagePropertyProxy_getSymmetric4(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicDistortionImagePropertyProxy_getSymmetric6")]
+  public static extern double IIntrinsicDistortionImagePropertyProxy_getSymmetric6(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicDistortionImagePropertyProxy_getSymmetric8")]
+  public static extern double IIntrinsicDistortionImagePropertyProxy_getSymmetric8(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicDistortionImagePropertyProxy_getAsymmetricRow")]
+  public static extern double IIntrinsicDistortionImagePropertyProxy_getAsymmetricRow(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IIntrinsicDistortionImagePropertyProxy_getAsymmetricCol")]
+  public static extern double IIntrinsicDistortionImagePropertyProxy_getAsymmetricCol(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_IIntrinsicDistortionImagePropertyProxy")]
+  public static extern void delete_IIntrinsicDistortionImagePropertyProxy(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraPositionX")]
+  public static extern double IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraPositionX(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraPositionY")]
+  public static extern double IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraPositionY(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraPositionZ")]
+  public static extern double IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraPositionZ(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraRotationX")]
+  public static extern double IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraRotationX(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraRotationY")]
+  public static extern double IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraRotationY(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraRotationZ")]
+  public static extern double IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraRotationZ(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_IExtrinsicCameraRelativeToTelescopeImagePropertyProxy")]
+  public static extern void delete_IExtrinsicCameraRelativeToTelescopeImagePropertyProxy(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getPositionX")]
+  public static extern double IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getPositionX(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getPositionY")]
+  public static extern double IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getPositionY(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getPositionZ")]
+  public static extern double IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getPositionZ(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getRotationX")]
+  public static extern double IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getRotationX(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getRotationY")]
+  public static extern double IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getRotationY(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getRotationZ")]
+  public static extern double IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getRotationZ(HandleRef jarg1);
+
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy")]
+  public static extern void delete_IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy(HandleRef jarg1);
 }
 
 }

@@ -5,7 +5,8 @@ using Brimeto.Ssi.Interfaces.Vision.Camera;
 using Brimeto.Ssi.Interfaces.Vision.CaptureParameter;
 using Brimeto.Ssi.Interfaces.Vision.Property;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
-using Brimeto.Ssi.DriverProxy.Vision.Bridge.Features.Vision.SsiVision;
+using static Brimeto.Ssi.DriverProxy.Vision.Bridge.Features.Vision.SsiVision;
+using ImagingPropertyTypeMap = CaptureParameters.ImagingPropertyBase.ImagingPropertyTypeMap;
 
 namespace CaptureParameters
 {
@@ -48,26 +49,8 @@ namespace CaptureParameters
 
 		#region Mapping
 
-		/// <summary>
-		/// Two-way table between the public imaging property types and their native values. Each
-		/// public type appears once.
-		/// </summary>
-		private class ImagingPropertyTypeMap : Brimeto.Ssi.DriverCommon.MappingTable<ImagingPropertyTypeMap, ImagingPropertyType, ImagingPropertyTypeProxy>
-		{
-
-			protected override void Fill()
-			{
-				Add(ImagingPropertyType.CameraID, ImagingPropertyTypeProxy.IPT_CameraID);
-				Add(ImagingPropertyType.Orientation, ImagingPropertyTypeProxy.IPT_Orientation);
-				Add(ImagingPropertyType.RelativeToTelescope, ImagingPropertyTypeProxy.IPT_CameraRelativeToTelescope);
-				Add(ImagingPropertyType.CalibrationDate, ImagingPropertyTypeProxy.IPT_CalibrationDate);
-				Add(ImagingPropertyType.Distortion, ImagingPropertyTypeProxy.IPT_Distortion);
-				Add(ImagingPropertyType.Intrinsic, ImagingPropertyTypeProxy.IPT_Intrinsic);
-				Add(ImagingPropertyType.CameraSpecs, ImagingPropertyTypeProxy.IPT_CameraSpecs);
-				Add(ImagingPropertyType.SerialNumber, ImagingPropertyTypeProxy.IPT_SerialNumber);
-				Add(ImagingPropertyType.Lens, ImagingPropertyTypeProxy.IPT_Lens);
-			}
-		}
+		// The imaging property types map through ImagingPropertyBase.ImagingPropertyTypeMap, the
+		// complete table (this file held a shorter copy).
 
 		#endregion
 
@@ -80,7 +63,7 @@ namespace CaptureParameters
 		/// <summary>
 		/// Two-way table between the public camera feature types and their native values.
 		/// </summary>
-		private class CameraFeatureTypeMap : Brimeto.ContractsProxy.Bridge.MappingTable<CameraFeatureTypeMap, CameraFeatureType, CameraFeatureTypeProxy>
+		private class CameraFeatureTypeMap : Brimeto.Ssi.DriverCommon.MappingTable<CameraFeatureTypeMap, CameraFeatureType, CameraFeatureTypeProxy>
 		{
 
 			protected override void Fill()
@@ -214,7 +197,7 @@ namespace CaptureParameters
             {
                 // The native camera information is mapped back to its public value through the
                 // reverse lookup, value to key.
-                return Brimeto.ContractsProxy.Bridge.MappingTable<CameraInformationMap, CameraInformation, CameraInformationProxy>.Map.MapValueToKey(ProxyObject.getCameraInfo());
+                return Brimeto.Ssi.DriverCommon.MappingTable<CameraInformationMap, CameraInformation, CameraInformationProxy>.Map.MapValueToKey(ProxyObject.getCameraInfo());
             }
         }
 

@@ -1,4 +1,4 @@
-using Brimeto.ContractsProxy.Bridge;
+using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverProxy.Vision.Wrapper;
 using Brimeto.Ssi.Interfaces.Vision.Image;
 using Brimeto.Ssi.Interfaces.Vision.Property;
@@ -31,10 +31,10 @@ namespace CaptureParameters
       get { return MappingTable<WhiteBalanceTypeMap, WhiteBalanceType, WhiteBalanceTypeProxy>.Map.MapValueToKey(_balance.getWhiteBalanceType()); }
     }
 
-    class WhiteBalanceTypeMap : MappingTable<WhiteBalanceTypeMap, WhiteBalanceType, WhiteBalanceTypeProxy>
+    internal class WhiteBalanceTypeMap : MappingTable<WhiteBalanceTypeMap, WhiteBalanceType, WhiteBalanceTypeProxy>
     {
       /// <summary>
-      /// Six white-balance modes, one pair each. A new driver mode needs a line here before it can
+      /// Five white-balance modes, one pair each (Fluorescent has no native value). A new driver mode needs a line here before it can
       /// be reported.
       /// </summary>
       protected override void Fill()
@@ -42,8 +42,7 @@ namespace CaptureParameters
         Add(WhiteBalanceType.Automatic, WhiteBalanceTypeProxy.WBT_Automatic);
         Add(WhiteBalanceType.Daylight, WhiteBalanceTypeProxy.WBT_Daylight);
         Add(WhiteBalanceType.Cloudy, WhiteBalanceTypeProxy.WBT_Cloudy);
-        Add(WhiteBalanceType.Tungsten, WhiteBalanceTypeProxy.WBT_Tungsten);
-        Add(WhiteBalanceType.Fluorescent, WhiteBalanceTypeProxy.WBT_Fluorescent);
+        Add(WhiteBalanceType.Tungsten, WhiteBalanceTypeProxy.WBT_LightBulb);
         Add(WhiteBalanceType.Neon, WhiteBalanceTypeProxy.WBT_Neon);
       }
     }

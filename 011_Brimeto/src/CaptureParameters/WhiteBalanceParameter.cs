@@ -3,8 +3,9 @@ using Brimeto.Ssi.DriverProxy.Vision.Wrapper;
 using Brimeto.Ssi.Interfaces.Vision.CaptureParameter;
 using Brimeto.Ssi.Interfaces.Vision.Image;
 using System.Collections.Generic;
+using WhiteBalanceTypeMap = CaptureParameters.WhiteBalanceImagingProperty.WhiteBalanceTypeMap;
 
-using Brimeto.ContractsProxy.Bridge;
+using Brimeto.Ssi.DriverCommon;
 
 namespace CaptureParameters
 {
@@ -66,14 +67,8 @@ namespace CaptureParameters
 		}
 		#endregion
 
-		#region Private Classes
-		/// <summary>
-		/// Translations for the getter, setter, IsSupported and the list all go through this map.
-		/// </summary>
-		private class WhiteBalanceTypeMap : MappingTable<WhiteBalanceTypeMap, WhiteBalanceType, WhiteBalanceTypeProxy>
-		{
-		}
-		#endregion
+		// White balance types map through WhiteBalanceImagingProperty.WhiteBalanceTypeMap (this file
+		// held an empty copy).
 
 		#region Private Attributes
 		private readonly ICaptureParameterProxy _proxyObject;

@@ -1,7 +1,7 @@
-using Brimeto.Brasatec;
-using Brimeto.Brasatec.DriverCommon.Interfaces.Scanner;
-using Brimeto.Brasatec.DriverProxy.Common.Bridge;
-using Brimeto.Brasatec.DriverProxy.Scanner.Wrapper;
+using Brimeto.Ssi;
+using Brimeto.Ssi.DriverCommon.Interfaces.Scanner;
+using Brimeto.Ssi.DriverProxy.Common.Bridge;
+using Brimeto.Ssi.DriverProxy.Scanner.Wrapper;
 
 namespace App.Scanning
 {
@@ -42,7 +42,7 @@ namespace App.Scanning
                 // The cache is written before the driver. If the driver call throws, the cache
                 // holds a value the driver never accepted.
                 base.IntervalInRadian = value;
-                angular.setIntervalInRadian(new Brimeto.Brasatec.DriverProxy.Common.Wrapper.SphericalAnglesProxy(value.HorizontalAngle, value.VerticalAngle));
+                angular.setIntervalInRadian(new Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy(value.HorizontalAngle, value.VerticalAngle));
             }
         }
 

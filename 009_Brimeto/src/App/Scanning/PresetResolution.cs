@@ -1,9 +1,9 @@
 using System;
-using Brimeto.Brasatec;
-using Brimeto.Brasatec.DriverCommon;
-using Brimeto.Brasatec.Interfaces.Scanner;
-using Brimeto.Brasatec.DriverProxy.Common.Bridge;
-using Brimeto.Brasatec.DriverProxy.Scanner.Wrapper;
+using Brimeto.Ssi;
+using Brimeto.Ssi.DriverCommon;
+using Brimeto.Ssi.Interfaces.Scanner;
+using Brimeto.Ssi.DriverProxy.Common.Bridge;
+using Brimeto.Ssi.DriverProxy.Scanner.Wrapper;
 using System.Collections.Generic;
 namespace App.Scanning
 {
@@ -20,12 +20,12 @@ namespace App.Scanning
 
         private IResolutionPresetProxy preset { get { return IScanResolutionProxy.getResolutionPreset(ProxyObject); } }
 
-        public override Brimeto.Brasatec.Interfaces.Scanner.ResolutionType ResolutionType
+        public override Brimeto.Ssi.Interfaces.Scanner.ResolutionType ResolutionType
         {
             get { return ResolutionType.PresetAngles; }
         }
 
-        public IEnumerable<Brimeto.Brasatec.Interfaces.Scanner.PresetType> ListSupportedPresetTypes
+        public IEnumerable<Brimeto.Ssi.Interfaces.Scanner.PresetType> ListSupportedPresetTypes
         {
             get
             {
@@ -41,7 +41,7 @@ namespace App.Scanning
             }
         }
 
-        public Brimeto.Brasatec.Interfaces.Scanner.PresetType PresetType
+        public Brimeto.Ssi.Interfaces.Scanner.PresetType PresetType
         {
             get { return PresetTypeMap.Map.MapValueToKey(preset.getPresetType()); }
             set { preset.setPresetType(PresetTypeMap.Map.MapKeyToValue(value)); }
@@ -51,14 +51,14 @@ namespace App.Scanning
         /// A two-way mapping between the managed preset enum and the driver's enum. A preset that
         /// should reach the driver must be added here.
         /// </summary>
-        private class PresetTypeMap : MappingTable<PresetTypeMap, Brimeto.Brasatec.Interfaces.Scanner.PresetType, PresetTypeProxy>
+        internal class PresetTypeMap : MappingTable<PresetTypeMap, Brimeto.Ssi.Interfaces.Scanner.PresetType, PresetTypeProxy>
         {
             override protected void Fill()
             {
-                Add(Brimeto.Brasatec.Interfaces.Scanner.PresetType.Coarse, PresetTypeProxy.PresetType_Coarse);
-                Add(Brimeto.Brasatec.Interfaces.Scanner.PresetType.Standard, PresetTypeProxy.PresetType_Standard);
-                Add(Brimeto.Brasatec.Interfaces.Scanner.PresetType.Fine, PresetTypeProxy.PresetType_Fine);
-                Add(Brimeto.Brasatec.Interfaces.Scanner.PresetType.SuperFine, PresetTypeProxy.PresetType_SuperFine);
+                Add(Brimeto.Ssi.Interfaces.Scanner.PresetType.Coarse, PresetTypeProxy.PresetType_Coarse);
+                Add(Brimeto.Ssi.Interfaces.Scanner.PresetType.Standard, PresetTypeProxy.PresetType_Standard);
+                Add(Brimeto.Ssi.Interfaces.Scanner.PresetType.Fine, PresetTypeProxy.PresetType_Fine);
+                Add(Brimeto.Ssi.Interfaces.Scanner.PresetType.SuperFine, PresetTypeProxy.PresetType_SuperFine);
 
             }
         }

@@ -1,19 +1,18 @@
 using System;
 using System.Collections.Generic;
-using Brimeto.Brasatec.DriverCommon;
-using Brimeto.Brasatec.DriverCommon.Interfaces.Scanner;
-using Brimeto.Brasatec.DriverProxy.Common.Bridge;
-using Brimeto.Brasatec.DriverProxy.Common.Bridge.Extensions;
-using Brimeto.Brasatec.DriverProxy.Common.Bridge.Utilities.Frame;
-using Brimeto.Brasatec.DriverProxy.Common.Wrapper;
-using Brimeto.Brasatec.DriverProxy.Scanner.Wrapper;
-using Brimeto.Brasatec.Interfaces.Scanner;
-using Brimeto.Brasatec.Interfaces.Scanner.Points;
-using Brimeto.Brasatec.Interfaces.Utilities.Frame;
-using Brimeto.Brasatec.Interfaces.Utilities.Types;
-using FrameType = Brimeto.Brasatec.Interfaces.Utilities.Types.FrameType;
-using IScanParameter = Brimeto.Brasatec.Interfaces.Scanner.IScanParameter;
-using ResolutionType = Brimeto.Brasatec.Interfaces.Scanner.ResolutionType;
+using Brimeto.Ssi.DriverCommon;
+using Brimeto.Ssi.DriverCommon.Interfaces.Scanner;
+using Brimeto.Ssi.DriverProxy.Common.Bridge;
+using Brimeto.Ssi.DriverProxy.Common.Bridge.Utilities.Frame;
+using Brimeto.Ssi.DriverProxy.Common.Wrapper;
+using Brimeto.Ssi.DriverProxy.Scanner.Wrapper;
+using Brimeto.Ssi.Interfaces.Scanner;
+using Brimeto.Ssi.Interfaces.Scanner.Points;
+using Brimeto.Ssi.Interfaces.Utilities.Frame;
+using Brimeto.Ssi.Interfaces.Utilities.Types;
+using FrameType = Brimeto.Ssi.Interfaces.Utilities.Types.FrameType;
+using IScanParameter = Brimeto.Ssi.Interfaces.Scanner.IScanParameter;
+using ResolutionType = Brimeto.Ssi.Interfaces.Scanner.ResolutionType;
 
 namespace App.Scanning
 {
@@ -85,7 +84,7 @@ namespace App.Scanning
                     // The chosen frame is written back so the native object and the cached wrapper
                     // refer to the same frame.
                     ProxyObject.setFrame(frameProxy);
-                    mFrame = Brimeto.Brasatec.DriverProxy.Common.Bridge.Utilities.Frame.Frame.MapFrame(frameProxy);
+                    mFrame = Brimeto.Ssi.DriverProxy.Common.Bridge.Utilities.Frame.Frame.MapFrame(frameProxy);
                 }
                 return mFrame;
             }
@@ -158,7 +157,7 @@ namespace App.Scanning
         {
             // The managed frame type is mapped to its native value, and the newly created native
             // frame is wrapped. The result is not stored as this object's Frame.
-            return Brimeto.Brasatec.DriverProxy.Common.Bridge.Utilities.Frame.Frame.MapFrame(ProxyObject.createScanFrame(Brimeto.Brasatec.DriverProxy.Common.Bridge.Utilities.Frame.Frame.FrameTypeMap.Map.MapKeyToValue(scanFrameType)));
+            return Brimeto.Ssi.DriverProxy.Common.Bridge.Utilities.Frame.Frame.MapFrame(ProxyObject.createScanFrame(Brimeto.Ssi.DriverProxy.Common.Bridge.Utilities.Frame.Frame.FrameTypeMap.Map.MapKeyToValue(scanFrameType)));
         }
 
         public IScanResolution CreateScanResolution(ResolutionType resolutionType)
@@ -170,8 +169,8 @@ namespace App.Scanning
 
         private IScanResolution CreateResolutionFrom(IScanResolutionProxy arg)
         {
-            // The wrapper class is chosen from the native resolution type. TimeBased shares the
-            // SpatialResolution wrapper. Any type without a case here throws.
+            // The wrapper class is chosen from the native resolution type. Any type without a case
+            // here throws.
             switch (arg.getResolutionType())
             {
                 case ResolutionTypeProxy.ResolutionType_Angular:
@@ -180,10 +179,12 @@ namespace App.Scanning
                     return new SpatialResolution(arg);
                 case ResolutionTypeProxy.ResolutionType_PresetAngles:
                     return new PresetResolution(arg);
+                case ResolutionTypeProxy.ResolutionType_PresetSpatials:
+                    return new PresetSpatialResolution(arg);
                 case ResolutionTypeProxy.ResolutionType_Speed:
                     return new SpeedResolution(arg);
                 case ResolutionTypeProxy.ResolutionType_TimeBased:
-                    return new SpatialResolution(arg);
+                    return new TimeBasedResolution(arg);
                 default:
                     throw new ArgumentOutOfRangeException();
             }
@@ -209,7 +210,7 @@ namespace App.Scanning
         {
             var timeEstimateProxy = scanEstimateProxy.getTimeEstimate();
             var scanEstimate = new ScanEstimate(
-                new Brimeto.Brasatec.Interfaces.Utilities.Time.TimeEstimate(
+                new Brimeto.Ssi.Interfaces.Utilities.Time.TimeEstimate(
                     TimeSpan.FromSeconds(timeEstimateProxy.getTimeElapsed()),
                     TimeSpan.FromSeconds(timeEstimateProxy.getTimeRemaining()),
                     TimeSpan.FromSeconds(timeEstimateProxy.getPredictedDuration())),
@@ -229,7 +230,7 @@ namespace App.Scanning
                 while (framegenerator.MoveNext())
                 {
                     var frameType = framegenerator.Current;
-                    frameTypes.Add(Brimeto.Brasatec.DriverProxy.Common.Bridge.Utilities.Frame.Frame.FrameTypeMap.Map.MapValueToKey(frameType));
+                    frameTypes.Add(Brimeto.Ssi.DriverProxy.Common.Bridge.Utilities.Frame.Frame.FrameTypeMap.Map.MapValueToKey(frameType));
                 }
             }
             return frameTypes;

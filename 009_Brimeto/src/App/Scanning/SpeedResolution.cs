@@ -1,6 +1,6 @@
-using Brimeto.Brasatec.DriverCommon.Interfaces.Scanner;
-using Brimeto.Brasatec.DriverProxy.Common.Bridge;
-using Brimeto.Brasatec.DriverProxy.Scanner.Wrapper;
+using Brimeto.Ssi.DriverCommon.Interfaces.Scanner;
+using Brimeto.Ssi.DriverProxy.Common.Bridge;
+using Brimeto.Ssi.DriverProxy.Scanner.Wrapper;
 
 namespace App.Scanning
 {

@@ -1,7 +1,7 @@
 using System;
-using Brimeto.Brasatec.DriverCommon.Interfaces.Scanner;
-using Brimeto.Brasatec.DriverProxy.Common.Bridge;
-using Brimeto.Brasatec.DriverProxy.Scanner.Wrapper;
+using Brimeto.Ssi.DriverCommon.Interfaces.Scanner;
+using Brimeto.Ssi.DriverProxy.Common.Bridge;
+using Brimeto.Ssi.DriverProxy.Scanner.Wrapper;
 
 namespace App.Scanning
 {
@@ -11,10 +11,7 @@ namespace App.Scanning
     internal class TimeBasedResolution : ResolutionTimeBased, IProxyObjectHolder<IScanResolutionProxy>
     {
         private readonly IScanResolutionProxy scanResolutionProxy;
-        /// <summary>
-        /// This constructor is protected, so instances come only from derived types.
-        /// </summary>
-        protected TimeBasedResolution(IScanResolutionProxy scanResolutionProxy)
+        protected internal TimeBasedResolution(IScanResolutionProxy scanResolutionProxy)
         {
             this.scanResolutionProxy = scanResolutionProxy;
         }

@@ -22,6 +22,13 @@ namespace App.Calibration
 
 		private readonly ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener> stepChangedListeners;
 
+		public AutolockCalibrationAdapter(ProxySensor proxySensor, IAutolockCalibrationProxy calibrationProxy)
+		{
+			this.calibrationProxy = calibrationProxy;
+			this.stepMapper = new CalibrationStepMapper(proxySensor);
+			this.stepChangedListeners = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(proxySensor, calibrationProxy.addCalibrationStepChangedListener, calibrationProxy.removeCalibrationStepChangedListener);
+		}
+
 		public override event EventHandler<CalibrationStepChangedEventArgs> CalibrationStepChanged
 		{
 			add

@@ -28,6 +28,14 @@ namespace App.Calibration
         /// </summary>
         private ICalibrationStepVector _stepContainer;
         private readonly ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener> _stepListenerContainer;
+
+        public AutolockCalibrator(ProxySensor proxySensor, IAutolockAutomaticCalibrationProxy calibrationProxy)
+        {
+            _proxy = calibrationProxy;
+            _stepMapper = new CalibrationStepMapper(proxySensor);
+            _stepListenerContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(proxySensor, calibrationProxy.addCalibrationStepChangedListener, calibrationProxy.removeCalibrationStepChangedListener);
+        }
+
         public sealed override IEnumerable<ICalibrationStep> Steps
         {
             get

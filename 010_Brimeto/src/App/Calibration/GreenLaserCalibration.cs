@@ -31,6 +31,13 @@ namespace App.Calibration
 		ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>
 			_calibrationStepChangedContainer;
 
+		public GreenLaserCalibration(ProxySensor proxySensor, IGreenHighPowerLaserCalibrationProxy calibrationProxy)
+		{
+			_calibrationProxy = calibrationProxy;
+			_stepMapper = new CalibrationStepMapper(proxySensor);
+			_calibrationStepChangedContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(proxySensor, calibrationProxy.addCalibrationStepChangedListener, calibrationProxy.removeCalibrationStepChangedListener);
+		}
+
 		public override event EventHandler<CalibrationStepChangedEventArgs> CalibrationStepChanged
 		{
 			add

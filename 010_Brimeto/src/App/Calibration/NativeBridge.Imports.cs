@@ -2665,5 +2665,77 @@ namespace App.Calibration
 
     [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_delete_IRuntimeLeftInfo")]
     public static extern void delete_IRuntimeLeftInfo(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_delete_InstrumentFaceVector")]
+    public static extern void delete_InstrumentFaceVector(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_InstrumentFaceVector_size")]
+    public static extern uint InstrumentFaceVector_size(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_InstrumentFaceVector_getitem")]
+    public static extern int InstrumentFaceVector_getitem(HandleRef jarg1, int jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_new_InstrumentFaceVector")]
+    public static extern IntPtr new_InstrumentFaceVector();
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_delete_TurnToFeatureVector")]
+    public static extern void delete_TurnToFeatureVector(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_TurnToFeatureVector_size")]
+    public static extern uint TurnToFeatureVector_size(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_TurnToFeatureVector_getitem")]
+    public static extern IntPtr TurnToFeatureVector_getitem(HandleRef jarg1, int jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_TurnToFeatureVector_Add")]
+    public static extern void TurnToFeatureVector_Add(HandleRef jarg1, HandleRef jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_new_TurnToFeatureVector")]
+    public static extern IntPtr new_TurnToFeatureVector();
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_ILaserNeedsServiceInfoProxy_SWIGUpcast")]
+    public static extern IntPtr ILaserNeedsServiceInfoProxy_SWIGUpcast(IntPtr jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_delete_ILaserNeedsServiceInfoProxy")]
+    public static extern void delete_ILaserNeedsServiceInfoProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_ILaserLowPowerRuntimeInfoProxy_SWIGUpcast")]
+    public static extern IntPtr ILaserLowPowerRuntimeInfoProxy_SWIGUpcast(IntPtr jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_delete_ILaserLowPowerRuntimeInfoProxy")]
+    public static extern void delete_ILaserLowPowerRuntimeInfoProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_ILaserHighPowerRuntimeInfoProxy_SWIGUpcast")]
+    public static extern IntPtr ILaserHighPowerRuntimeInfoProxy_SWIGUpcast(IntPtr jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_delete_ILaserHighPowerRuntimeInfoProxy")]
+    public static extern void delete_ILaserHighPowerRuntimeInfoProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_delete_IJoystickTurnProxy")]
+    public static extern void delete_IJoystickTurnProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_ISsiTargetAimingProxy_SWIGUpcast")]
+    public static extern IntPtr ISsiTargetAimingProxy_SWIGUpcast(IntPtr jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_delete_ISsiTargetAimingProxy")]
+    public static extern void delete_ISsiTargetAimingProxy(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_ISsiTargetAimingProxy_listSupportedParameterTypes")]
+    public static extern IntPtr ISsiTargetAimingProxy_listSupportedParameterTypes(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_ISsiTargetAimingProxy_getTargetAimingParameter")]
+    public static extern IntPtr ISsiTargetAimingProxy_getTargetAimingParameter(HandleRef jarg1, int jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_ISsiTargetAimingProxy_setTargetAimingParameter")]
+    public static extern void ISsiTargetAimingProxy_setTargetAimingParameter(HandleRef jarg1, HandleRef jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_ISsiTargetAimingProxy_getTargetAiming")]
+    public static extern IntPtr ISsiTargetAimingProxy_getTargetAiming(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_ISsiDisplayBeta_ListSupportedButtonTypes")]
+    public static extern IntPtr ISsiDisplayBeta_ListSupportedButtonTypes(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_IDisplayElementBitmapProxy_setStream")]
+    public static extern void IDisplayElementBitmapProxy_setStream(HandleRef jarg1, NativeBuffer jarg2);
   }
 }

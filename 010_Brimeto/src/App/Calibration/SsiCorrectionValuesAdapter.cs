@@ -15,10 +15,10 @@ namespace App.Calibration
   /// </summary>
   internal class SsiCorrectionValuesAdapter : SsiCorrectionValuesBase
   {
-    private readonly TotalStationSensor _station;
+    private readonly TotalStationDevice _station;
     private readonly ISsiCorrectionValuesProxy _proxyObject;
 
-    public SsiCorrectionValuesAdapter(TotalStationSensor station, ISsiInterfaceProxy interfaceProxy)
+    public SsiCorrectionValuesAdapter(TotalStationDevice station, ISsiInterfaceProxy interfaceProxy)
     {
       _station = station;
       if (_station.ConnectionState != ConnectionState.Connected)

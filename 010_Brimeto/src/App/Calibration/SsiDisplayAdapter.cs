@@ -18,7 +18,7 @@ namespace App.Calibration
   /// </summary>
   class SsiDisplayAdapter : SsiDisplayBase
   {
-    private readonly TotalStationSensor _station;
+    private readonly TotalStationDevice _station;
 
     // The proxy object for our wrapper cpp class
     private readonly ISsiDisplayBetaProxy _proxy;
@@ -35,7 +35,7 @@ namespace App.Calibration
     /// <summary>
     /// Initializes a new instance of the SsiDisplayAdapter class.
     /// </summary>
-    public SsiDisplayAdapter(TotalStationSensor station, ISsiInterfaceProxy interfaceProxy)
+    public SsiDisplayAdapter(TotalStationDevice station, ISsiInterfaceProxy interfaceProxy)
       :
         base(new ButtonListenerBridge(ISsiDisplayBetaProxy.getSsiDisplayBeta(interfaceProxy).getDefaultButtonListener()))
 
@@ -65,6 +65,16 @@ namespace App.Calibration
       DisplayElementTypeVector types = _proxy.listSupportedElementTypes();
 
       return types.Select((t) => DisplayElementTypeMap.Map.MapValueToKey(t));
+    }
+
+    public override IEnumerable<ButtonType> ListSupportedButtonTypes()
+    {
+      if (_station.ConnectionState != ConnectionState.Connected)
+        throw new NotConnectedException();
+
+      ButtonTypeVector types = _proxy.listSupportedButtonTypes();
+
+      return types.Select((t) => ButtonTypeMap.Map.MapValueToKey(t));
     }
 
     public override void SetButtonListener(IButtonListener listener)

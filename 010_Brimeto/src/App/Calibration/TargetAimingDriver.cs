@@ -24,13 +24,13 @@ namespace App.Calibration
 			}
 		}
 
-		private readonly TotalStationSensor sensor;
+		private readonly TotalStationDevice sensor;
 
 		private readonly ISsiTargetAimingProxy targetAimingProxy;
 
 		private readonly object syncRoot = new object();
 
-		public TargetAimingDriver(TotalStationSensor sensor, ISsiInterfaceProxy ssiInterfaceProxy)
+		public TargetAimingDriver(TotalStationDevice sensor, ISsiInterfaceProxy ssiInterfaceProxy)
 		{
 			this.sensor = sensor;
 			// The connection is checked before the proxy is obtained, so a driver is never built

@@ -16,7 +16,7 @@ namespace App.Calibration
     {
         #region Fields
 
-        private readonly TotalStationSensor _managedSensor;
+        private readonly TotalStationDevice _managedSensor;
         private readonly ISsiTiltCompensatorProxy _ssiTiltCompensator;
         private readonly Object _syncObject = new Object();
 
@@ -24,7 +24,7 @@ namespace App.Calibration
 
         #region Constructor
 
-        public TiltCompensator(TotalStationSensor tiltCompensatorSensor, ISsiInterfaceProxy tiltCompensatorInterfaceProxy)
+        public TiltCompensator(TotalStationDevice tiltCompensatorSensor, ISsiInterfaceProxy tiltCompensatorInterfaceProxy)
         {
             _managedSensor = tiltCompensatorSensor;
             // Construction is refused unless the sensor is connected.

@@ -21,6 +21,14 @@ namespace App.Calibration
 		private readonly ITiltCompensatorCalibrationProxy _calibrationProxy;
 		private readonly CalibrationStepMapper _stepMapper;
 		private readonly ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener> _calibrationStepChangedContainer;
+
+		public TiltCompensatorCalibration(ProxySensor proxySensor, ITiltCompensatorCalibrationProxy calibrationProxy)
+		{
+			_calibrationProxy = calibrationProxy;
+			_stepMapper = new CalibrationStepMapper(proxySensor);
+			_calibrationStepChangedContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(proxySensor, calibrationProxy.addCalibrationStepChangedListener, calibrationProxy.removeCalibrationStepChangedListener);
+		}
+
 		List<ICalibrationStep> _steps;
 		/// <summary>
 		/// Holds the native step vector from the first Steps read, alongside the mapped list built

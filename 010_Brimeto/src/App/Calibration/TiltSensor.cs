@@ -21,7 +21,7 @@ namespace App.Calibration
     /// </summary>
     class TiltSensor : SsiTiltBase
     {
-        private readonly TotalStationSensor _managedSensor;
+        private readonly TotalStationDevice _managedSensor;
         private readonly ISsiTiltProxy _ssiTilt;
 
         private readonly ListenerBridgeContainer<TiltChangedEventArgs, TiltChangedListener>
@@ -30,7 +30,7 @@ namespace App.Calibration
         private readonly ListenerBridgeContainer<TiltStateChangedEventArgs, TiltStateChangedListener>
             _tiltStateChangedListenerBridgeContainer;
 
-        public TiltSensor(TotalStationSensor tiltSensor, ISsiInterfaceProxy tiltInterfaceProxy)
+        public TiltSensor(TotalStationDevice tiltSensor, ISsiInterfaceProxy tiltInterfaceProxy)
         {
             _managedSensor = tiltSensor;
             // Construction is refused unless the sensor is connected, so the native tilt proxy is

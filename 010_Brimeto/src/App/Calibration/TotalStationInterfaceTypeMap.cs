@@ -21,33 +21,33 @@ internal class TotalStationInterfaceTypeMap : Brimeto.Ssi.DriverProxy.Common.Bri
     // The base entries are added first; adding a key here that the base already holds depends on
     // how the base Add treats duplicates.
     base.Fill();
-    base.Add(InterfaceTypeTotalStation.HorizontalAngleAdjustment, SsiInterfaceTypeProxy.HorizontalAngleAdjustmentInterfaceType);
-    base.Add(InterfaceType.StartupConfiguration, SsiInterfaceTypeProxy.StartupConfigurationInterfaceType);
-    base.Add(InterfaceTypeTotalStation.Tracking, SsiInterfaceTypeProxy.TrackingInterfaceType);
-    base.Add(InterfaceTypeTotalStation.Reticle, SsiInterfaceTypeProxy.ReticleInterfaceType);
-    base.Add(InterfaceTypeTotalStation.Search, SsiInterfaceTypeProxy.SearchInterfaceType);
-    base.Add(InterfaceTypeTotalStation.TrackLight, SsiInterfaceTypeProxy.TrackLightInterfaceType);
-    base.Add(InterfaceTypeTotalStation.Face, SsiInterfaceTypeProxy.FaceInterfaceType);
-    base.Add(InterfaceTypeTotalStation.ServoFocus, SsiInterfaceTypeProxy.ServoFocusInterfaceType);
+    base.Add(InterfaceTypeTotalStation.HorizontalAngleAdjustment, SsiInterfaceTypeProxy.IT_SsiHorizontalAngleAdjustment);
+    base.Add(InterfaceType.StartupConfiguration, SsiInterfaceTypeProxy.IT_SsiStartupConfiguration);
+    base.Add(InterfaceTypeTotalStation.Tracking, SsiInterfaceTypeProxy.IT_SsiTracking);
+    base.Add(InterfaceTypeTotalStation.Reticle, SsiInterfaceTypeProxy.IT_SsiReticle);
+    base.Add(InterfaceTypeTotalStation.Search, SsiInterfaceTypeProxy.IT_SsiSearch);
+    base.Add(InterfaceTypeTotalStation.TrackLight, SsiInterfaceTypeProxy.IT_SsiTrackLight);
+    base.Add(InterfaceTypeTotalStation.Face, SsiInterfaceTypeProxy.IT_SsiFace);
+    base.Add(InterfaceTypeTotalStation.ServoFocus, SsiInterfaceTypeProxy.IT_SsiServoFocus);
     // The managed status-light capability points to the Gws-named native type, not to a plain
     // status-light name.
-    base.Add(InterfaceType.StatusLight, SsiInterfaceTypeProxy.GwsStatusLightInterfaceType); 
-    base.Add(InterfaceTypeVision.Vision, SsiInterfaceTypeProxy.VisionInterfaceType);
-    base.Add(InterfaceTypeTotalStation.RadioConfigurationTS, SsiInterfaceTypeProxy.RadioConfigurationInterfaceType );
-    base.Add(InterfaceTypeTotalStation.CorrectionValues, SsiInterfaceTypeProxy.CorrectionValuesInterfaceType );
-    base.Add(InterfaceTypeTotalStation.Target, SsiInterfaceTypeProxy.TargetInterfaceType );
+    base.Add(InterfaceType.StatusLight, SsiInterfaceTypeProxy.IT_SsiGwsStatusLight); 
+    base.Add(InterfaceTypeVision.Vision, SsiInterfaceTypeProxy.IT_SsiVision);
+    base.Add(InterfaceTypeTotalStation.RadioConfigurationTS, SsiInterfaceTypeProxy.IT_SsiRadioConfiguration );
+    base.Add(InterfaceTypeTotalStation.CorrectionValues, SsiInterfaceTypeProxy.IT_SsiCorrectionValues );
+    base.Add(InterfaceTypeTotalStation.Target, SsiInterfaceTypeProxy.IT_SsiTarget );
     // A scanner capability is registered here as well, so a total station can expose the scanner
     // interface.
-    base.Add(Brimeto.Ssi.Interfaces.Scanner.InterfaceTypeScanner.Scanner, SsiInterfaceTypeProxy.ScannerInterfaceType );
-    base.Add(InterfaceTypeTotalStation.Measurement, SsiInterfaceTypeProxy.MeasurementInterfaceType );
-    base.Add(InterfaceTypeTotalStation.TargetAiming, SsiInterfaceTypeProxy.TargetAimingInterfaceType );
-    base.Add(InterfaceTypeTotalStation.MultiTargetSearch, SsiInterfaceTypeProxy.MultiTargetSearchInterfaceType );
-    base.Add(InterfaceTypeTotalStation.IdleAngles, SsiInterfaceTypeProxy.IdleAnglesInterfaceType);
+    base.Add(Brimeto.Ssi.Interfaces.Scanner.InterfaceTypeScanner.Scanner, SsiInterfaceTypeProxy.IT_SsiScanner );
+    base.Add(InterfaceTypeTotalStation.Measurement, SsiInterfaceTypeProxy.IT_SsiMeasurement );
+    base.Add(InterfaceTypeTotalStation.TargetAiming, SsiInterfaceTypeProxy.IT_SsiTargetAiming );
+    base.Add(InterfaceTypeTotalStation.MultiTargetSearch, SsiInterfaceTypeProxy.IT_SsiMultiTargetSearch );
+    base.Add(InterfaceTypeTotalStation.IdleAngles, SsiInterfaceTypeProxy.IT_SsiIdleAngles);
     // CommunicationQuality maps to the native type named CommunicationQualityStrength; the two
     // names differ on purpose in this map.
-    base.Add(InterfaceType.CommunicationQuality, SsiInterfaceTypeProxy.CommunicationQualityStrengthInterfaceType );
-    base.Add(InterfaceType.Display, SsiInterfaceTypeProxy.DisplayInterfaceType );
-    base.Add(InterfaceTypeTotalStation.LaserPlummet, SsiInterfaceTypeProxy.LaserPlummetInterfaceType );
+    base.Add(InterfaceType.CommunicationQuality, SsiInterfaceTypeProxy.IT_SsiCommunicationQualityStrength );
+    base.Add(InterfaceType.Display, SsiInterfaceTypeProxy.IT_SsiDisplay );
+    base.Add(InterfaceTypeTotalStation.LaserPlummet, SsiInterfaceTypeProxy.IT_SsiLaserPlummet );
   }
 
   public TotalStationInterfaceTypeMap()

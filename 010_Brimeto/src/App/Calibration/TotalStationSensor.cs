@@ -17,13 +17,13 @@ namespace App.Calibration
         #region Variables Declaration
 
         private readonly object _lock = new object();
-        private readonly global::TotalStationSensor _sensor;
+        private readonly TotalStationDevice _sensor;
         private readonly ISsiFaceProxy _ssiFace;
         #endregion
 
         #region Constructor
 
-        public TotalStationSensor(global::TotalStationSensor sensor, ISsiInterfaceProxy serviceInterface)
+        public TotalStationSensor(TotalStationDevice sensor, ISsiInterfaceProxy serviceInterface)
         {
             // A sensor that is not connected is rejected up front, so no proxy is ever built for
             // it.

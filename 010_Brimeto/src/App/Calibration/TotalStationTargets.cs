@@ -18,11 +18,11 @@ namespace App.Calibration
     /// </summary>
     internal class TotalStationTargets : SsiTargetsBase
     {
-        private readonly TotalStationSensor sensor;
+        private readonly TotalStationDevice sensor;
         private readonly ISsiTargetsProxy targetsProxy;
         private readonly ListenerBridgeContainer<TargetChangedEventArgs, TargetChangeListener> targetChangedListeners;
 
-        public TotalStationTargets(TotalStationSensor sensor, ISsiInterfaceProxy interfaceProxy)
+        public TotalStationTargets(TotalStationDevice sensor, ISsiInterfaceProxy interfaceProxy)
         {
             this.sensor = sensor;
             // The connection check runs before the native proxy is fetched, so an instance is

@@ -19,6 +19,13 @@ namespace App.Calibration
 
 		private readonly ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener> stepChangedListeners;
 
+		public TrunnionAxisCalibrationAdapter(ProxySensor proxySensor, ITrunnionAxisErrorCalibrationProxy calibrationProxy)
+		{
+			this.proxy = calibrationProxy;
+			this.stepMapper = new CalibrationStepMapper(proxySensor);
+			this.stepChangedListeners = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(proxySensor, calibrationProxy.addCalibrationStepChangedListener, calibrationProxy.removeCalibrationStepChangedListener);
+		}
+
 		private List<ICalibrationStep> steps;
 
 		private ICalibrationStepVector stepVector;

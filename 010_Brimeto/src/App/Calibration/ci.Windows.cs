@@ -21,6 +21,14 @@ namespace App.Calibration
         private readonly ICollimationErrorCalibrationProxy _proxy;
         private readonly CalibrationStepMapper _stepMapper;
         private readonly ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener> _listenerBridgeContainer;
+
+        public CollimationErrorCalibrationAdapter(ProxySensor proxySensor, ICollimationErrorCalibrationProxy calibrationProxy)
+        {
+            _proxy = calibrationProxy;
+            _stepMapper = new CalibrationStepMapper(proxySensor);
+            _listenerBridgeContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(proxySensor, calibrationProxy.addCalibrationStepChangedListener, calibrationProxy.removeCalibrationStepChangedListener);
+        }
+
         private List<ICalibrationStep> _steps;
         private ICalibrationStepVector _proxySteps;
 

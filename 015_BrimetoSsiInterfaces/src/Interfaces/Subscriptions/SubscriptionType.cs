@@ -7,6 +7,9 @@ namespace Brimeto.Ssi.Interfaces.Subscriptions
     {
         private readonly string _name;
 
+        /// <summary>No subscription; every sensor lists it.</summary>
+        public static readonly SubscriptionType None = new SubscriptionType("None");
+
         protected SubscriptionType(string name)
         {
             _name = name;

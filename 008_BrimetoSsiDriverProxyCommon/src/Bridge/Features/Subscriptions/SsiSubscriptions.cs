@@ -56,6 +56,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge.Features.Subscriptions
             if (_sensor.ConnectionState == Brimeto.Ssi.Connection.ConnectionState.Connected)
             {
                 _ssiInterfaceProxy = ssiInterfaceProxy;
+                _interface = ISsiSubscriptionsProxy.getSsiSubscriptions(ssiInterfaceProxy);
 
                 _subscriptionTypeMap = SubscriptionTypeMap.Map;
             }
@@ -126,12 +127,14 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge.Features.Subscriptions
         #region SubscriptionTypeMap
 
         /// <summary>
-        /// Two-way table between SubscriptionType and SubscriptionTypeProxy. Fill adds no entries
-        /// in this class.
+        /// Two-way table between SubscriptionType and SubscriptionTypeProxy.
         /// </summary>
         public class SubscriptionTypeMap : MappingTable<SubscriptionTypeMap, SubscriptionType, SubscriptionTypeProxy>
         {
-            protected override void Fill() { }
+            protected override void Fill()
+            {
+                Add(SubscriptionType.None, SubscriptionTypeProxy.SUBSCRIPTION_NONE);
+            }
 
             public SubscriptionTypeMap()
             {

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using App.Scanning;
-namespace Brimeto.Brasatec.DriverProxy.Scanner.Wrapper {
+namespace Brimeto.Ssi.DriverProxy.Scanner.Wrapper {
 public class IResolutionSpatialProxy : IScanResolutionProxy {
   private HandleRef swigCPtr;
 

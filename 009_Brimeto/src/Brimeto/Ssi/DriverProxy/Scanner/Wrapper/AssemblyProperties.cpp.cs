@@ -1,15 +1,7 @@
 using System;
 using System.Reflection;
 
-[assembly: AssemblyTitle("Brimeto.Ssi.DriverProxy.Scanner.Windows")]
-[assembly: AssemblyDescription("")]
-[assembly: AssemblyConfiguration("")]
-[assembly: AssemblyCompany("Brimeto Inc.")]
-[assembly: AssemblyProduct("Brimeto Precision SDK")]
-[assembly: AssemblyCopyright("Copyright (c) 2016, Brimeto Inc.")]
-[assembly: AssemblyVersion("2018.0.0.0")]
-[assembly: AssemblyInformationalVersion("2018.0.268.17835")]
-[assembly: AssemblyFileVersion("2018.0.0.0")]
+// The assembly attributes that stood here are left out: one assembly holds one set, 010's AssemblyInfo.cs.
 
 namespace Brimeto.Ssi.DriverProxy.Scanner.Wrapper
 {

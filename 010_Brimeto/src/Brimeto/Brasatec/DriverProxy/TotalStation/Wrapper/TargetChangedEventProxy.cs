@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using App.Calibration;
 
-namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
+namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
 
 public class TargetChangedEventProxy : IDisposable {
   private HandleRef swigCPtr;

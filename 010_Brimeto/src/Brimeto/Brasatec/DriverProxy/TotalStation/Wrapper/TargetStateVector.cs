@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using App.Calibration;
 
-namespace Brimeto.Brasatec.DriverProxy.TotalStation.Wrapper {
+namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
 
 /// <summary>
 /// Read-only view of a native list of target states. The wrapper holds the native pointer and frees

@@ -79,6 +79,21 @@ public class IDisplayElementBitmapProxy : IDisplayElementProxy {
   }
 
   /// <summary>
+  /// The bytes are pinned for the call and handed over as a pointer and length; a null stream
+  /// goes as a zero pointer.
+  /// </summary>
+  public virtual void setStream(byte[] stream) {
+    GCHandle pinned = GCHandle.Alloc(stream, GCHandleType.Pinned);
+    try {
+      NativeBridge.IDisplayElementBitmapProxy_setStream(swigCPtr, new NativeBridge.NativeBuffer(pinned.AddrOfPinnedObject(), stream == null ? 0u : (uint)stream.Length));
+    }
+    finally {
+      pinned.Free();
+    }
+    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+  }
+
+  /// <summary>
   /// The returned PointProxy owns its native memory and frees it when disposed. It is not a live
   /// view of the element.
   /// </summary>

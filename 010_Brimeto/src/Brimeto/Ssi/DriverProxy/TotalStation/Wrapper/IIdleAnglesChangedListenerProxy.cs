@@ -128,6 +128,14 @@ swigHandleMap.Add(swigCPtr.Handle, swigGCHandle);
  global::App.Calibration.NativeBridge.IdleAnglesChangedListenerProxyDirectorConnect(swigCPtr, swigDelegate0); 
 }
 
+  /// <summary>
+  /// True when a subclass overrides the method, so only then do native calls come back here.
+  /// </summary>
+  private bool DerivedFromJavaProxy(string methodName, Type[] methodTypes) {
+    System.Reflection.MethodInfo methodInfo = GetType().GetMethod(methodName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, methodTypes, null);
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IIdleAnglesChangedListenerProxy));
+  }
+
   private void SwigDirectorDisconnect()
 {
 lock (swigHandleMap) {

@@ -89,6 +89,14 @@ public partial class ILinkQualityListenerProxy : IDisposable {
     NativeBridge.ILinkQualityListenerProxy_director_connect(swigCPtr, linkQualityDelegate);
   }
 
+  /// <summary>
+  /// True when a subclass overrides the method, so only then do native calls come back here.
+  /// </summary>
+  private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
+    System.Reflection.MethodInfo methodInfo = GetType().GetMethod(methodName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, methodTypes, null);
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ILinkQualityListenerProxy));
+  }
+
   private void UnregisterDirector() {
     lock (directorMap) {
       directorMap.Remove(swigCPtr.Handle);

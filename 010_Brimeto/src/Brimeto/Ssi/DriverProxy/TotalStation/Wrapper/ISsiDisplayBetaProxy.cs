@@ -77,6 +77,13 @@ public class ISsiDisplayBetaProxy : Brimeto.Ssi.DriverProxy.Common.Wrapper.ISsiI
     return ret;
   }
 
+  public virtual ButtonTypeVector listSupportedButtonTypes() {
+    // Owned by the caller, as the element types are.
+    ButtonTypeVector ret = new ButtonTypeVector(NativeBridge.ISsiDisplayBeta_ListSupportedButtonTypes(handleRef), true);
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    return ret;
+  }
+
   public virtual bool isSupported(DisplayElementTypeProxy type) {
     bool ret = NativeBridge.ISsiDisplayBeta_IsSupported(handleRef, (int)type);
     if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
@@ -93,7 +100,7 @@ public class ISsiDisplayBetaProxy : Brimeto.Ssi.DriverProxy.Common.Wrapper.ISsiI
   }
 
   public virtual void updateDisplay(DisplayElementVector displayElements) {
-    NativeBridge.ISsiDisplayBeta_UpdateDisplay(handleRef, DisplayElementVector.GetCPtr(displayElements));
+    NativeBridge.ISsiDisplayBeta_UpdateDisplay(handleRef, DisplayElementVector.GetHandle(displayElements));
     if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 

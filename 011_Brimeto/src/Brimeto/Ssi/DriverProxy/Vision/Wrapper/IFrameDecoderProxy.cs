@@ -67,6 +67,16 @@ public class IFrameDecoderProxy : global::System.IDisposable {
     if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
   }
 
+  /// <summary>
+  /// Decodes one H.264 frame into rgbBuffer as 32-bit pixels (at most its length); returns the
+  /// bytes written.
+  /// </summary>
+  public virtual int DecodeFrame(byte[] h264Buffer, byte[] rgbBuffer) {
+    int ret = NativeMethods.IFrameDecoderProxy_DecodeFrame(swigCPtr, h264Buffer, h264Buffer.Length, rgbBuffer, rgbBuffer.Length);
+    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    return ret;
+  }
+
   public virtual void CloseDecoder() {
     NativeMethods.IFrameDecoderProxy_CloseDecoder(swigCPtr);
     if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();

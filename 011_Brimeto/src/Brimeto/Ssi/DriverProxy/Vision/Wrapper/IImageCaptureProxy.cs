@@ -67,6 +67,14 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper
       if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
       return ret;
     }
+    /// <summary>
+    /// Copies the capture data into buffer (at most its length); returns the bytes copied.
+    /// </summary>
+    public virtual int getStream(byte[] buffer) {
+      int ret = global::CaptureParameters.NativeMethods.IImageCaptureProxy_getStream(swigCPtr, buffer, buffer.Length);
+      if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+      return ret;
+    }
     public virtual uint getWidth() {
       uint ret = global::CaptureParameters.NativeMethods.IImageCaptureProxy_getWidth(swigCPtr);
       if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();

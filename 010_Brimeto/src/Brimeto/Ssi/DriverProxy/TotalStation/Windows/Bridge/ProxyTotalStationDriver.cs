@@ -4,7 +4,7 @@ using Brimeto.Ssi.DriverProxy.Common.Windows.Bridge;
 
 namespace Brimeto.Ssi.DriverProxy.TotalStation.Windows.Bridge
 {
-	public abstract class ProxyTotalStationDriver : ProxyDriver
+	public abstract class ProxyTotalStationDriver : Common.Windows.Bridge.ProxyDriver
 	{
 		protected ProxyTotalStationDriver(IApplicationLicense license, string libraryName)
 			: base(license, libraryName)

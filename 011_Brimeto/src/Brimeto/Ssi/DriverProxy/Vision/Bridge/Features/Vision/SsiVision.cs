@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Runtime.InteropServices;
 using CaptureParameters;
-using Brimeto.ContractsProxy.Bridge;
 using Brimeto.Ssi.Connection;
 using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
@@ -40,12 +39,13 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Bridge.Features.Vision
         /// Two-way table between the public camera enum and the proxy enum. A value added here must
         /// also be added on both enums.
         /// </summary>
-        internal class CameraInformationMap : Brimeto.ContractsProxy.Bridge.MappingTable<CameraInformationMap, CameraInformation, CameraInformationProxy>
+        internal class CameraInformationMap : Brimeto.Ssi.DriverCommon.MappingTable<CameraInformationMap, CameraInformation, CameraInformationProxy>
         {
             protected override void Fill()
             {
                 Add(CameraInformation.Default,   CameraInformationProxy.CI_Default);
                 Add(CameraInformation.Tele,      CameraInformationProxy.CI_Tele);
+                Add(CameraInformation.Measure,   CameraInformationProxy.CI_Measure);
                 Add(CameraInformation.Overview,  CameraInformationProxy.CI_Overview);
                 Add(CameraInformation.Panorama,  CameraInformationProxy.CI_Panorama);
                 Add(CameraInformation.Plummet,   CameraInformationProxy.CI_Plummet);

@@ -1,0 +1,9 @@
+namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
+
+public enum BatteryChargingStateProxy {
+  BCS_Charging,
+  BCS_NotCharging,
+  BCS_NotSupported
+}
+
+}

@@ -1,0 +1,7 @@
+namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
+
+public enum CalibrationParameterTypeProxy {
+  CPT_IgnoreWarning
+}
+
+}

@@ -1,0 +1,8 @@
+namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
+
+public enum CalibrationRequirementTypeProxy {
+  CalibrationRequirementTypeSlopeDistance,
+  CalibrationRequirementTypeVerticalAngle
+}
+
+}

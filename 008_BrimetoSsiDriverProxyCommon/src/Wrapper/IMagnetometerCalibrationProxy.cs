@@ -1,0 +1,69 @@
+namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
+
+using System;
+using System.Runtime.InteropServices;
+
+public class IMagnetometerCalibrationProxy : ICalibrationContainerProxy {
+  private HandleRef swigCPtr;
+
+  /// <summary>
+  /// The native pointer is upcast for the base class, which keeps its own handle, while this class
+  /// keeps the original pointer for its own native calls.
+  /// </summary>
+  public IMagnetometerCalibrationProxy(IntPtr cPtr, bool cMemoryOwn) : base(BrimetoSsiCommonPINVOKE.IMagnetometerCalibrationProxy_SWIGUpcast(cPtr), cMemoryOwn) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public static HandleRef getCPtr(IMagnetometerCalibrationProxy obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~IMagnetometerCalibrationProxy() {
+    Dispose();
+  }
+
+  public override void Dispose() {
+    // Dispose can run from both user code and the finalizer thread, so the lock keeps the native
+    // delete from running twice.
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          // The ownership flag is cleared before the delete so a second Dispose never frees the
+          // same native object again.
+          swigCMemOwn = false;
+          BrimetoSsiCommonPINVOKE.delete_IMagnetometerCalibrationProxy(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      GC.SuppressFinalize(this);
+      base.Dispose();
+    }
+  }
+
+  public override bool Equals(object obj) {
+    bool equal = false;
+    if (obj is IMagnetometerCalibrationProxy) {
+      IMagnetometerCalibrationProxy dirObj = (IMagnetometerCalibrationProxy)obj;
+      // Equality is by native address, so two wrappers around the same native object compare
+      // equal.
+      equal = (swigCPtr.Handle.ToInt64() == dirObj.swigCPtr.Handle.ToInt64());
+    }
+    return equal;
+  }
+  
+  public override int GetHashCode() {
+    return (int)swigCPtr.Handle.ToInt64();
+  }
+
+  public static IMagnetometerCalibrationProxy getMagnetometerCalibration(ICalibrationContainerProxy iObj) {
+    IntPtr cPtr = BrimetoSsiCommonPINVOKE.IMagnetometerCalibrationProxy_getMagnetometerCalibration(ICalibrationContainerProxy.getCPtr(iObj));
+    // The result is borrowed (cMemoryOwn false), so disposing it never deletes the calibration,
+    // and a null native result gives null.
+    IMagnetometerCalibrationProxy ret = (cPtr == IntPtr.Zero) ? null : new IMagnetometerCalibrationProxy(cPtr, false);
+    if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+}
+
+}

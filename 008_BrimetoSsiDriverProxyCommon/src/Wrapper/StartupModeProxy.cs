@@ -1,0 +1,6 @@
+namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
+
+public enum StartupModeProxy {
+}
+
+}
