@@ -4,8 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using Brimeto.Ssi.Connection;
-using Brimeto.Ssi.DriverProxy.Common.Bridge;
-using Brimeto.Ssi.DriverProxy.Common.Wrapper;
 using Brimeto.Ssi.Interfaces;
 using Brimeto.Ssi.Interfaces.Authentication;
 using Brimeto.Ssi.Interfaces.Calibration;
@@ -13,12 +11,14 @@ using Brimeto.Ssi.Interfaces.Diagnostics;
 using Brimeto.Ssi.Interfaces.Power;
 using Brimeto.Ssi.Interfaces.SensorProperties;
 using Brimeto.Ssi.Interfaces.Subscriptions;
+using Brimeto.Ssi.Interfaces.Tilt;
 using Xunit;
 
 namespace Brimeto.Ssi.Tests
 {
-    // Jobs 12-21 through 008's driver, sensor and features over the native stand-in, behind the licence check (a
-    // licence of the test's own). Events come through the thread pool, unordered. The instrument is shared.
+    // Jobs 12-21 and 27 through a total-station driver (010), its device and 008's features over the native
+    // stand-in, behind the licence check (a licence of the test's own). Events come through the thread pool,
+    // unordered. The instrument is shared.
     [Collection("Native instrument")]
     public class ProxyCommonTests
     {
@@ -32,15 +32,9 @@ namespace Brimeto.Ssi.Tests
             public bool IsTotalStationAdvancedAllowed() => false;
         }
 
-        private class Sensor : ProxySensor
-        {
-            public Sensor(IDriverProxy driver) : base(driver) { }
-        }
-
-        private class Driver : DriverProxy.Common.Windows.Bridge.ProxyDriver
+        private class Driver : DriverProxy.TotalStation.Windows.Bridge.ProxyTotalStationDriver
         {
             public Driver(IApplicationLicense licence, string library = "Brimeto.Ssi.TotalStationDriver.dll") : base(licence, library) { }
-            protected override ISensor CreateSensorInternal() => new Sensor(_driverProxy);
         }
 
         // A transport whose instrument answers [id, x] with [9, x + 1]; with Cancel set, Connect waits for it.
@@ -104,7 +98,7 @@ namespace Brimeto.Ssi.Tests
             var states = new BlockingCollection<ConnectionState>();
             sensor.ConnectionStateChanged += (s, e) => states.Add(e.ConnectionState);
             Assert.Contains(ConnectionParameterType.DiagnosticSettings, sensor.ListSupportedConnectionParameterTypes(ConnectionType.ConnectionTypeTcpIp));
-            Assert.Throws<SsiException>(() => sensor.Connect(Settings(sensor, "192.0.2.1")));
+            Assert.Throws<SsiException>(() => sensor.Connect(Settings(sensor, "instrument")));
             Assert.Throws<NotConnectedException>(() => sensor.GetInterface<ISsiPower>());
             sensor.Connect(Settings(sensor));
             sensor.Disconnect();
@@ -116,14 +110,14 @@ namespace Brimeto.Ssi.Tests
         public void ConnectsThroughTheApplicationsCommunicatorOrCancels()
         {
             var waiting = new Communicator { Cancel = new ManualResetEvent(false) };
-            var trying = (Sensor)new Driver(new Licence()).CreateSensor();
-            var connecting = trying.BeginConnect(Settings(trying, "192.0.2.1", waiting), null);
+            var trying = (DriverCommon.SensorBase)new Driver(new Licence()).CreateSensor();
+            var connecting = trying.BeginConnect(Settings(trying, "instrument", waiting), null);
             Assert.True(waiting.Connecting.WaitOne(5000));
             trying.CancelConnect();
             trying.EndConnect(connecting);
             Assert.Equal(ConnectionState.Disconnected, trying.ConnectionState);
             var communicator = new Communicator();
-            var sensor = Connect("192.0.2.1", communicator);
+            var sensor = Connect("instrument", communicator);
             Assert.Equal(new byte[] { 42 }, sensor.GetInterface<ISsiDiagnostics>().SendGetCommand(1, new byte[] { 41 }, 9));
             communicator.Lose();
             Assert.Equal(ConnectionState.Disconnected, sensor.ConnectionState);
@@ -206,6 +200,23 @@ namespace Brimeto.Ssi.Tests
             Assert.Equal("12345678", authentication.GetAuthenticationPuk());
             Assert.Throws<SsiException>(() => Connect());
             Assert.Equal(ConnectionState.Connected, Connect(puk: true).ConnectionState);
+        }
+
+        [Fact]
+        public void StreamsTheTiltAndSwitchesItsCompensator()
+        {
+            var sensor = Connect();
+            var tilt = sensor.GetInterface<ISsiTilt>();
+            var values = new BlockingCollection<LevelTilt>();
+            tilt.TiltChanged += (s, e) => values.Add(e.Tilt);
+            Assert.Equal(TiltState.Ok, tilt.GetTilt().TiltState);
+            tilt.StartStreamingTiltValues();
+            Assert.Throws<SsiException>(() => tilt.StartStreamingTiltValues());
+            Assert.Equal(0, Events(values, 1)[0].Trunnion);
+            var compensator = sensor.GetInterface<ISsiTiltCompensator>();
+            compensator.DisableCompensator();
+            Assert.False(compensator.IsCompensatorEnabled);
+            compensator.EnableCompensator();
         }
     }
 }

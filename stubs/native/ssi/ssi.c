@@ -21,6 +21,7 @@ void ssi_free(obj *o)
 }
 
 unsigned char ssi_supported[IT_COUNT];
+instrument ssi_instrument = { 0, 1.5707963267948966, 0, 0 };
 
 vec *vec_new(void)
 {

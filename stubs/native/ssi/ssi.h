@@ -95,4 +95,8 @@ int ssi_connected_in(int module, feature *f);
 #define ssi_raise(code, message) ssi_raise_in(MODULE, code, message)
 #define ssi_connected(f) ssi_connected_in(MODULE, f)
 void ssi_connection_state(sensor *s, int state);
+
+/* The instrument's pose, shared by every module: angles in radians, face 0 or 1, last distance in metres. */
+typedef struct { double ha, va, distance; int face; } instrument;
+extern instrument ssi_instrument;
 #endif

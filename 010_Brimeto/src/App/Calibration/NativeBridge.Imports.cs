@@ -1292,6 +1292,21 @@ namespace App.Calibration
     [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_GetSsiIdleAngles")]
     public static extern IntPtr GetSsiIdleAngles(HandleRef jarg1);
 
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_ISsiLaserPlummet_SWIGUpcast")]
+    public static extern IntPtr ISsiLaserPlummet_SWIGUpcast(IntPtr jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_delete_ISsiLaserPlummet")]
+    public static extern void delete_ISsiLaserPlummet(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_ISsiLaserPlummet_getBrightness")]
+    public static extern int ISsiLaserPlummet_getBrightness(HandleRef jarg1);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_ISsiLaserPlummet_setBrightness")]
+    public static extern void ISsiLaserPlummet_setBrightness(HandleRef jarg1, int jarg2);
+
+    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_getSsiLaserPlummet")]
+    public static extern IntPtr getSsiLaserPlummet(HandleRef jarg1);
+
     [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_ISsiMultiTargetSearchProxySWIGUpcast")]
     public static extern IntPtr ISsiMultiTargetSearchProxySWIGUpcast(IntPtr jarg1);
 

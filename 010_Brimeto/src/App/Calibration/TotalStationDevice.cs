@@ -9,10 +9,13 @@ namespace App.Calibration
     using Brimeto.Ssi.Interfaces.Calibration;
     using Brimeto.Ssi.Interfaces.CommunicationQuality;
     using Brimeto.Ssi.Interfaces.Display;
+    using Brimeto.Ssi.Interfaces.ServiceInfo;
+    using Brimeto.Ssi.Interfaces.StartupConfiguration;
     using Brimeto.Ssi.Interfaces.Tilt;
     using Brimeto.Ssi.Interfaces.TotalStation;
     using Brimeto.Ssi.Interfaces.TotalStation.Corrections;
     using Brimeto.Ssi.Interfaces.TotalStation.Observations;
+    using Brimeto.Ssi.Interfaces.TotalStation.RadioConfigurationTS;
     using Brimeto.Ssi.Interfaces.TotalStation.TargetAiming;
     using Brimeto.Ssi.Interfaces.TotalStation.Targets;
 
@@ -68,6 +71,46 @@ namespace App.Calibration
                 return new TiltSensor(this, GetInterfaceProxy(InterfaceType.Tilt));
             if (type == typeof(ISsiTiltCompensator))
                 return new TiltCompensator(this, GetInterfaceProxy(InterfaceType.TiltCompensator));
+            if (type == typeof(Brimeto.Ssi.Interfaces.Scanner.ISsiScanner))
+                return new Brimeto.Ssi.DriverProxy.Scanner.Bridge.Features.Scan.SsiScanner(this, GetInterfaceProxy(Brimeto.Ssi.Interfaces.Scanner.InterfaceTypeScanner.Scanner));
+            if (type == typeof(Brimeto.Ssi.Interfaces.Vision.ISsiVision))
+                return new Brimeto.Ssi.DriverProxy.Vision.Bridge.Features.Vision.SsiVision(this, GetInterfaceProxy(Brimeto.Ssi.Interfaces.Vision.InterfaceTypeVision.Vision));
+            if (type == typeof(ISsiTrackLight))
+                return new SsiTrackLightAdapter(this, GetInterfaceProxy(InterfaceTypeTotalStation.TrackLight));
+            if (type == typeof(ISsiReticle))
+                return new SsiReticleAdapter(this, GetInterfaceProxy(InterfaceTypeTotalStation.Reticle));
+            if (type == typeof(ISsiServoFocus))
+                return new SsiServoFocusAdapter(this, GetInterfaceProxy(InterfaceTypeTotalStation.ServoFocus));
+            if (type == typeof(ISsiIdleAngles))
+                return new SsiIdleAnglesAdapter(this, GetInterfaceProxy(InterfaceTypeTotalStation.IdleAngles));
+            if (type == typeof(ISsiHorizontalAngleAdjustment))
+                return new SsiHorizontalAngleAdjustmentAdapter(this, GetInterfaceProxy(InterfaceTypeTotalStation.HorizontalAngleAdjustment));
+            if (type == typeof(ISsiRadioConfigurationTS))
+                return new SsiRadioConfigurationAdapter(this, GetInterfaceProxy(InterfaceTypeTotalStation.RadioConfigurationTS));
+            if (type == typeof(ISsiLaserPlummet))
+                return new SsiLaserPlummetAdapter(this, GetInterfaceProxy(InterfaceTypeTotalStation.LaserPlummet));
+            if (type == typeof(ISsiServiceInfo))
+                return new SsiServiceInfoAdapter(this, GetInterfaceProxy(InterfaceType.ServiceInfo));
+            if (type == typeof(ISsiTemperature))
+                return new SsiTemperatureAdapter(this, GetInterfaceProxy(InterfaceType.Temperature));
+            if (type == typeof(ISsiPressure))
+                return new SsiPressureAdapter(this, GetInterfaceProxy(InterfaceType.Pressure));
+            if (type == typeof(ISsiPpmCorrectionParameter))
+                return new SsiPpmCorrectionParameterAdapter(this, GetInterfaceProxy(InterfaceType.PpmCorrectionParameter));
+            if (type == typeof(ISsiStartupConfiguration))
+                return new SsiStartupConfigurationAdapter(this, GetInterfaceProxy(InterfaceType.StartupConfiguration));
+            if (type == typeof(ISsiMeasurement))
+                return new SsiMeasurementAdapter(this, GetInterfaceProxy(InterfaceTypeTotalStation.Measurement));
+            if (type == typeof(Brimeto.Ssi.Interfaces.TotalStation.Search.ISsiSearch))
+                return new SsiSearchAdapter(this, GetInterfaceProxy(InterfaceTypeTotalStation.Search));
+            if (type == typeof(Brimeto.Ssi.Interfaces.TotalStation.Search.ISsiMultiTargetSearch))
+                return new SsiMultiTargetSearchAdapter(this, GetInterfaceProxy(InterfaceTypeTotalStation.MultiTargetSearch));
+            if (type == typeof(Brimeto.Ssi.Interfaces.Servo.ISsiServo))
+                return new SsiServoAdapter(this, GetInterfaceProxy(InterfaceType.Servo));
+            if (type == typeof(Brimeto.Ssi.Interfaces.Joystick.ISsiJoystick))
+                return new SsiJoystickAdapter(this, GetInterfaceProxy(InterfaceType.Joystick));
+            if (type == typeof(Brimeto.Ssi.Interfaces.StatusLight.ISsiStatusLight))
+                return new SsiStatusLightAdapter(this, GetInterfaceProxy(InterfaceType.StatusLight));
             return null;
         }
 

@@ -15,6 +15,20 @@ public class IJoystickTurnProxy : IDisposable {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
+  internal static HandleRef getCPtr(IJoystickTurnProxy obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  /// <summary>
+  /// The preset-direction view of this turn, not owned; null when the turn is of another kind.
+  /// </summary>
+  public static IJoystickTurnPresetDirectionProxy getJoystickTurnPresetDirection(IJoystickTurnProxy iObj) {
+    IntPtr cPtr = NativeBridge.IJoystickTurnProxy_getJoystickTurnPresetDirection(IJoystickTurnProxy.getCPtr(iObj));
+    IJoystickTurnPresetDirectionProxy ret = (cPtr == IntPtr.Zero) ? null : new IJoystickTurnPresetDirectionProxy(cPtr, false);
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    return ret;
+  }
+
   ~IJoystickTurnProxy() {
     Dispose();
   }
