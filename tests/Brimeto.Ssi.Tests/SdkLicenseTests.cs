@@ -10,6 +10,7 @@ namespace Brimeto.Ssi.Tests
 {
     // Part 001's licence dialog, built as Program builds it, under Xvfb. Mono's modal dialogs are answered
     // from a timer that runs inside their message loop.
+    [Collection("Host serial")]
     public class SdkLicenseTests
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;

@@ -1,6 +1,6 @@
 /* Stand-in for the TotalStation module of the native SSI library (Brimeto.Ssi.CSWrapped.TotalStation.dll), as
  * part 010's feature adapters call it: face, tracking and its observations, targets and their settings, target
- * aiming, correction values, display and buttons, and link quality. */
+ * aiming, correction values, display and buttons, link quality, and the total-station calibrations' own part. */
 #include <stdio.h>
 #include <string.h>
 #include <time.h>
@@ -56,15 +56,21 @@ __attribute__((constructor)) static void init(void)
         ssi_supported[types[i]] = 1;
 }
 
-/* Listener lists per feature (so per sensor): tracking state, observations, target changed, link quality. */
+/* Listener lists per feature (so per sensor): tracking state, observations, target changed, link quality. A
+ * feature new to the table takes the oldest entry. */
 enum { L_TRACKING_STATE, L_OBSERVATIONS, L_TARGET, L_QUALITY };
-static struct { feature *f; listeners l[4]; } lists[16];
+static struct { feature *f; listeners l[4]; } lists[32];
 static listeners *list(feature *f, int which)
 {
+    static int next;
     int i = 0;
-    while (i < 15 && lists[i].f && lists[i].f != f)
+    while (i < 32 && lists[i].f != f)
         i++;
-    lists[i].f = f;
+    if (i == 32) {
+        i = next++ % 32;
+        memset(&lists[i], 0, sizeof lists[i]);
+        lists[i].f = f;
+    }
     return &lists[i].l[which];
 }
 static void raise_event(feature *f, int which, intptr_t value)
@@ -441,4 +447,49 @@ EXPORT void CSharp_ISsiCommunicationQualityBetaProxy_checkCommunicationQuality(f
         ssi_raise(E_ARGUMENT, "The timeout must be positive.");
     else
         raise_event(f, L_QUALITY, ts.quality);
+}
+
+/* Total-station calibrations (CalibrationTypeProxy 4-9). Their containers, steps and runs are the Common
+ * module's, which is to list them and, when one completes, ask ts_calibration_results for its results: the
+ * routine finds the instrument's own error of its kind, stores it as the correction value and hands it back. */
+enum { CT_Compensator = 4, CT_Autolock, CT_AutolockAutomatic, CT_CollimationError, CT_TrunnionAxisError,
+    CT_GreenHighPowerLaser };
+enum { COLLIMATION_ERROR, TRUNNION_AXIS_ERROR, GHPL_COLLIMATION_ERROR, NO_RESULT };
+typedef struct { obj h; int type; } typed; /* a container: its type follows its header */
+typedef struct { obj h; int type; instrument_error *error; } result;
+#define ROUTINE(upcast, cls, get, t) UP(upcast) \
+    EXPORT typed *CSharp_##cls##_##get(typed *c) { return c && c->type == t ? c : NULL; }
+ROUTINE(ICollimationErrorCalibration_SWIGUpcast, ICollimationErrorCalibrationProxy, getCollimationErrorCalibration, CT_CollimationError)
+ROUTINE(ITrunnionAxisErrorCalibrationProxy_SWIGUpcast, ITrunnionAxisErrorCalibrationProxy, getTrunnionAxisErrorCalibration, CT_TrunnionAxisError)
+ROUTINE(ITiltCompensatorCalibrationProxy_SWIGUpcast, ITiltCompensatorCalibrationProxy, getTiltCompensatorCalibration, CT_Compensator)
+ROUTINE(IAutolockCalibrationProxy_SWIGUpcast, IAutolockCalibrationProxy, getAutolockCalibration, CT_Autolock)
+ROUTINE(IAutolockAutomaticCalibrationProxy_SWIGUpcast, IAutolockAutomaticCalibrationProxy, getAutolockAutomaticCalibration, CT_AutolockAutomatic)
+ROUTINE(IGreenHighPowerLaserCalibrationProxy_SWIGUpcast, IGreenHighPowerLaserCalibrationProxy, getGreenHighPowerLaserCalibration, CT_GreenHighPowerLaser)
+#define RESULT(cls, cast, get, t) UP(cls##_SWIGUpcast) \
+    EXPORT void CSharp_##cls##_Dispose(obj *r) { ssi_free(r); } \
+    EXPORT result *CSharp_##cast(result *r) { return r && r->type == t ? r : NULL; } \
+    EXPORT instrument_error *CSharp_##cls##_##get(result *r) { return r->error; }
+RESULT(ICalibrationResultCollimationErrorProxy, getCalibrationResultCollimationError, getCollimationError, COLLIMATION_ERROR)
+RESULT(ICalibrationResultTrunnionAxisErrorProxy, getCalibrationResultTrunnionAxisError, getTrunnionAxisError, TRUNNION_AXIS_ERROR)
+RESULT(ICalibrationResultGHPLCollimationErrorProxy, getCalibrationResultGHPLCollimationError, getGHPLCollimationError, GHPL_COLLIMATION_ERROR)
+
+vec *ts_calibration_results(int type)
+{
+    /* Per routine: the correction value it finds (CorrectionValueTypeProxy) and its result type. The instrument's
+     * own errors (radians), in the order of the correction values. */
+    static const int routines[6][2] = { { 4, NO_RESULT }, { 2, COLLIMATION_ERROR }, { 2, COLLIMATION_ERROR },
+        { 0, COLLIMATION_ERROR }, { 1, TRUNNION_AXIS_ERROR }, { 3, GHPL_COLLIMATION_ERROR } };
+    static const double errors[5][2] = { { 2e-5, -1e-5 }, { 3e-5 }, { 1e-5, 1e-5 }, { 4e-5, 2e-5 }, { 1e-5, -2e-5 } };
+    vec *v = vec_new();
+    if (type < CT_Compensator || type > CT_GreenHighPowerLaser)
+        return v;
+    const int *routine = routines[type - CT_Compensator];
+    instrument_error *e = &ts.errors[routine[0]];
+    e->a = errors[routine[0]][0], e->b = errors[routine[0]][1];
+    if (routine[1] != NO_RESULT) {
+        result *r = ssi_new(K_PARAM, sizeof(result));
+        r->type = routine[1], r->error = e;
+        vec_add(v, (intptr_t)r);
+    }
+    return v;
 }

@@ -1,0 +1,205 @@
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Linq;
+using Brimeto.Ssi.Connection;
+using Brimeto.Ssi.DriverProxy.TotalStation.Windows.Bridge;
+using Brimeto.Ssi.Interfaces.CommunicationQuality;
+using Brimeto.Ssi.Interfaces.Display;
+using Brimeto.Ssi.Interfaces.TotalStation;
+using Brimeto.Ssi.Interfaces.TotalStation.Corrections;
+using Brimeto.Ssi.Interfaces.TotalStation.Observations;
+using Brimeto.Ssi.Interfaces.TotalStation.TargetAiming;
+using Brimeto.Ssi.Interfaces.TotalStation.Targets;
+using Xunit;
+
+namespace Brimeto.Ssi.Tests
+{
+    // Jobs 28, 30, 33-35, 42, 44 through 010's total-station device and its feature adapters over the native
+    // stand-in, behind the licence check (a licence of the test's own). The instrument is shared.
+    [Collection("Native instrument")]
+    public class TotalStationFeatureTests
+    {
+        private class Licence : IApplicationLicense
+        {
+            public string ApplicationId => "tests";
+            public string HostSerialNumber => "host";
+            public bool IsSensorDriverAllowed(string sensorModel) => true;
+            public bool IsGNSSAdvancedAllowed() => false;
+            public bool IsTotalStationAdvancedAllowed() => false;
+        }
+
+        private class Driver : ProxyTotalStationDriver
+        {
+            public Driver() : base(new Licence(), "Brimeto.Ssi.TotalStationDriver.dll") { }
+        }
+
+        private class Buttons : IButtonListener
+        {
+            public BlockingCollection<string> Pressed = new BlockingCollection<string>();
+            public void OnButtonDown(ButtonType type) => Pressed.Add("down " + type);
+            public void OnButtonLongPressed(ButtonType type) => Pressed.Add("long " + type);
+            public void OnButtonUp(ButtonType type) => Pressed.Add("up " + type);
+        }
+
+        private class Foreign : ITarget, IDisplayElement
+        {
+            public TargetType TargetType => TargetType.Prism;
+            public Rectangle Bounds => null;
+            public DisplayElementType Type => DisplayElementType.Text;
+        }
+
+        private static ISensor Connect()
+        {
+            var sensor = new Driver().CreateSensor();
+            var ip = (IConnectionParameterIPSettings)sensor.CreateConnectionParameter(ConnectionParameterType.TcpIpSettings);
+            ip.Host = "127.0.0.1";
+            sensor.Connect(new ConnectionSettings(ConnectionType.ConnectionTypeTcpIp, ip));
+            return sensor;
+        }
+
+        private static T Next<T>(BlockingCollection<T> events) => events.TryTake(out T e, 5000) ? e : throw new TimeoutException();
+
+        [Fact]
+        public void ChangesFace()
+        {
+            var face = Connect().GetInterface<ISsiFace>();
+            Assert.Equal(new[] { InstrumentFace.Face1, InstrumentFace.Face2 }, face.ListSupportedInstrumentFaces().ToArray());
+            var before = face.GetFace();
+            face.ChangeFace();
+            Assert.NotEqual(before, face.GetFace());
+            face.ChangeFace();
+            Assert.Equal(before, face.GetFace());
+        }
+
+        [Fact]
+        public void TracksAndHandsObservationsToTheEvent()
+        {
+            var tracking = Connect().GetInterface<ISsiTracking>();
+            var states = new BlockingCollection<TrackingState>();
+            var observations = new BlockingCollection<IObservationContainer>();
+            tracking.TrackingStateChanged += (s, e) => states.Add(e.TrackingState);
+            tracking.NewTrackingObservations += (s, e) => observations.Add(e.GetMeasurement());
+            Assert.Equal(new[] { TrackingMode.Normal, TrackingMode.TenHz, TrackingMode.TwentyHz }, tracking.ListSupportedTrackingModes().ToArray());
+            tracking.StartTracking(TrackingMode.TenHz);
+            Assert.Equal(TrackingState.Tracking, Next(states));
+            Assert.Equal(TrackingState.Tracking, tracking.TrackingState);
+            var container = Next(observations);
+            Assert.True(container.HasObservation<IAngleObservation>() && container.HasObservation<IDistanceObservation>());
+            Assert.Equal(DateTime.UtcNow, container.GetObservation<ITimeObservation>().TimeUtc, TimeSpan.FromMinutes(1));
+            Assert.Equal(5, Assert.Throws<SsiException>(() => tracking.StartTracking()).ErrorCode);
+            tracking.StopTracking();
+            Assert.Equal(TrackingState.NotTracking, Next(states));
+        }
+
+        [Fact]
+        public void SetsTheTargetAndEachKindsSettings()
+        {
+            var targets = Connect().GetInterface<ISsiTargets>();
+            var changed = new BlockingCollection<ITarget>();
+            targets.TargetChanged += (s, e) => changed.Add(e.Target);
+            Assert.Equal(21, targets.ListSupportedTargetTypes().Count());
+            var prismId = (IPrismIdTarget)targets.CreateTarget(TargetType.PrismId);
+            Assert.Equal(Enumerable.Range(1, 8), prismId.ListSupportedTargetIds());
+            prismId.TargetId = 5;
+            Assert.Equal(4, Assert.Throws<SsiException>(() => prismId.TargetId = 9).ErrorCode);
+            targets.SetTarget(prismId);
+            Assert.Equal(5, ((IPrismIdTarget)Next(changed)).TargetId);
+            Assert.Equal(5, ((IPrismIdTarget)targets.GetTarget()).TargetId);
+            var b360 = (IBrimeto360Target)targets.CreateTarget(TargetType.Brimeto360);
+            b360.CheckIdMode = Brimeto360CheckIdMode.Always;
+            Assert.Equal(Brimeto360CheckIdMode.Always, b360.CheckIdMode);
+            var sized = (IPrismWithSizeTarget)targets.CreateTarget(TargetType.PrismWithSize);
+            sized.TargetSize = 0.25;
+            Assert.Equal(0.25, sized.TargetSize);
+        }
+
+        [Fact]
+        public void SetsTheTargetAimingParameter()
+        {
+            var aiming = Connect().GetInterface<ISsiTargetAimingBeta>();
+            Assert.Equal(new[] { TargetAimingParameterType.LostTargetFollowTime }, aiming.ListSupportedParameterTypes().ToArray());
+            var parameter = (ITargetAimingParameterLostTargetFollowTime)aiming.CreateParameter(TargetAimingParameterType.LostTargetFollowTime);
+            parameter.LostTargetFollowTime = 3.5;
+            aiming.SetTargetAimingParameter(parameter);
+            Assert.Equal(3.5, ((ITargetAimingParameterLostTargetFollowTime)aiming.GetTargetAimingParameter(TargetAimingParameterType.LostTargetFollowTime)).LostTargetFollowTime);
+            // 004's parameter checks its range; the adapter checks what it is handed.
+            Assert.Throws<ArgumentOutOfRangeException>(() => parameter.LostTargetFollowTime = 11);
+            Assert.Throws<ArgumentNullException>(() => aiming.SetTargetAimingParameter(null));
+        }
+
+        [Fact]
+        public void ReadsEachCorrectionValue()
+        {
+            var corrections = Connect().GetInterface<ISsiCorrectionValues>();
+            Assert.All(new IInstrumentError[] { corrections.GetError<IOpticalCollimationError>(), corrections.GetError<ITrackerCollimationError>(),
+                corrections.GetError<IGreenHighPowerLaserCollimationError>(), corrections.GetError<ITrunnionAxisError>(), corrections.GetError<ITiltOffset>() }, Assert.NotNull);
+        }
+
+        [Fact]
+        public void ShowsTextAndBitmapsAndPassesButtonPressesOn()
+        {
+            var display = Connect().GetInterface<ISsiDisplayBeta>();
+            Assert.Equal(new DisplayElementType[] { DisplayElementType.Text, DisplayElementType.Bitmap }, display.ListSupportedElementTypes());
+            var text = (IDisplayElementText)display.CreateDisplayElement(DisplayElementType.Text);
+            text.Text = "Face 1";
+            text.Start = new Point(10, 20);
+            Assert.Equal("Face 1", text.Text);
+            Assert.Equal(20, text.Start.Y);
+            // The native refusal comes back as an SsiException (E_ARGUMENT), as do the others below.
+            Assert.Equal(4, Assert.Throws<SsiException>(() => text.Start = new Point(-1, 0)).ErrorCode);
+            var bitmap = (IDisplayElementBitmap)display.CreateDisplayElement(DisplayElementType.Bitmap);
+            bitmap.Bitmap = Bmp(8, 8);
+            Assert.Throws<ArgumentOutOfRangeException>(() => bitmap.Bitmap = Bmp(bitmap.MaxBitmapWidth + 1, 8));
+            display.UpdateDisplay(new IDisplayElement[] { text, bitmap });
+            var buttons = new Buttons();
+            display.SetButtonListener(buttons);
+            display.DefaultButtonListener.OnButtonDown(ButtonType.Enter);
+            display.DefaultButtonListener.OnButtonUp(ButtonType.Enter);
+            Assert.Equal("down Enter", Next(buttons.Pressed));
+            Assert.Equal("up Enter", Next(buttons.Pressed));
+        }
+
+        // An uncompressed 24-bit BMP (the header fields the element reads), all black.
+        private static Stream Bmp(int width, int height)
+        {
+            var bmp = new byte[54 + ((width * 3 + 3) & ~3) * height];
+            BitConverter.GetBytes(54).CopyTo(bmp, 10);
+            BitConverter.GetBytes(width).CopyTo(bmp, 18);
+            BitConverter.GetBytes(height).CopyTo(bmp, 22);
+            BitConverter.GetBytes((short)24).CopyTo(bmp, 28);
+            return new MemoryStream(bmp);
+        }
+
+        [Fact]
+        public void ReportsLinkQuality()
+        {
+            var quality = Connect().GetInterface<ISsiCommunicationQualityBeta>();
+            var values = new BlockingCollection<int>();
+            quality.LinkQualityChanged += (s, e) => values.Add(e.Quality);
+            quality.CheckCommunicationQuality(1.0);
+            Assert.Equal(100, Next(values));
+            Assert.Equal(4, Assert.Throws<SsiException>(() => quality.CheckCommunicationQuality(0)).ErrorCode);
+        }
+
+        [Fact]
+        public void RefusesWhenNotConnectedAndForeignObjects()
+        {
+            var sensor = Connect();
+            var face = sensor.GetInterface<ISsiFace>();
+            var targets = sensor.GetInterface<ISsiTargets>();
+            var tracking = sensor.GetInterface<ISsiTracking>();
+            var display = sensor.GetInterface<ISsiDisplayBeta>();
+            var foreign = new Foreign();
+            Assert.Throws<ArgumentException>(() => targets.SetTarget(foreign));
+            Assert.Throws<ArgumentException>(() => tracking.IsTargetSupported(foreign));
+            Assert.Throws<ArgumentException>(() => display.UpdateDisplay(new IDisplayElement[] { foreign }));
+            sensor.Disconnect();
+            Assert.Throws<NotConnectedException>(() => face.GetFace());
+            Assert.Throws<NotConnectedException>(() => targets.GetTarget());
+            Assert.Throws<NotConnectedException>(() => tracking.StartTracking());
+            Assert.Throws<NotConnectedException>(() => display.ClearDisplay());
+            Assert.Throws<NotConnectedException>(() => sensor.GetInterface<ISsiFace>());
+        }
+    }
+}
