@@ -22,21 +22,6 @@ namespace Brimeto.Ssi.Tests
     [Collection("Native instrument")]
     public class ProxyCommonTests
     {
-        private class Licence : IApplicationLicense
-        {
-            public bool Allow = true;
-            public string ApplicationId => "tests";
-            public string HostSerialNumber => "host";
-            public bool IsSensorDriverAllowed(string sensorModel) => Allow && sensorModel == "TotalStation";
-            public bool IsGNSSAdvancedAllowed() => false;
-            public bool IsTotalStationAdvancedAllowed() => false;
-        }
-
-        private class Driver : DriverProxy.TotalStation.Windows.Bridge.ProxyTotalStationDriver
-        {
-            public Driver(IApplicationLicense licence, string library = "Brimeto.Ssi.TotalStationDriver.dll") : base(licence, library) { }
-        }
-
         // A transport whose instrument answers [id, x] with [9, x + 1]; with Cancel set, Connect waits for it.
         private class Communicator : ICommunicator
         {
@@ -70,7 +55,7 @@ namespace Brimeto.Ssi.Tests
 
         private static ISensor Connect(string host = "127.0.0.1", ICommunicator communicator = null, bool puk = false)
         {
-            var sensor = new Driver(new Licence()).CreateSensor();
+            var sensor = new TestDriver().CreateSensor();
             sensor.Connect(Settings(sensor, host, communicator, puk));
             return sensor;
         }
@@ -78,7 +63,7 @@ namespace Brimeto.Ssi.Tests
         [Fact]
         public void LoadsTheDriverAndReadsItsInformation()
         {
-            var information = new Driver(new Licence()).Information;
+            var information = new TestDriver().Information;
             Assert.Equal("TotalStation", information.LicenseName);
             Assert.NotEqual(Guid.Empty, information.UniqueId);
         }
@@ -88,13 +73,13 @@ namespace Brimeto.Ssi.Tests
         [InlineData(true, "Unknown.dll", 3)]
         public void RefusesADriverTheLicenceDoesNotAllowOrThatDoesNotExist(bool allow, string library, int errorCode)
         {
-            Assert.Equal(errorCode, Assert.Throws<SsiException>(() => new Driver(new Licence { Allow = allow }, library)).ErrorCode);
+            Assert.Equal(errorCode, Assert.Throws<SsiException>(() => new TestDriver(new TestLicence { Allow = allow }, library)).ErrorCode);
         }
 
         [Fact]
         public void ConnectsRaisingOneEventPerStateAndRefusesFeaturesWhenNotConnected()
         {
-            var sensor = new Driver(new Licence()).CreateSensor();
+            var sensor = new TestDriver().CreateSensor();
             var states = new BlockingCollection<ConnectionState>();
             sensor.ConnectionStateChanged += (s, e) => states.Add(e.ConnectionState);
             Assert.Contains(ConnectionParameterType.DiagnosticSettings, sensor.ListSupportedConnectionParameterTypes(ConnectionType.ConnectionTypeTcpIp));
@@ -110,7 +95,7 @@ namespace Brimeto.Ssi.Tests
         public void ConnectsThroughTheApplicationsCommunicatorOrCancels()
         {
             var waiting = new Communicator { Cancel = new ManualResetEvent(false) };
-            var trying = (DriverCommon.SensorBase)new Driver(new Licence()).CreateSensor();
+            var trying = (DriverCommon.SensorBase)new TestDriver().CreateSensor();
             var connecting = trying.BeginConnect(Settings(trying, "instrument", waiting), null);
             Assert.True(waiting.Connecting.WaitOne(5000));
             trying.CancelConnect();

@@ -17,28 +17,7 @@ namespace Brimeto.Ssi.Tests
     [Collection("Native instrument")]
     public class ScannerTests
     {
-        private class Licence : IApplicationLicense
-        {
-            public string ApplicationId => "tests";
-            public string HostSerialNumber => "host";
-            public bool IsSensorDriverAllowed(string model) => model == "TotalStation";
-            public bool IsGNSSAdvancedAllowed() => false;
-            public bool IsTotalStationAdvancedAllowed() => false;
-        }
-
-        private class Driver : DriverProxy.TotalStation.Windows.Bridge.ProxyTotalStationDriver
-        {
-            public Driver() : base(new Licence(), "Brimeto.Ssi.TotalStationDriver.dll") { }
-        }
-
-        private static ISsiScanner Scanner()
-        {
-            var s = new Driver().CreateSensor();
-            var ip = (IConnectionParameterIPSettings)s.CreateConnectionParameter(ConnectionParameterType.TcpIpSettings);
-            ip.Host = "127.0.0.1";
-            s.Connect(new ConnectionSettings(ConnectionType.ConnectionTypeTcpIp, ip));
-            return s.GetInterface<ISsiScanner>();
-        }
+        private static ISsiScanner Scanner() => NativeInstrument.Connect().GetInterface<ISsiScanner>();
 
         // A frame of 0.1 x 0.1 rad and a resolution of the kind given, set to the value given.
         private static IScanParameter Parameter(ISsiScanner scanner, ResolutionType kind, double value)

@@ -3,10 +3,11 @@ using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using Brimeto.Ssi.Connection;
-using Brimeto.Ssi.DriverProxy.TotalStation.Windows.Bridge;
+using Brimeto.Ssi.Interfaces.Calibration;
 using Brimeto.Ssi.Interfaces.CommunicationQuality;
 using Brimeto.Ssi.Interfaces.Display;
 using Brimeto.Ssi.Interfaces.TotalStation;
+using Brimeto.Ssi.Interfaces.TotalStation.Calibration;
 using Brimeto.Ssi.Interfaces.TotalStation.Corrections;
 using Brimeto.Ssi.Interfaces.TotalStation.Observations;
 using Brimeto.Ssi.Interfaces.TotalStation.TargetAiming;
@@ -20,20 +21,6 @@ namespace Brimeto.Ssi.Tests
     [Collection("Native instrument")]
     public class TotalStationFeatureTests
     {
-        private class Licence : IApplicationLicense
-        {
-            public string ApplicationId => "tests";
-            public string HostSerialNumber => "host";
-            public bool IsSensorDriverAllowed(string sensorModel) => true;
-            public bool IsGNSSAdvancedAllowed() => false;
-            public bool IsTotalStationAdvancedAllowed() => false;
-        }
-
-        private class Driver : ProxyTotalStationDriver
-        {
-            public Driver() : base(new Licence(), "Brimeto.Ssi.TotalStationDriver.dll") { }
-        }
-
         private class Buttons : IButtonListener
         {
             public BlockingCollection<string> Pressed = new BlockingCollection<string>();
@@ -49,21 +36,12 @@ namespace Brimeto.Ssi.Tests
             public DisplayElementType Type => DisplayElementType.Text;
         }
 
-        private static ISensor Connect()
-        {
-            var sensor = new Driver().CreateSensor();
-            var ip = (IConnectionParameterIPSettings)sensor.CreateConnectionParameter(ConnectionParameterType.TcpIpSettings);
-            ip.Host = "127.0.0.1";
-            sensor.Connect(new ConnectionSettings(ConnectionType.ConnectionTypeTcpIp, ip));
-            return sensor;
-        }
-
         private static T Next<T>(BlockingCollection<T> events) => events.TryTake(out T e, 5000) ? e : throw new TimeoutException();
 
         [Fact]
         public void ChangesFace()
         {
-            var face = Connect().GetInterface<ISsiFace>();
+            var face = NativeInstrument.Connect().GetInterface<ISsiFace>();
             Assert.Equal(new[] { InstrumentFace.Face1, InstrumentFace.Face2 }, face.ListSupportedInstrumentFaces().ToArray());
             var before = face.GetFace();
             face.ChangeFace();
@@ -75,7 +53,7 @@ namespace Brimeto.Ssi.Tests
         [Fact]
         public void TracksAndHandsObservationsToTheEvent()
         {
-            var tracking = Connect().GetInterface<ISsiTracking>();
+            var tracking = NativeInstrument.Connect().GetInterface<ISsiTracking>();
             var states = new BlockingCollection<TrackingState>();
             var observations = new BlockingCollection<IObservationContainer>();
             tracking.TrackingStateChanged += (s, e) => states.Add(e.TrackingState);
@@ -95,7 +73,7 @@ namespace Brimeto.Ssi.Tests
         [Fact]
         public void SetsTheTargetAndEachKindsSettings()
         {
-            var targets = Connect().GetInterface<ISsiTargets>();
+            var targets = NativeInstrument.Connect().GetInterface<ISsiTargets>();
             var changed = new BlockingCollection<ITarget>();
             targets.TargetChanged += (s, e) => changed.Add(e.Target);
             Assert.Equal(21, targets.ListSupportedTargetTypes().Count());
@@ -117,7 +95,7 @@ namespace Brimeto.Ssi.Tests
         [Fact]
         public void SetsTheTargetAimingParameter()
         {
-            var aiming = Connect().GetInterface<ISsiTargetAimingBeta>();
+            var aiming = NativeInstrument.Connect().GetInterface<ISsiTargetAimingBeta>();
             Assert.Equal(new[] { TargetAimingParameterType.LostTargetFollowTime }, aiming.ListSupportedParameterTypes().ToArray());
             var parameter = (ITargetAimingParameterLostTargetFollowTime)aiming.CreateParameter(TargetAimingParameterType.LostTargetFollowTime);
             parameter.LostTargetFollowTime = 3.5;
@@ -131,15 +109,51 @@ namespace Brimeto.Ssi.Tests
         [Fact]
         public void ReadsEachCorrectionValue()
         {
-            var corrections = Connect().GetInterface<ISsiCorrectionValues>();
+            var corrections = NativeInstrument.Connect().GetInterface<ISsiCorrectionValues>();
             Assert.All(new IInstrumentError[] { corrections.GetError<IOpticalCollimationError>(), corrections.GetError<ITrackerCollimationError>(),
                 corrections.GetError<IGreenHighPowerLaserCollimationError>(), corrections.GetError<ITrunnionAxisError>(), corrections.GetError<ITiltOffset>() }, Assert.NotNull);
         }
 
+        // Job 46: each routine, run with every step confirmed as it comes, completes its steps; its result step holds
+        // what it found, which the instrument keeps as the correction value of its kind (the compensator's tilt
+        // offset has no result of its own).
+        public static TheoryData<CalibrationType, int, CalibrationResultType, Func<ISsiCorrectionValues, IInstrumentError>> Routines =>
+            new TheoryData<CalibrationType, int, CalibrationResultType, Func<ISsiCorrectionValues, IInstrumentError>>
+            {
+                { CalibrationTypeTotalStation.Compensator, 2, null, c => c.GetError<ITiltOffset>() },
+                { CalibrationTypeTotalStation.Autolock, 6, CalibrationResultTypeTotalStation.CollimationError, c => c.GetError<ITrackerCollimationError>() },
+                { CalibrationTypeTotalStation.AutolockAutomatic, 3, CalibrationResultTypeTotalStation.CollimationError, c => c.GetError<ITrackerCollimationError>() },
+                { CalibrationTypeTotalStation.CollimationError, 2, CalibrationResultTypeTotalStation.CollimationError, c => c.GetError<IOpticalCollimationError>() },
+                { CalibrationTypeTotalStation.TrunnionAxisError, 2, CalibrationResultTypeTotalStation.TrunnionAxisError, c => c.GetError<ITrunnionAxisError>() },
+                { CalibrationTypeTotalStation.GreenHighPowerLaser, 11, CalibrationResultTypeTotalStation.GreenHighPowerLaserCollimationError, c => c.GetError<IGreenHighPowerLaserCollimationError>() },
+            };
+
+        [Theory, MemberData(nameof(Routines))]
+        public void RunsEachCalibrationThroughItsStepsToItsResult(CalibrationType type, int steps, CalibrationResultType result, Func<ISsiCorrectionValues, IInstrumentError> error)
+        {
+            var sensor = NativeInstrument.Connect();
+            var calibration = sensor.GetInterface<ISsiCalibration>().GetCalibration(type);
+            calibration.CalibrationStepChanged += (s, e) => { if (e.Step.Type == CalibrationStepType.Manual) e.Step.Confirm(); };
+            var run = calibration.BeginRunCalibration(Enumerable.Empty<ICalibrationParameter>(), null, null);
+            Assert.True(run.AsyncWaitHandle.WaitOne(10000));
+            calibration.EndRunCalibration(run);
+            Assert.Equal(Enumerable.Repeat(CalibrationState.Completed, steps), calibration.Steps.Select(step => step.State));
+            var results = (ICalibrationStepResult)calibration.Steps.Last();
+            Assert.Equal(CalibrationStepType.Result, results.Type);
+            var found = Angles(error(sensor.GetInterface<ISsiCorrectionValues>()));
+            Assert.NotEqual(0, found[0]);
+            Assert.Equal(result != null, results.HasCalibrationResult(result));
+            if (result != null)
+                Assert.Equal(found, Angles(results.GetCalibrationResult(result)));
+        }
+
+        private static double[] Angles(object error) => error is ICollimationError c ? new[] { c.HorizontalAngle, c.VerticalAngle }
+            : error is ITrunnionAxisError t ? new[] { t.Angle } : new[] { ((ITiltOffset)error).Trunnion, ((ITiltOffset)error).Sighting };
+
         [Fact]
         public void ShowsTextAndBitmapsAndPassesButtonPressesOn()
         {
-            var display = Connect().GetInterface<ISsiDisplayBeta>();
+            var display = NativeInstrument.Connect().GetInterface<ISsiDisplayBeta>();
             Assert.Equal(new DisplayElementType[] { DisplayElementType.Text, DisplayElementType.Bitmap }, display.ListSupportedElementTypes());
             var text = (IDisplayElementText)display.CreateDisplayElement(DisplayElementType.Text);
             text.Text = "Face 1";
@@ -174,7 +188,7 @@ namespace Brimeto.Ssi.Tests
         [Fact]
         public void ReportsLinkQuality()
         {
-            var quality = Connect().GetInterface<ISsiCommunicationQualityBeta>();
+            var quality = NativeInstrument.Connect().GetInterface<ISsiCommunicationQualityBeta>();
             var values = new BlockingCollection<int>();
             quality.LinkQualityChanged += (s, e) => values.Add(e.Quality);
             quality.CheckCommunicationQuality(1.0);
@@ -185,7 +199,7 @@ namespace Brimeto.Ssi.Tests
         [Fact]
         public void RefusesWhenNotConnectedAndForeignObjects()
         {
-            var sensor = Connect();
+            var sensor = NativeInstrument.Connect();
             var face = sensor.GetInterface<ISsiFace>();
             var targets = sensor.GetInterface<ISsiTargets>();
             var tracking = sensor.GetInterface<ISsiTracking>();

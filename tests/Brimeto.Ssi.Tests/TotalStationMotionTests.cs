@@ -2,7 +2,6 @@ using System;
 using System.Collections.Concurrent;
 using System.Linq;
 using Brimeto.Ssi.Connection;
-using Brimeto.Ssi.DriverProxy.TotalStation.Windows.Bridge;
 using Brimeto.Ssi.Interfaces;
 using Brimeto.Ssi.Interfaces.Joystick;
 using Brimeto.Ssi.Interfaces.Servo;
@@ -18,29 +17,6 @@ namespace Brimeto.Ssi.Tests
     [Collection("Native instrument")]
     public class TotalStationMotionTests
     {
-        private class Licence : IApplicationLicense
-        {
-            public string ApplicationId => "tests";
-            public string HostSerialNumber => "host";
-            public bool IsSensorDriverAllowed(string sensorModel) => true;
-            public bool IsGNSSAdvancedAllowed() => false;
-            public bool IsTotalStationAdvancedAllowed() => false;
-        }
-
-        private class Driver : ProxyTotalStationDriver
-        {
-            public Driver() : base(new Licence(), "Brimeto.Ssi.TotalStationDriver.dll") { }
-        }
-
-        private static ISensor Connect()
-        {
-            var sensor = new Driver().CreateSensor();
-            var ip = (IConnectionParameterIPSettings)sensor.CreateConnectionParameter(ConnectionParameterType.TcpIpSettings);
-            ip.Host = "127.0.0.1";
-            sensor.Connect(new ConnectionSettings(ConnectionType.ConnectionTypeTcpIp, ip));
-            return sensor;
-        }
-
         private static T[] Events<T>(BlockingCollection<T> events, int count) =>
             Enumerable.Range(0, count).Select(i => events.TryTake(out T e, 5000) ? e : throw new TimeoutException()).OrderBy(e => e).ToArray();
 
@@ -66,7 +42,7 @@ namespace Brimeto.Ssi.Tests
         [Fact]
         public void TurnsToAnglesWithItsFeaturesAndStateEvents()
         {
-            var sensor = Connect();
+            var sensor = NativeInstrument.Connect();
             var servo = sensor.GetInterface<ISsiServo>();
             var states = new BlockingCollection<TurnToState>();
             servo.TurnToStateChanged += (s, e) => states.Add(e.TurnToState);
@@ -85,7 +61,7 @@ namespace Brimeto.Ssi.Tests
         [Fact]
         public void MeasuresAnglesAndDistanceWithItsParametersAndStateEvents()
         {
-            var sensor = Connect();
+            var sensor = NativeInstrument.Connect();
             TurnTo(sensor, 0.5, 1.5, 42.125);
             var measurement = sensor.GetInterface<ISsiMeasurement>();
             var states = new BlockingCollection<MeasurementState>();
@@ -113,7 +89,7 @@ namespace Brimeto.Ssi.Tests
         [InlineData(SearchParameterType.TargetMode, 1.0, 1.0)]
         public void SearchesWithEachParameterKindAndItsStateEvents(SearchParameterType type, double ha, double va)
         {
-            var sensor = Connect();
+            var sensor = NativeInstrument.Connect();
             TurnTo(sensor, 1.0, 1.0, 10);
             var search = sensor.GetInterface<ISsiSearch>();
             var states = new BlockingCollection<SearchState>();
@@ -131,7 +107,7 @@ namespace Brimeto.Ssi.Tests
         [Fact]
         public void SearchesSeveralTargetsWithObservationsAndProgress()
         {
-            var sensor = Connect();
+            var sensor = NativeInstrument.Connect();
             TurnTo(sensor, 1.0, 1.0, 10);
             var search = sensor.GetInterface<ISsiMultiTargetSearch>();
             var found = new BlockingCollection<double>();
@@ -151,7 +127,7 @@ namespace Brimeto.Ssi.Tests
         [Fact]
         public void TurnsWithTheJoystickUntilStopped()
         {
-            var sensor = Connect();
+            var sensor = NativeInstrument.Connect();
             TurnTo(sensor, 1.0, 1.0, 10);
             var joystick = sensor.GetInterface<ISsiJoystick>();
             var states = new BlockingCollection<TurningState>();
@@ -173,7 +149,7 @@ namespace Brimeto.Ssi.Tests
         [Fact]
         public void SetsAndReadsTheStatusLights()
         {
-            var lights = Connect().GetInterface<ISsiStatusLight>();
+            var lights = NativeInstrument.Connect().GetInterface<ISsiStatusLight>();
             var green = lights.CreateStatusLightConfiguration(StatusLightType.GreenLED);
             green.LightState = StatusLightState.Slow;
             green.Brightness = 60;
@@ -187,7 +163,7 @@ namespace Brimeto.Ssi.Tests
         [Fact]
         public void RefusesTheFeaturesOnceDisconnected()
         {
-            var sensor = Connect();
+            var sensor = NativeInstrument.Connect();
             var measurement = sensor.GetInterface<ISsiMeasurement>();
             var search = sensor.GetInterface<ISsiSearch>();
             var servo = sensor.GetInterface<ISsiServo>();

@@ -3,7 +3,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Ssi.Connection;
-using Brimeto.Ssi.DriverProxy.TotalStation.Windows.Bridge;
 using Brimeto.Ssi.Interfaces;
 using Brimeto.Ssi.Interfaces.ServiceInfo;
 using Brimeto.Ssi.Interfaces.StartupConfiguration;
@@ -19,33 +18,10 @@ namespace Brimeto.Ssi.Tests
     [Collection("Native instrument")]
     public class TotalStationSettingsTests
     {
-        private class Licence : IApplicationLicense
-        {
-            public string ApplicationId => "tests";
-            public string HostSerialNumber => "host";
-            public bool IsSensorDriverAllowed(string model) => true;
-            public bool IsGNSSAdvancedAllowed() => false;
-            public bool IsTotalStationAdvancedAllowed() => false;
-        }
-
-        private class Driver : ProxyTotalStationDriver
-        {
-            public Driver() : base(new Licence(), "Brimeto.Ssi.TotalStationDriver.dll") { }
-        }
-
-        private static ISensor Connect()
-        {
-            var sensor = new Driver().CreateSensor();
-            var ip = (IConnectionParameterIPSettings)sensor.CreateConnectionParameter(ConnectionParameterType.TcpIpSettings);
-            ip.Host = "127.0.0.1";
-            sensor.Connect(new ConnectionSettings(ConnectionType.ConnectionTypeTcpIp, ip));
-            return sensor;
-        }
-
         [Fact]
         public void ReadsAndSetsTheStartupMode()
         {
-            var startup = Connect().GetInterface<ISsiStartupConfiguration>();
+            var startup = NativeInstrument.Connect().GetInterface<ISsiStartupConfiguration>();
             Assert.Equal(new[] { (StartupMode)0, (StartupMode)1 }, startup.ListSupportedStartupModes().ToArray());
             startup.SetStartupMode((StartupMode)1);
             Assert.Equal((StartupMode)1, startup.GetStartupMode());
@@ -55,7 +31,7 @@ namespace Brimeto.Ssi.Tests
         [Fact]
         public void ReadsTemperaturePressureAndPpmParameters()
         {
-            var sensor = Connect();
+            var sensor = NativeInstrument.Connect();
             var ppm = sensor.GetInterface<ISsiPpmCorrectionParameter>();
             Assert.Equal(new[] { 20, 101.325, 658e-9, 1.0002863 }, new[] { sensor.GetInterface<ISsiTemperature>().GetTemperature(),
                 sensor.GetInterface<ISsiPressure>().GetPressure(), ppm.CarrierWaveLength, ppm.RefractiveIndex });
@@ -64,7 +40,7 @@ namespace Brimeto.Ssi.Tests
         [Fact]
         public void ReadsTheServiceInfoOfInstrumentAndLaser()
         {
-            var info = Connect().GetInterface<ISsiServiceInfo>();
+            var info = NativeInstrument.Connect().GetInterface<ISsiServiceInfo>();
             Assert.True(info.GetInfo(ServiceInfoTypeTotalStation.LaserNeedsService).Value);
             Assert.Equal(TimeSpan.FromHours(100), info.GetInfo(ServiceInfoTypeTotalStation.LaserLowPowerRuntime).Value);
             Assert.Equal(TimeSpan.FromHours(20), info.GetInfo<ILaserHighPowerRuntimeInfo>().Value);
@@ -75,7 +51,7 @@ namespace Brimeto.Ssi.Tests
         [Fact]
         public void SwitchesTheTrackLight()
         {
-            var trackLight = Connect().GetInterface<ISsiTrackLight>();
+            var trackLight = NativeInstrument.Connect().GetInterface<ISsiTrackLight>();
             Assert.True(trackLight.IsSupported(TrackLightState.On));
             trackLight.SetTrackLightState(TrackLightState.On);
             Assert.Equal(TrackLightState.On, trackLight.GetTrackLightState());
@@ -85,7 +61,7 @@ namespace Brimeto.Ssi.Tests
         [Fact]
         public void SetsTheReticleBrightnessWithinItsRange()
         {
-            var reticle = Connect().GetInterface<ISsiReticle>();
+            var reticle = NativeInstrument.Connect().GetInterface<ISsiReticle>();
             reticle.SetReticleBrightness(30);
             Assert.Equal(4, Assert.Throws<SsiException>(() => reticle.SetReticleBrightness(101)).ErrorCode);
             Assert.Equal(30, reticle.GetReticleBrightness());
@@ -94,7 +70,7 @@ namespace Brimeto.Ssi.Tests
         [Fact]
         public void SetsTheLaserPlummetBrightness()
         {
-            var plummet = Connect().GetInterface<ISsiLaserPlummet>();
+            var plummet = NativeInstrument.Connect().GetInterface<ISsiLaserPlummet>();
             plummet.SetBrightness(70);
             Assert.Equal(70, plummet.GetBrightness());
         }
@@ -102,7 +78,7 @@ namespace Brimeto.Ssi.Tests
         [Fact]
         public void FocusesOnlyToADistanceTheServoReaches()
         {
-            var focus = Connect().GetInterface<ISsiServoFocus>();
+            var focus = NativeInstrument.Connect().GetInterface<ISsiServoFocus>();
             focus.SetFocusDistance(25);
             Assert.Throws<SsiException>(() => focus.SetFocusDistance(0));
         }
@@ -110,7 +86,7 @@ namespace Brimeto.Ssi.Tests
         [Fact]
         public void StreamsTheIdleAnglesWithTheStreamingStates()
         {
-            var idle = Connect().GetInterface<ISsiIdleAngles>();
+            var idle = NativeInstrument.Connect().GetInterface<ISsiIdleAngles>();
             var angles = new BlockingCollection<SphericalAngles>();
             var states = new List<StreamingState>();
             idle.IdleAnglesChanged += (s, e) => angles.Add(e.Angles);
@@ -127,7 +103,7 @@ namespace Brimeto.Ssi.Tests
         [Fact]
         public void AdjustsTheHorizontalAngle()
         {
-            var sensor = Connect();
+            var sensor = NativeInstrument.Connect();
             var adjustment = sensor.GetInterface<ISsiHorizontalAngleAdjustment>();
             adjustment.SetHorizontalAngleOffset(0);
             var before = sensor.GetInterface<ISsiIdleAngles>().GetIdleAngles().HorizontalAngle;
@@ -140,7 +116,7 @@ namespace Brimeto.Ssi.Tests
         [Fact]
         public void SetsTheRadioConfigurationOfASupportedModeWithinItsRanges()
         {
-            var radio = Connect().GetInterface<ISsiRadioConfigurationTS>();
+            var radio = NativeInstrument.Connect().GetInterface<ISsiRadioConfigurationTS>();
             Assert.Equal(RadioMode.Single, radio.ListSupportedRadioModes().Single());
             Assert.Throws<SsiException>(() => radio.CreateRadioConfiguration(RadioMode.Base));
             var configuration = radio.CreateRadioConfiguration(RadioMode.Single);
@@ -154,7 +130,7 @@ namespace Brimeto.Ssi.Tests
         [Fact]
         public void RefusesTheFeaturesOnceDisconnected()
         {
-            var sensor = Connect();
+            var sensor = NativeInstrument.Connect();
             var reticle = sensor.GetInterface<ISsiReticle>();
             var radio = sensor.GetInterface<ISsiRadioConfigurationTS>();
             sensor.Disconnect();

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using Brimeto.Ssi.Connection;
 using Brimeto.Ssi.DriverCommon.Core.Windows;
-using Brimeto.Ssi.DriverProxy.TotalStation.Windows.Bridge;
 using Brimeto.Ssi.Interfaces;
 using Brimeto.Ssi.Interfaces.Utilities.Frame;
 using Brimeto.Ssi.Interfaces.Utilities.Types;
@@ -24,28 +23,7 @@ namespace Brimeto.Ssi.Tests
     [Collection("Native instrument")]
     public class VisionTests
     {
-        private class Licence : IApplicationLicense
-        {
-            public string ApplicationId => "tests";
-            public string HostSerialNumber => "host";
-            public bool IsSensorDriverAllowed(string sensorModel) => true;
-            public bool IsGNSSAdvancedAllowed() => false;
-            public bool IsTotalStationAdvancedAllowed() => false;
-        }
-
-        private class Driver : ProxyTotalStationDriver
-        {
-            public Driver() : base(new Licence(), "Brimeto.Ssi.TotalStationDriver.dll") { }
-        }
-
-        private static ISsiVision Vision()
-        {
-            var sensor = new Driver().CreateSensor();
-            var ip = (IConnectionParameterIPSettings)sensor.CreateConnectionParameter(ConnectionParameterType.TcpIpSettings);
-            ip.Host = "127.0.0.1";
-            sensor.Connect(new ConnectionSettings(ConnectionType.ConnectionTypeTcpIp, ip));
-            return sensor.GetInterface<ISsiVision>();
-        }
+        private static ISsiVision Vision() => NativeInstrument.Connect().GetInterface<ISsiVision>();
 
         private static ICameraFeatureImage Image() => Vision().GetCamera(CameraInformation.Overview).GetFeature(CameraFeatureType.Image);
 

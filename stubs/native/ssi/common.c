@@ -14,8 +14,8 @@ typedef struct { obj h; int type; char text[64], text2[64]; int a, b; director *
 typedef struct { obj h; int type; vec params; } settings;
 typedef struct { obj h; int type; char text[64]; int64_t value; } property;
 typedef struct { obj h; int type, level, state, charging; } power;
-typedef struct { obj h; int type, action, state, confirmed, canceled; listeners state_l, progress_l; } step;
-typedef struct { obj h; int type, nsteps; step *steps[2]; listeners step_l; feature *owner; } container;
+typedef struct { obj h; int type, action, state, confirmed, canceled; listeners state_l, progress_l; vec results; } step;
+typedef struct { obj h; int type, nsteps; step *steps[11]; listeners step_l; feature *owner; } container;
 typedef struct { obj h; int type; int64_t start, end; } subscription;
 typedef struct { obj h; const char *library, *model, *name, *id, *version, *copyright, *licence_name; } driver;
 
@@ -90,14 +90,29 @@ EXPORT char *CSharp_IDriverInformationProxy_getCopyright(driver *d) { return ssi
 EXPORT char *CSharp_IDriverInformationProxy_getLicenseName(driver *d) { return ssi_string(d->licence_name); }
 
 /* A sensor has its own connection, features and listeners (so an event reaches only the listeners of the sensor
- * whose call raised it), and its own calibration routines: tilt (an automatic step), magnetometer and its
- * alignment (a manual step, confirmed by the user), each followed by a result step. */
-struct calibration { step steps[6]; container containers[3]; };
+ * whose call raised it), and its own calibration routines (CalibrationTypeProxy 1-9), each a list of steps:
+ * automatic ones, manual ones (confirmed by the user), then a result step; the total-station routines' result
+ * steps (CST_Compensator) hold what ts_features.c's routine found. */
+#define ROUTINES 9
+#define A(action) { CST_Automatic, AA_##action }
+#define M(action) { CST_Manual, MA_##action }
+#define CHANGE_FACE A(None)
+static const struct { int nsteps, steps[11][2]; } routines[ROUTINES] = {
+    { 2, { A(CalibrateTilt), { CST_Result } } }, /* tilt sensor */
+    { 2, { M(Rotate3D), { CST_Result } } }, /* magnetometer */
+    { 2, { M(AimToTarget), { CST_Result } } }, /* magnetometer alignment */
+    { 2, { A(CalibrateTilt), { CST_Compensator } } }, /* compensator (tilt offset) */
+    { 6, { M(AimToTarget), A(Measure), CHANGE_FACE, M(AimToTarget), A(Measure), { CST_Compensator } } }, /* autolock */
+    { 3, { A(AimToTarget), A(Measure), { CST_Compensator } } }, /* autolock, automatic */
+    { 2, { M(MeasureLoop), { CST_Compensator } } }, /* collimation error */
+    { 2, { M(MeasureLoop), { CST_Compensator } } }, /* trunnion axis error */
+    { 11, { A(CalibrateTilt), A(Initiate), M(AimToTarget), A(Measure), CHANGE_FACE, M(AimToTarget), A(Measure),
+        CHANGE_FACE, M(AimToTarget), A(Measure), { CST_Compensator } } } }; /* green high power laser */
+struct calibration { step steps[ROUTINES][11]; container containers[ROUTINES]; };
+vec *ts_calibration_results(int type); /* ts_features.c */
 
 EXPORT sensor *CSharp_IDriverProxy_createSensor(driver *d)
 {
-    static const int steps[6][2] = { { CST_Automatic, AA_CalibrateTilt }, { CST_Result }, { CST_Manual, MA_Rotate3D },
-        { CST_Result }, { CST_Manual, MA_AimToTarget }, { CST_Result } };
     sensor *s = ssi_new(K_SENSOR, sizeof(sensor));
     struct calibration *c = s->calibration = calloc(1, sizeof *c);
 
@@ -105,11 +120,14 @@ EXPORT sensor *CSharp_IDriverProxy_createSensor(driver *d)
         s->features[i] = (feature){ { K_FEATURE, 0 }, i, s };
     s->message_listener.kind = K_MESSAGE_LISTENER;
     s->communicator_state_listener.kind = K_STATE_LISTENER;
-    for (int i = 0; i < 6; i++)
-        c->steps[i] = (step){ { K_STEP, 0 }, steps[i][0], steps[i][1], CS_Idle };
-    for (int i = 0; i < 3; i++)
-        c->containers[i] = (container){ { K_CONTAINER, 0 }, CT_TiltSensorCalibration + i, 2,
-            { &c->steps[2 * i], &c->steps[2 * i + 1] }, { { 0 } }, &s->features[IT_SsiCalibration] };
+    for (int i = 0; i < ROUTINES; i++) {
+        c->containers[i] = (container){ { K_CONTAINER, 0 }, CT_TiltSensorCalibration + i, routines[i].nsteps };
+        c->containers[i].owner = &s->features[IT_SsiCalibration];
+        for (int j = 0; j < routines[i].nsteps; j++) {
+            c->steps[i][j] = (step){ { K_STEP, 0 }, routines[i].steps[j][0], routines[i].steps[j][1], CS_Idle };
+            c->containers[i].steps[j] = &c->steps[i][j];
+        }
+    }
     return s;
 }
 EXPORT void CSharp_IDriverProxy_destroySensor(driver *d, sensor *s)
@@ -493,7 +511,7 @@ static void select_power_source(sensor *s, int type)
 EXPORT vec *CSharp_ISsiCalibrationProxy_listSupportedCalibrations(feature *f)
 {
     vec *v = vec_new();
-    for (int i = 0; i < 3 && ssi_connected(f); i++)
+    for (int i = 0; i < ROUTINES && ssi_connected(f); i++)
         vec_add(v, (intptr_t)&f->sensor->calibration->containers[i]);
     return v;
 }
@@ -571,10 +589,16 @@ EXPORT void CSharp_ICalibrationContainerProxy_runCalibrationBlocking(container *
             step_state(p, CS_Canceled);
             break;
         }
-        if (p->type != CST_Result)
+        int result = p->type == CST_Result || p->type == CST_Compensator;
+        if (!result)
             step_state(p, CS_Working);
-        for (int progress = 0; p->type != CST_Result && progress <= 100; progress += 25)
+        for (int progress = 0; !result && progress <= 100; progress += 25)
             raise_event(&p->progress_l, progress);
+        if (p->type == CST_Compensator) {
+            vec *found = ts_calibration_results(c->type);
+            p->results = *found;
+            ssi_free(&found->h);
+        }
         step_state(p, CS_Complete);
     }
     active_calibration(c->owner->sensor, CT_None);
@@ -584,10 +608,18 @@ EXPORT int CSharp_ICalibrationStepProxy_getType(step *p) { return p->type; }
 EXPORT int CSharp_ICalibrationStepProxy_getState(step *p) { return p->state; }
 EXPORT step *CSharp_ICalibrationStepProxy_getCalibrationStepAutomatic(step *p) { return p->type == CST_Automatic ? p : NULL; }
 EXPORT step *CSharp_ICalibrationStepProxy_getCalibrationStepManual(step *p) { return p->type == CST_Manual ? p : NULL; }
-EXPORT step *CSharp_ICalibrationStepProxy_getCalibrationStepResult(step *p) { return p->type == CST_Result ? p : NULL; }
+EXPORT step *CSharp_ICalibrationStepProxy_getCalibrationStepResult(step *p) { return p->type == CST_Result || p->type == CST_Compensator ? p : NULL; }
 EXPORT int CSharp_ICalibrationStepAutomaticProxy_getAutomaticAction(step *p) { return p->action; }
 EXPORT int CSharp_ICalibrationStepManualProxy_getManualAction(step *p) { return p->action; }
-EXPORT vec *CSharp_ICalibrationStepResultProxy_getCalibrationResults(step *p) { return vec_new(); }
+EXPORT vec *CSharp_ICalibrationStepResultProxy_getCalibrationResults(step *p)
+{
+    vec *v = vec_new();
+    for (int i = 0; i < p->results.count; i++)
+        vec_add(v, p->results.item[i]);
+    return v;
+}
+/* A result as ts_features.c lays it out: its CalibrationResultTypeProxy follows the header. */
+EXPORT int CSharp_ICalibrationResultProxy_getCalibrationResultType(obj *r) { return *(int *)(r + 1); }
 UPCAST(ICalibrationStepAutomaticProxy)
 UPCAST(ICalibrationStepManualProxy)
 UPCAST(ICalibrationStepResultProxy)

@@ -32,7 +32,7 @@ enum BatteryChargingStateProxy { BCS_Charging, BCS_NotCharging, BCS_NotSupported
 enum ExternalPowerStateProxy { EPS_Critical, EPS_Ok, EPS_Unknown };
 enum CalibrationTypeProxy { CT_None, CT_TiltSensorCalibration, CT_MagnetometerCalibration, CT_MagnetometerAllignment };
 enum CalibrationStateProxy { CS_Canceled, CS_Idle, CS_Prepare, CS_WaitForConfirm, CS_Working, CS_Complete };
-enum CalibrationStepTypeProxy { CST_Manual, CST_Automatic, CST_Result };
+enum CalibrationStepTypeProxy { CST_Manual, CST_Automatic, CST_Result, CST_Compensator };
 enum AutomaticActionProxy { AA_AimToTarget, AA_CalibrateTilt, AA_Measure, AA_None, AA_Initiate };
 enum ManualActionProxy { MA_AimToTarget, MA_None, MA_Rotate3D, MA_MeasureLoop };
 enum SubscriptionTypeProxy { SUBSCRIPTION_NONE };

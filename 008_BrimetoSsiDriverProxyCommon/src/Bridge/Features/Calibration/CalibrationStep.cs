@@ -84,6 +84,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge.Features.Calibration
             {
                 Add(CalibrationStepType.Manual, CalibrationStepTypeProxy.CST_Manual);
                 Add(CalibrationStepType.Automatic, CalibrationStepTypeProxy.CST_Automatic);
+                Add(CalibrationStepType.Result, CalibrationStepTypeProxy.CompensatorCalibrationStep); // total-station results
                 Add(CalibrationStepType.Result, CalibrationStepTypeProxy.CST_Result);
             }
         }
