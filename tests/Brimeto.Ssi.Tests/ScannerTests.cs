@@ -2,7 +2,6 @@ using System;
 using System.Collections.Concurrent;
 using System.Linq;
 using System.Threading;
-using Brimeto.Ssi.Connection;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.Interfaces.Scanner;
 using Brimeto.Ssi.Interfaces.Scanner.Points;

@@ -138,6 +138,10 @@ namespace Brimeto.Ssi.Tests
             Assert.True(run.AsyncWaitHandle.WaitOne(10000));
             calibration.EndRunCalibration(run);
             Assert.Equal(Enumerable.Repeat(CalibrationState.Completed, steps), calibration.Steps.Select(step => step.State));
+            // Its step properties are its steps in order, so a result property (all but the compensator have one) is the last.
+            var named = calibration.GetType().GetProperties().Where(p => typeof(ICalibrationStep).IsAssignableFrom(p.PropertyType))
+                .OrderBy(p => p.Name, StringComparer.Ordinal).Select(p => p.GetValue(calibration)).ToList();
+            Assert.Equal(calibration.Steps.Take(named.Count), named);
             var results = (ICalibrationStepResult)calibration.Steps.Last();
             Assert.Equal(CalibrationStepType.Result, results.Type);
             var found = Angles(error(sensor.GetInterface<ISsiCorrectionValues>()));

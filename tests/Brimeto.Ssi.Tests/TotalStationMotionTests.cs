@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
-using Brimeto.Ssi.Connection;
 using Brimeto.Ssi.Interfaces;
 using Brimeto.Ssi.Interfaces.Joystick;
 using Brimeto.Ssi.Interfaces.Servo;

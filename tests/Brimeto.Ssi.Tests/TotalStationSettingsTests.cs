@@ -2,7 +2,6 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
-using Brimeto.Ssi.Connection;
 using Brimeto.Ssi.Interfaces;
 using Brimeto.Ssi.Interfaces.ServiceInfo;
 using Brimeto.Ssi.Interfaces.StartupConfiguration;

@@ -3,7 +3,6 @@ using System.Collections.Concurrent;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using Brimeto.Ssi.Connection;
 using Brimeto.Ssi.DriverCommon.Core.Windows;
 using Brimeto.Ssi.Interfaces;
 using Brimeto.Ssi.Interfaces.Utilities.Frame;

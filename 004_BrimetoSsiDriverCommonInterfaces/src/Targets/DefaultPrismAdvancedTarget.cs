@@ -29,8 +29,8 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Targets
 		internal DefaultPrismAdvancedTarget(IEnumerable<WorkingMode> supportedWorkingModes, WorkingMode initialWorkingMode, TargetType type)
 			: base(type)
 		{
-			// Every advanced prism starts Unlocked, whatever the type passed.
-			State = TargetState.Unlocked;
+			// Every advanced prism starts in the Prism state, whatever the type passed.
+			State = TargetState.Prism;
 			// The list must be stored before WorkingMode is assigned, because the setter validates
 			// against it. An initial mode that is not supported makes the constructor throw.
 			_supportedWorkingModes = supportedWorkingModes;

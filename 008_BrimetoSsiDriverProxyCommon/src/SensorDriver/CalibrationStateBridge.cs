@@ -32,7 +32,7 @@ namespace SensorDriver
         private void OnNewCalibrationState(CalibrationState state)
         {
             m_CalibrationState = state;
-            // A finished or failed step reports 100 percent and any other new state resets to 0,
+            // A completed or canceled step reports 100 percent and any other new state resets to 0,
             // so progress from an earlier run never carries into the next state.
             m_CalibrationProgress = (state == CalibrationState.Completed || state == CalibrationState.CanceledByUser) ? 100 : 0;
             // The queue is read once into a local so a concurrent reassignment to null between the

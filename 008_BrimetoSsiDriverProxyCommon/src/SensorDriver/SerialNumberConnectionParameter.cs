@@ -1,4 +1,3 @@
-using Brimeto.Ssi.Connection;
 using Brimeto.Ssi.DriverCommon.Connection;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.Common.Wrapper;

@@ -20,7 +20,7 @@ namespace CaptureParameters
             captureParameterProxy = ys;
         }
 
-        internal class ResolutionMap : MappingTable<ResolutionMap, Resolution, ResolutionProxy>
+        private class ResolutionMap : MappingTable<ResolutionMap, Resolution, ResolutionProxy>
         {
             protected override void Fill()
             {

@@ -6,7 +6,6 @@ using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.Vision.Wrapper;
 using Brimeto.Ssi.Interfaces.Vision.CaptureParameter;
 using Brimeto.Ssi.Interfaces.Vision.Image;
-using ResolutionMap = CaptureParameters.CaptureParameter2.ResolutionMap;
 
 namespace CaptureParameters
 {
@@ -72,8 +71,27 @@ namespace CaptureParameters
 		}
 		#endregion
 
-		// Resolutions map through CaptureParameter2.ResolutionMap, the same table (this file held a
-		// copy that named a native value that does not exist).
+		#region Private Classes
+		private class ResolutionMap : MappingTable<ResolutionMap, Resolution, ResolutionProxy>
+		{
+			protected override void Fill()
+			{
+				// Each pair is used in both directions: public to driver for IsSupported and the
+				// setter, driver to public for the getter and the list.
+				Add(Resolution.QQVGA160x120,ResolutionProxy.R_QQVGA160x120);
+				Add(Resolution.QVGA320x240,ResolutionProxy.R_QVGA320x240);
+				Add(Resolution.WVGA4TH376x240,ResolutionProxy.R_WVGA4TH376x240);
+				Add(Resolution.XGA16TH256x192,ResolutionProxy.R_XGA16TH);
+				Add(Resolution.WVGA16TH184x120,ResolutionProxy.R_WVGA16TH184x120);
+				Add(Resolution.XGA4TH512x384,ResolutionProxy.R_XGA4TH);
+				Add(Resolution.VGA640x480,ResolutionProxy.R_VGA);
+				Add(Resolution.WVGA752x480,ResolutionProxy.R_WVGA752x480);
+				Add(Resolution.XGA1024x768,ResolutionProxy.R_XGA);
+				Add(Resolution.FiveMP2592x1944,ResolutionProxy.R_FiveMP);
+				Add(Resolution.QXGA2048x1536,ResolutionProxy.R_QXGA);
+			}
+		}
+		#endregion
 
 		#region Private Attributes
 		private readonly ICaptureParameterProxy _proxyObject;

@@ -34,8 +34,8 @@ namespace CaptureParameters
     internal class WhiteBalanceTypeMap : MappingTable<WhiteBalanceTypeMap, WhiteBalanceType, WhiteBalanceTypeProxy>
     {
       /// <summary>
-      /// Five white-balance modes, one pair each (Fluorescent has no native value). A new driver mode needs a line here before it can
-      /// be reported.
+      /// Five white-balance modes, one pair each (Fluorescent has no native value). A new driver
+      /// mode needs a line here before it can be reported.
       /// </summary>
       protected override void Fill()
       {

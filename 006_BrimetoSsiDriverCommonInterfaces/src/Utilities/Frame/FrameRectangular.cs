@@ -1,4 +1,3 @@
-using System;
 using Brimeto.Ssi.Interfaces.Utilities.Frame;
 using Brimeto.Ssi.Interfaces.Utilities.Types;
 

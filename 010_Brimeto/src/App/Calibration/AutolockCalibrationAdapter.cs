@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.Common.Bridge.Features.Calibration;
@@ -27,6 +28,12 @@ namespace App.Calibration
 			this.calibrationProxy = calibrationProxy;
 			this.stepMapper = new CalibrationStepMapper(proxySensor);
 			this.stepChangedListeners = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(proxySensor, calibrationProxy.addCalibrationStepChangedListener, calibrationProxy.removeCalibrationStepChangedListener);
+			this.Step1AimToTarget = this.Steps.ElementAtOrDefault(0);
+			this.Step2MeasureOnFace1 = this.Steps.ElementAtOrDefault(1) as ICalibrationStepAutomatic;
+			this.Step3ChangeFace = this.Steps.ElementAtOrDefault(2) as ICalibrationStepAutomatic;
+			this.Step4AimToTarget = this.Steps.ElementAtOrDefault(3);
+			this.Step5MeasureOnFace2 = this.Steps.ElementAtOrDefault(4) as ICalibrationStepAutomatic;
+			this.Step6Results = this.Steps.ElementAtOrDefault(5) as ICalibrationStepResult;
 		}
 
 		public override event EventHandler<CalibrationStepChangedEventArgs> CalibrationStepChanged

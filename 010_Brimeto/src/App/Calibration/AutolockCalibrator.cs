@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Brimeto.Ssi.DriverCommon;
 using Brimeto.Ssi.DriverProxy.Common.Bridge;
 using Brimeto.Ssi.DriverProxy.Common.Bridge.Features.Calibration;
@@ -34,6 +35,9 @@ namespace App.Calibration
             _proxy = calibrationProxy;
             _stepMapper = new CalibrationStepMapper(proxySensor);
             _stepListenerContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(proxySensor, calibrationProxy.addCalibrationStepChangedListener, calibrationProxy.removeCalibrationStepChangedListener);
+            Step1AimToTarget = Steps.ElementAtOrDefault(0);
+            Step2AutlockCalibration = Steps.ElementAtOrDefault(1) as ICalibrationStepAutomatic;
+            Step3Results = Steps.ElementAtOrDefault(2) as ICalibrationStepResult;
         }
 
         public sealed override IEnumerable<ICalibrationStep> Steps

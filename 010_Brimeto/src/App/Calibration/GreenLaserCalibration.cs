@@ -36,6 +36,17 @@ namespace App.Calibration
 			_calibrationProxy = calibrationProxy;
 			_stepMapper = new CalibrationStepMapper(proxySensor);
 			_calibrationStepChangedContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(proxySensor, calibrationProxy.addCalibrationStepChangedListener, calibrationProxy.removeCalibrationStepChangedListener);
+			Step01CalibrateTilt = Steps.ElementAtOrDefault(0) as ICalibrationStepAutomatic;
+			Step02Initiate = Steps.ElementAtOrDefault(1) as ICalibrationStepAutomatic;
+			Step03AimToTarget = Steps.ElementAtOrDefault(2) as ICalibrationStepManual;
+			Step04MeasureRedLaserOnFace1 = Steps.ElementAtOrDefault(3) as ICalibrationStepAutomatic;
+			Step05ChangeToFace2 = Steps.ElementAtOrDefault(4) as ICalibrationStepAutomatic;
+			Step06AimToTarget = Steps.ElementAtOrDefault(5) as ICalibrationStepManual;
+			Step07MeasureGreenLaserOnFace2 = Steps.ElementAtOrDefault(6) as ICalibrationStepAutomatic;
+			Step08ChangeToFace1 = Steps.ElementAtOrDefault(7) as ICalibrationStepAutomatic;
+			Step09AimToTarget = Steps.ElementAtOrDefault(8) as ICalibrationStepManual;
+			Step10MeasureGreenLaserOnFace1 = Steps.ElementAtOrDefault(9) as ICalibrationStepAutomatic;
+			Step11Results = Steps.ElementAtOrDefault(10) as ICalibrationStepResult;
 		}
 
 		public override event EventHandler<CalibrationStepChangedEventArgs> CalibrationStepChanged

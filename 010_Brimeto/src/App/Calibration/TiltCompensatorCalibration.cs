@@ -27,6 +27,7 @@ namespace App.Calibration
 			_calibrationProxy = calibrationProxy;
 			_stepMapper = new CalibrationStepMapper(proxySensor);
 			_calibrationStepChangedContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(proxySensor, calibrationProxy.addCalibrationStepChangedListener, calibrationProxy.removeCalibrationStepChangedListener);
+			Step1Calibrate = Steps.ElementAtOrDefault(0) as ICalibrationStepAutomatic;
 		}
 
 		List<ICalibrationStep> _steps;

@@ -24,6 +24,8 @@ namespace App.Calibration
 			this.proxy = calibrationProxy;
 			this.stepMapper = new CalibrationStepMapper(proxySensor);
 			this.stepChangedListeners = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(proxySensor, calibrationProxy.addCalibrationStepChangedListener, calibrationProxy.removeCalibrationStepChangedListener);
+			this.Step1MeasureLoop = this.Steps.ElementAtOrDefault(0) as ICalibrationStepManual;
+			this.Step2Results = this.Steps.ElementAtOrDefault(1) as ICalibrationStepResult;
 		}
 
 		private List<ICalibrationStep> steps;

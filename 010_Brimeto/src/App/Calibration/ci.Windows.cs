@@ -27,6 +27,8 @@ namespace App.Calibration
             _proxy = calibrationProxy;
             _stepMapper = new CalibrationStepMapper(proxySensor);
             _listenerBridgeContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(proxySensor, calibrationProxy.addCalibrationStepChangedListener, calibrationProxy.removeCalibrationStepChangedListener);
+            Step1MeasureLoop = Steps.ElementAtOrDefault(0) as ICalibrationStepManual;
+            Step2Results = Steps.ElementAtOrDefault(1) as ICalibrationStepResult;
         }
 
         private List<ICalibrationStep> _steps;
