@@ -76,6 +76,14 @@ namespace Brimeto.Ssi.Tests
         }
 
         [Fact]
+        public void TheApplicationsLicenceRefusesToLoadADriver()
+        {
+            // The whole chain: 007's licence, 008's adapter handed to the native driver manager, which asks it.
+            IApplicationLicense license = new DriverManager(new Isv { ApplicationId = "any" }).ApplicationLicense;
+            Assert.Equal(2, Assert.Throws<SsiException>(() => new TestDriver(license)).ErrorCode);
+        }
+
+        [Fact]
         public void AMissingLicensingLibraryGivesLicenseException()
         {
             // A copy of this library in a folder without the native licensing library.
