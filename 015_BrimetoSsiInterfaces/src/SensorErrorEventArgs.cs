@@ -7,11 +7,5 @@ namespace Brimeto.Ssi
     /// </summary>
     public class SensorErrorEventArgs : EventArgs
     {
-        public SensorErrorEventArgs(string message)
-        {
-            Message = message;
-        }
-
-        public string Message { get; private set; }
     }
 }

@@ -10,11 +10,8 @@ namespace Licensing
     /// </summary>
     internal class LicenseValidator
     {
-        private readonly DeviceIdentity device;
-
         public LicenseValidator(DeviceIdentity device)
         {
-            this.device = device;
         }
 
         /// <summary>

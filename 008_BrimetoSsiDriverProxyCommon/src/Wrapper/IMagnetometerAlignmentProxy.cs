@@ -14,10 +14,6 @@ public class IMagnetometerAlignmentProxy : ICalibrationContainerProxy {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  public static HandleRef getCPtr(IMagnetometerAlignmentProxy obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
   ~IMagnetometerAlignmentProxy() {
     Dispose();
   }

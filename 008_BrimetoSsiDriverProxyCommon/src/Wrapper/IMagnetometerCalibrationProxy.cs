@@ -14,10 +14,6 @@ public class IMagnetometerCalibrationProxy : ICalibrationContainerProxy {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  public static HandleRef getCPtr(IMagnetometerCalibrationProxy obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
   ~IMagnetometerCalibrationProxy() {
     Dispose();
   }

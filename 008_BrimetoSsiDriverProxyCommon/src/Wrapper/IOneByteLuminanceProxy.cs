@@ -13,10 +13,6 @@ public class IOneByteLuminanceProxy : ILuminanceProxy {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  public static HandleRef getCPtr(IOneByteLuminanceProxy obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
   ~IOneByteLuminanceProxy() {
     Dispose();
   }

@@ -39,15 +39,6 @@ namespace CaptureParameters
 
         public class ImageFormatBaseMapping : MappingTable<ImageFormatBaseMapping, ImageFormatType, ImageFormatTypeProxy>
         {
-            protected override void Fill()
-            {
-                Add(ImageFormatType.Jpeg, ImageFormatTypeProxy.IFT_Jpeg);
-                Add(ImageFormatType.Bmp, ImageFormatTypeProxy.IFT_Bmp);
-                Add(ImageFormatType.RgbaPixels32NoHeader, ImageFormatTypeProxy.IFT_RgbaPixels32NoHeader);
-                Add(ImageFormatType.RgbTiff, ImageFormatTypeProxy.IFT_RGB_Tiff);
-                Add(ImageFormatType.Raw, ImageFormatTypeProxy.IFT_Raw);
-                Add(ImageFormatType.H264, ImageFormatTypeProxy.IFT_H264);
-            }
         }
 
         #endregion

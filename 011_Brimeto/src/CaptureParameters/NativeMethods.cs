@@ -1194,9 +1194,6 @@ internal class NativeMethods {
   [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_CaptureParameterTypeVector_getitem")]
   public static extern int CaptureParameterTypeVector_getitem(HandleRef jarg1, int jarg2);
 
-  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_new_CaptureParameterTypeVector")]
-  public static extern IntPtr new_CaptureParameterTypeVector();
-
   [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_CameraInformationVector")]
   public static extern void delete_CameraInformationVector(HandleRef jarg1);
 
@@ -1205,9 +1202,6 @@ internal class NativeMethods {
 
   [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_CameraInformationVector_getitem")]
   public static extern int CameraInformationVector_getitem(HandleRef jarg1, int jarg2);
-
-  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_new_CameraInformationVector")]
-  public static extern IntPtr new_CameraInformationVector();
 
   [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_FrameRateVector")]
   public static extern void delete_FrameRateVector(HandleRef jarg1);
@@ -1218,9 +1212,6 @@ internal class NativeMethods {
   [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_FrameRateVector_getitem")]
   public static extern int FrameRateVector_getitem(HandleRef jarg1, int jarg2);
 
-  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_new_FrameRateVector")]
-  public static extern IntPtr new_FrameRateVector();
-
   [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_FrameTypeVector")]
   public static extern void delete_FrameTypeVector(HandleRef jarg1);
 
@@ -1230,17 +1221,8 @@ internal class NativeMethods {
   [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_FrameTypeVector_getitem")]
   public static extern int FrameTypeVector_getitem(HandleRef jarg1, int jarg2);
 
-  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_new_FrameTypeVector")]
-  public static extern IntPtr new_FrameTypeVector();
-
   [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_ICaptureParameterVector")]
   public static extern void delete_ICaptureParameterVector(HandleRef jarg1);
-
-  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterVector_size")]
-  public static extern uint ICaptureParameterVector_size(HandleRef jarg1);
-
-  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_ICaptureParameterVector_getitem")]
-  public static extern IntPtr ICaptureParameterVector_getitem(HandleRef jarg1, int jarg2);
 
   [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_new_ICaptureParameterVector")]
   public static extern IntPtr new_ICaptureParameterVector();
@@ -1250,9 +1232,6 @@ internal class NativeMethods {
 
   [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_FocusStateChangedEventProxy")]
   public static extern void delete_FocusStateChangedEventProxy(HandleRef jarg1);
-
-  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_FocusStateChangedEventProxy_getFocusState")]
-  public static extern int FocusStateChangedEventProxy_getFocusState(HandleRef jarg1);
 
   [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IFrameDecoderProxy_DecodeFrame")]
   public static extern int IFrameDecoderProxy_DecodeFrame(HandleRef jarg1, byte[] jarg2, int jarg3, [Out] byte[] jarg4, int jarg5);

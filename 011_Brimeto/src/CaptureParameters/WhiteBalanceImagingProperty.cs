@@ -31,7 +31,7 @@ namespace CaptureParameters
       get { return MappingTable<WhiteBalanceTypeMap, WhiteBalanceType, WhiteBalanceTypeProxy>.Map.MapValueToKey(_balance.getWhiteBalanceType()); }
     }
 
-    internal class WhiteBalanceTypeMap : MappingTable<WhiteBalanceTypeMap, WhiteBalanceType, WhiteBalanceTypeProxy>
+    class WhiteBalanceTypeMap : MappingTable<WhiteBalanceTypeMap, WhiteBalanceType, WhiteBalanceTypeProxy>
     {
       /// <summary>
       /// Five white-balance modes, one pair each (Fluorescent has no native value). A new driver

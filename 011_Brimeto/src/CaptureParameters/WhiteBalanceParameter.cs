@@ -3,7 +3,6 @@ using Brimeto.Ssi.DriverProxy.Vision.Wrapper;
 using Brimeto.Ssi.Interfaces.Vision.CaptureParameter;
 using Brimeto.Ssi.Interfaces.Vision.Image;
 using System.Collections.Generic;
-using WhiteBalanceTypeMap = CaptureParameters.WhiteBalanceImagingProperty.WhiteBalanceTypeMap;
 
 using Brimeto.Ssi.DriverCommon;
 
@@ -67,8 +66,14 @@ namespace CaptureParameters
 		}
 		#endregion
 
-		// White balance types map through WhiteBalanceImagingProperty.WhiteBalanceTypeMap (this file
-		// held an empty copy).
+		#region Private Classes
+		/// <summary>
+		/// Translations for the getter, setter, IsSupported and the list all go through this map.
+		/// </summary>
+		private class WhiteBalanceTypeMap : MappingTable<WhiteBalanceTypeMap, WhiteBalanceType, WhiteBalanceTypeProxy>
+		{
+		}
+		#endregion
 
 		#region Private Attributes
 		private readonly ICaptureParameterProxy _proxyObject;

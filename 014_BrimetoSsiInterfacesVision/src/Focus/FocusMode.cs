@@ -1,11 +1,9 @@
 namespace Brimeto.Ssi.Interfaces.Vision.Focus
 {
     /// <summary>
-    /// How the focus is set. Values match FocusTypeProxy.
+    /// How the focus is set.
     /// </summary>
     public enum FocusMode
     {
-        Automatic,
-        Distance,
     }
 }

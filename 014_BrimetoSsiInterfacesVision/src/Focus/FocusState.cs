@@ -1,11 +1,9 @@
 namespace Brimeto.Ssi.Interfaces.Vision.Focus
 {
     /// <summary>
-    /// State of the focus. Values match FocusStateProxy.
+    /// State of the focus.
     /// </summary>
     public enum FocusState
     {
-        Idle,
-        Focusing,
     }
 }

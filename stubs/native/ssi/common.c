@@ -32,6 +32,9 @@ static struct {
     property properties[7];
     power sources[3];
     int current_source, active_calibration;
+    sensor *calibrating; /* the sensor whose calibration runs, on thread calibrator; stop: its connection ends */
+    pthread_t calibrator;
+    int stop;
     subscription subscriptions[1];
     unsigned char registers[256][64], answers[256][64];
     int register_size[256], answer_size[256];
@@ -130,10 +133,12 @@ EXPORT sensor *CSharp_IDriverProxy_createSensor(driver *d)
     }
     return s;
 }
+EXPORT void CSharp_ISensorProxy_disconnect__SWIG_0(sensor *s);
+/* A sensor destroyed while connected is disconnected first: its transport, scan and calibration hold on to it. */
 EXPORT void CSharp_IDriverProxy_destroySensor(driver *d, sensor *s)
 {
     if (s)
-        free(s->calibration);
+        CSharp_ISensorProxy_disconnect__SWIG_0(s), free(s->calibration);
     free(s);
 }
 
@@ -170,9 +175,6 @@ LISTENER(ICalibrationProgressListenerProxy)
 LISTENER(IRawMessageListenerProxy)
 
 /* Vectors. */
-#define VECTOR(cls) DELETE(cls) \
-    EXPORT uint32_t CSharp_##cls##_size(vec *v) { return v->count; } \
-    EXPORT intptr_t CSharp_##cls##_getitem(vec *v, int i) { return i >= 0 && i < v->count ? v->item[i] : 0; }
 VECTOR(ConnectionTypeVector)
 VECTOR(ConnectionParameterTypeVector)
 VECTOR(DisconnectModeVector)
@@ -350,6 +352,12 @@ static const char *check(settings *c, director **communicator)
 }
 
 #define CALL(d, i, type) ((type)(d)->cb[i])
+/* When the connection ends, the communicator lets go of the sensor's listeners (the sensor may be destroyed). */
+static void detach(sensor *s)
+{
+    CALL(s->communicator, 4, void (*)(void *, void *))(s->communicator, &s->communicator_state_listener);
+    CALL(s->communicator, 7, void (*)(void *, void *))(s->communicator, NULL);
+}
 EXPORT void CSharp_ISensorProxy_connect(sensor *s, settings *c)
 {
     director *communicator = NULL;
@@ -369,7 +377,7 @@ EXPORT void CSharp_ISensorProxy_connect(sensor *s, settings *c)
             error = s->state == CS_TryingToConnect ? "The communicator did not connect." : "";
     }
     if (error && s->communicator)
-        CALL(s->communicator, 4, void (*)(void *, void *))(s->communicator, &s->communicator_state_listener);
+        detach(s);
     if (error)
         s->communicator = NULL;
     ssi_connection_state(s, error ? CS_Disconnected : CS_Connected);
@@ -393,7 +401,7 @@ EXPORT void CSharp_ISensorProxy_disconnect__SWIG_0(sensor *s)
         return;
     ssi_connection_state(s, CS_Disconnecting);
     if (s->communicator) {
-        CALL(s->communicator, 4, void (*)(void *, void *))(s->communicator, &s->communicator_state_listener);
+        detach(s);
         CALL(s->communicator, 2, int (*)(void *))(s->communicator);
         s->communicator = NULL;
     }
@@ -413,6 +421,8 @@ EXPORT void CSharp_IConnectionStateChangedListenerProxy_onConnectionStateChanged
         CALL((director *)l, 0, void (*)(void *, int))(l, state);
     else if (state == CS_Disconnected) {
         sensor *s = (sensor *)((char *)l - offsetof(sensor, communicator_state_listener));
+        if (s->communicator)
+            detach(s);
         s->communicator = NULL;
         ssi_connection_state(s, CS_Disconnected);
     }
@@ -556,11 +566,31 @@ static void step_state(step *p, int state)
 static int canceled(step *p, int wait)
 {
     pthread_mutex_lock(&ssi.lock);
-    while (wait && !p->confirmed && !p->canceled)
+    while (wait && !p->confirmed && !p->canceled && !ssi.stop)
         pthread_cond_wait(&ssi.changed, &ssi.lock);
-    int result = p->canceled;
+    int result = p->canceled || ssi.stop;
     pthread_mutex_unlock(&ssi.lock);
     return result;
+}
+
+static void calibrating(sensor *s)
+{
+    pthread_mutex_lock(&ssi.lock);
+    ssi.calibrating = s, ssi.calibrator = pthread_self(), ssi.stop = 0;
+    pthread_cond_broadcast(&ssi.changed);
+    pthread_mutex_unlock(&ssi.lock);
+}
+
+/* A sensor's calibration is canceled before its connection ends and (off its own thread) waited for. */
+void calibration_release(sensor *s)
+{
+    pthread_mutex_lock(&ssi.lock);
+    if (ssi.calibrating == s)
+        ssi.stop = 1;
+    pthread_cond_broadcast(&ssi.changed);
+    while (ssi.calibrating == s && !pthread_equal(pthread_self(), ssi.calibrator))
+        pthread_cond_wait(&ssi.changed, &ssi.lock);
+    pthread_mutex_unlock(&ssi.lock);
 }
 
 static void active_calibration(sensor *s, int type)
@@ -577,6 +607,7 @@ EXPORT void CSharp_ICalibrationContainerProxy_runCalibrationBlocking(container *
         ssi_raise(E_STATE, "A calibration is already running.");
         return;
     }
+    calibrating(c->owner->sensor);
     active_calibration(c->owner->sensor, c->type);
     for (int i = 0; i < c->nsteps; i++) {
         step *p = c->steps[i];
@@ -602,6 +633,7 @@ EXPORT void CSharp_ICalibrationContainerProxy_runCalibrationBlocking(container *
         step_state(p, CS_Complete);
     }
     active_calibration(c->owner->sensor, CT_None);
+    calibrating(NULL);
 }
 
 EXPORT int CSharp_ICalibrationStepProxy_getType(step *p) { return p->type; }
@@ -665,16 +697,13 @@ EXPORT int CSharp_ISsiSubscriptionsProxy_hasSubscription(feature *f, int type)
 }
 EXPORT subscription *CSharp_ISsiSubscriptionsProxy_getSubscription(feature *f, int type)
 {
-    subscription *p = ssi_connected(f) ? find_subscription(type) : NULL, *copy;
+    subscription *p = ssi_connected(f) ? find_subscription(type) : NULL;
     if (!p) {
         if (f->sensor->state == CS_Connected)
             ssi_raise(E_ARGUMENT, "No such subscription.");
         return NULL;
     }
-    copy = ssi_new(K_SUBSCRIPTION, sizeof *copy);
-    *copy = *p;
-    copy->h.heap = 1;
-    return copy;
+    return ssi_copy(p, sizeof *p);
 }
 DELETE(ISubscriptionProxy)
 EXPORT int CSharp_ISubscriptionProxy_getSubscriptionType(subscription *p) { return p->type; }
@@ -705,7 +734,7 @@ static void push(sensor *s, int id, const unsigned char *data, int size)
 
 EXPORT void CSharp_IMessageReceivedListenerProxy_onMessageReceived(obj *l, const unsigned char *data, uint32_t size)
 {
-    if (size > 0)
+    if (l && size > 0) /* none once the connection ended */
         answer((sensor *)((char *)l - offsetof(sensor, message_listener)), data[0], data + 1, size - 1);
 }
 

@@ -2,6 +2,7 @@
  * wrappers call it: scan parameters and their resolutions, the estimate, and a scan run on a thread of its own that
  * measures the frame's grid on a sphere of RANGE metres round the instrument, raising state, progress and data
  * events. Also the Common module's frame, angle, time-estimate and point objects the scanner hands out. */
+#define _GNU_SOURCE /* a recursive lock: a listener may call the scanner back */
 #include <math.h>
 #include <pthread.h>
 #include <stdlib.h>
@@ -23,9 +24,6 @@ enum ScanStateProxy { SS_Idle, SS_Starting, SS_Running, SS_Suspending, SS_Suspen
 #define SLOTS 16
 #define PI 3.14159265358979323846
 
-typedef struct { obj h; double ha, va; } angles; /* HaVaAngles and SphericalAngles (radians) */
-typedef struct { obj h; int type; angles ul, lr; } frame; /* a rectangular frame: its opposite corners */
-typedef struct { obj h; uint32_t elapsed, remaining, predicted; } time_estimate; /* seconds */
 typedef struct { obj h; time_estimate time; int scanned, remaining, predicted; } estimate;
 /* Every resolution kind in one: the casts answer for the kinds whose fields they read (a preset sets both
  * intervals, so it answers the angular or spatial cast too). */
@@ -45,21 +43,14 @@ static struct {
     pthread_cond_t changed;
     int state, format;
     sensor *sensor;
+    pthread_t thread;
     frame frame;
     resolution resolution;
     struct { sensor *s; listeners progress, state, data; } of[SLOTS];
     int next;
-} sc = { .lock = PTHREAD_MUTEX_INITIALIZER, .changed = PTHREAD_COND_INITIALIZER };
+} sc = { .lock = PTHREAD_RECURSIVE_MUTEX_INITIALIZER_NP, .changed = PTHREAD_COND_INITIALIZER };
 
 __attribute__((constructor)) static void init(void) { ssi_supported[IT_SCANNER] = 1; }
-
-static void *copy(const void *o, int size)
-{
-    obj *c = ssi_new(((const obj *)o)->kind, size);
-    memcpy(c, o, size);
-    c->heap = 1;
-    return c;
-}
 
 /* Registrations of the module's wrapper (App.Scanning.NativeMethods); an argument out of range is reported with
  * its ArgumentOutOfRange callback. */
@@ -99,7 +90,7 @@ EXPORT double CSharp_SphericalAnglesProxy_getVerticalAngle(angles *a) { return a
 DELETE(IFrameProxy)
 UPCAST(IFrameRectangularProxy)
 EXPORT int CSharp_IFrameProxy_getFrameType(frame *f) { return f->type; }
-EXPORT frame *CSharp_IFrameProxy_clone(frame *f) { return copy(f, sizeof *f); }
+EXPORT frame *CSharp_IFrameProxy_clone(frame *f) { return ssi_copy(f, sizeof *f); }
 EXPORT frame *CSharp_IFrameProxy_getFrameRectangular(frame *f) { return f && f->type == FT_Rectangular ? f : NULL; }
 EXPORT frame *CSharp_IFrameProxy_getFrameBounds(frame *f) { return f; }
 EXPORT angles *CSharp_IFrameRectangularProxy_getUpperLeftCorner(frame *f) { return &f->ul; }
@@ -134,9 +125,6 @@ EXPORT unsigned char CSharp_IRGBColorModelProxy_getGreen(point *p) { return p->g
 EXPORT unsigned char CSharp_IRGBColorModelProxy_getBlue(point *p) { return p->blue; }
 
 /* Vectors: the kinds a parameter offers, and the points of a data event (a copy the caller owns). */
-#define VECTOR(cls) DELETE(cls) \
-    EXPORT uint32_t CSharp_##cls##_size(vec *v) { return v->count; } \
-    EXPORT int CSharp_##cls##_getitem(vec *v, int i) { return i >= 0 && i < v->count ? v->item[i] : 0; }
 VECTOR(ResolutionTypeVector)
 VECTOR(FrameTypeVectorScanner)
 VECTOR(PointFormatTypeVector)
@@ -213,7 +201,7 @@ EXPORT double CSharp_ScanProgressUpdateProxy_getPrecentageDone(progress_update *
 EXPORT int CSharp_ScanDataUpdateProxy_getPointFormatType(data_update *u) { return u->format; }
 EXPORT points *CSharp_ScanDataUpdateProxy_getPointSet(data_update *u)
 {
-    return copy(u->set, sizeof(points) + u->set->count * sizeof(point));
+    return ssi_copy(u->set, sizeof(points) + u->set->count * sizeof(point));
 }
 
 /* Resolutions: each kind's settings and limits; a new one starts at its kind's default. */
@@ -233,7 +221,7 @@ UPCAST(IResolutionPresetProxy)
 UPCAST(IResolutionTimeBasedProxy)
 UPCAST(IResolutionSpeedProxy)
 EXPORT int CSharp_IScanResolutionProxy_getResolutionType(resolution *r) { return r->type; }
-EXPORT resolution *CSharp_IScanResolutionProxy_clone(resolution *r) { return copy(r, sizeof *r); }
+EXPORT resolution *CSharp_IScanResolutionProxy_clone(resolution *r) { return ssi_copy(r, sizeof *r); }
 #define CAST(get, t1, t2) \
     EXPORT resolution *CSharp_IScanResolutionProxy_##get(resolution *r) { return r && (r->type == t1 || r->type == t2) ? r : NULL; }
 CAST(getResolutionAngular, RT_Angular, RT_PresetAngles)
@@ -242,10 +230,10 @@ CAST(getResolutionPreset, RT_PresetAngles, RT_PresetSpatials)
 CAST(getResolutionTimeBased, RT_TimeBased, RT_TimeBased)
 CAST(getResolutionSpeed, RT_Speed, RT_Speed)
 
-EXPORT angles *CSharp_IResolutionAngularProxy_getIntervalInRadian(resolution *r) { return copy(&r->interval, sizeof(angles)); }
+EXPORT angles *CSharp_IResolutionAngularProxy_getIntervalInRadian(resolution *r) { return ssi_copy(&r->interval, sizeof(angles)); }
 EXPORT void CSharp_IResolutionAngularProxy_setIntervalInRadian(resolution *r, angles *a) { r->interval.ha = a->ha, r->interval.va = a->va; }
-EXPORT angles *CSharp_IResolutionAngularProxy_getResolutionMin(resolution *r) { return copy(&angle_min, sizeof(angles)); }
-EXPORT angles *CSharp_IResolutionAngularProxy_getResolutionMax(resolution *r) { return copy(&angle_max, sizeof(angles)); }
+EXPORT angles *CSharp_IResolutionAngularProxy_getResolutionMin(resolution *r) { return ssi_copy(&angle_min, sizeof(angles)); }
+EXPORT angles *CSharp_IResolutionAngularProxy_getResolutionMax(resolution *r) { return ssi_copy(&angle_max, sizeof(angles)); }
 
 EXPORT double CSharp_IResolutionSpatialProxy_getIntervalInMeter(resolution *r) { return r->metres; }
 EXPORT void CSharp_IResolutionSpatialProxy_setIntervalInMeter(resolution *r, double metres) { r->metres = metres; }
@@ -339,7 +327,7 @@ EXPORT frame *CSharp_IScanParameterProxy_createScanFrame(param *p, int type)
 {
     if (!in_range(type, FT_Rectangular, FT_Rectangular, "scanFrameType"))
         return NULL;
-    frame *f = copy(&p->default_frame, sizeof *f);
+    frame *f = ssi_copy(&p->default_frame, sizeof *f);
     f->h.heap = 0;
     return f;
 }
@@ -351,7 +339,7 @@ EXPORT resolution *CSharp_IScanParameterProxy_createScanResolution(param *p, int
 {
     if (!in_range(type, RT_Angular, RT_Speed, "resolutionType"))
         return NULL;
-    resolution r = new_resolution(type), *c = copy(&r, sizeof r);
+    resolution r = new_resolution(type), *c = ssi_copy(&r, sizeof r);
     c->h.heap = 0;
     return c;
 }
@@ -367,7 +355,7 @@ static resolution *resolution_of(param *p) { return p->resolution ? p->resolutio
 EXPORT estimate *CSharp_IScanParameterProxy_estimateScan(param *p)
 {
     estimate e = estimate_of(grid_of(frame_of(p), resolution_of(p)), 0);
-    return copy(&e, sizeof e);
+    return ssi_copy(&e, sizeof e);
 }
 EXPORT time_estimate *CSharp_IScanEstimateProxy_getTimeEstimate(estimate *e) { return &e->time; }
 EXPORT int CSharp_IScanEstimateProxy_getPointsNumberScanned(estimate *e) { return e->scanned; }
@@ -445,13 +433,23 @@ static int change(feature *f, param *p, int from, int to, const char *refusal)
 }
 EXPORT void CSharp_ISsiScannerProxy_startScan(feature *f, param *p)
 {
-    pthread_t thread;
     if (!p)
         ssi_raise(E_ARGUMENT, "No scan parameter.");
     else if (change(f, p, B(SS_Idle), SS_Starting, "A scan is already running.")) {
-        pthread_create(&thread, NULL, scan, NULL);
-        pthread_detach(thread);
+        pthread_create(&sc.thread, NULL, scan, NULL);
+        pthread_detach(sc.thread);
     }
+}
+/* A sensor's scan stops before its connection ends (and, off the scan thread, is waited for), so the scan thread
+ * never outlives its sensor. */
+void scanner_release(sensor *s)
+{
+    pthread_mutex_lock(&sc.lock);
+    if (sc.sensor == s && sc.state != SS_Idle && sc.state != SS_Stopping)
+        set_state(SS_Stopping);
+    while (sc.sensor == s && sc.state != SS_Idle && !pthread_equal(pthread_self(), sc.thread))
+        pthread_cond_wait(&sc.changed, &sc.lock);
+    pthread_mutex_unlock(&sc.lock);
 }
 EXPORT void CSharp_ISsiScannerProxy_suspendScan(feature *f)
 {

@@ -23,6 +23,15 @@ void ssi_free(obj *o)
 unsigned char ssi_supported[IT_COUNT];
 instrument ssi_instrument = { 0, 1.5707963267948966, 0, 0 };
 
+/* A heap copy of an object (a copy hands managed code an object of its own). */
+void *ssi_copy(const void *o, int size)
+{
+    obj *c = ssi_new(((const obj *)o)->kind, size);
+    memcpy(c, o, size);
+    c->heap = 1;
+    return c;
+}
+
 vec *vec_new(void)
 {
     return ssi_new(K_VECTOR, sizeof(vec));
@@ -32,6 +41,14 @@ void vec_add(vec *v, intptr_t item)
 {
     if (v->count < MAX_ITEMS)
         v->item[v->count++] = item;
+}
+
+vec *vec_list(const int *items, int count)
+{
+    vec *v = vec_new();
+    for (int i = 0; i < count; i++)
+        vec_add(v, items[i]);
+    return v;
 }
 
 void listeners_add(listeners *l, director *d)
@@ -96,6 +113,8 @@ void ssi_connection_state(sensor *s, int state)
 {
     if (s->state == state)
         return;
+    if (s->state == CS_Connected)
+        scanner_release(s), calibration_release(s);
     s->state = state;
     for (int i = 0; i < s->state_listeners.count; i++) {
         director *d = s->state_listeners.item[i];

@@ -6,7 +6,7 @@
 #define SSI_H
 #include <stdint.h>
 
-#define EXPORT __attribute__((visibility("default")))
+#define EXPORT __attribute__((visibility("default"))) /* the library is built hidden: only EXPORTs leave it */
 #define MAX_ITEMS 64
 #define MAX_LISTENERS 8
 
@@ -77,13 +77,19 @@ extern unsigned char ssi_supported[IT_COUNT];
  * proxy also has its cast from the interface proxy. */
 #define DELETE(cls) EXPORT void CSharp_delete_##cls(obj *o) { ssi_free(o); }
 #define UPCAST(cls) EXPORT void *CSharp_##cls##_SWIGUpcast(void *o) { return o; }
+/* A vector (std::vector stand-in): its destructor, size and items (enum values or object pointers). */
+#define VECTOR(cls) DELETE(cls) \
+    EXPORT uint32_t CSharp_##cls##_size(vec *v) { return v->count; } \
+    EXPORT intptr_t CSharp_##cls##_getitem(vec *v, int i) { return i >= 0 && i < v->count ? v->item[i] : 0; }
 #define FEATURE(cls, get, t) UPCAST(cls) \
     EXPORT feature *CSharp_##cls##_##get(feature *f) { return f && f->type == t ? f : NULL; }
 
 void *ssi_new(int kind, int size);
 void ssi_free(obj *o);
+void *ssi_copy(const void *o, int size);
 vec *vec_new(void);
 void vec_add(vec *v, intptr_t item);
+vec *vec_list(const int *items, int count);
 void listeners_add(listeners *l, director *d);
 void listeners_remove(listeners *l, director *d);
 char *ssi_string(const char *s);
@@ -95,6 +101,18 @@ int ssi_connected_in(int module, feature *f);
 #define ssi_raise(code, message) ssi_raise_in(MODULE, code, message)
 #define ssi_connected(f) ssi_connected_in(MODULE, f)
 void ssi_connection_state(sensor *s, int state);
+/* A sensor's scan and calibration end before its connection does (scanner.c, common.c). */
+void scanner_release(sensor *s);
+void calibration_release(sensor *s);
+
+/* Objects several modules hand out, laid out once: angles (HaVaAngles, SphericalAngles; radians), a rectangular
+ * frame (its opposite corners) and a time estimate (seconds), whose entry points scanner.c serves; the total
+ * station's observations (ts_motion.c serves them; the tracking hands them out too). */
+typedef struct { obj h; double ha, va; } angles;
+typedef struct { obj h; int type; angles ul, lr; } frame;
+typedef struct { obj h; uint32_t elapsed, remaining, predicted; } time_estimate;
+typedef struct { obj h; int type; angles angles; double value; } observation;
+typedef struct { obj h; int count; observation item[3]; } observations;
 
 /* The instrument's pose, shared by every module: angles in radians, face 0 or 1, last distance in metres. */
 typedef struct { double ha, va, distance; int face; } instrument;

@@ -45,22 +45,14 @@ EXPORT vec *CSharp_ISsiTiltProxy_listSupportedTiltStates(feature *f)
         vec_add(v, states[i]);
     return v;
 }
-DELETE(TiltStateVector)
-EXPORT uint32_t CSharp_TiltStateVector_size(vec *v) { return v->count; }
-EXPORT int CSharp_TiltStateVector_getitem(vec *v, int i) { return i >= 0 && i < v->count ? v->item[i] : 0; }
+VECTOR(TiltStateVector)
 
 EXPORT level_tilt *CSharp_ISsiTiltProxy_getTilt(feature *f) { return ssi_connected(f) ? &ts.tilt : NULL; }
 EXPORT int CSharp_vsLevelTilt_getTiltState(level_tilt *t) { return t->state; }
 EXPORT double CSharp_vsLevelTilt_getTrunnion(level_tilt *t) { return t->trunnion; }
 EXPORT double CSharp_vsLevelTilt_getSighting(level_tilt *t) { return t->sighting; }
 EXPORT void CSharp_vsLevelTilt_delete(obj *t) { ssi_free(t); }
-EXPORT level_tilt *CSharp_TiltChangedEventProxy_getTilt(event *e)
-{
-    level_tilt *copy = ssi_new(K_EVENT, sizeof *copy);
-    *copy = *(level_tilt *)e->value;
-    copy->h.heap = 1;
-    return copy;
-}
+EXPORT level_tilt *CSharp_TiltChangedEventProxy_getTilt(event *e) { return ssi_copy((level_tilt *)e->value, sizeof(level_tilt)); }
 EXPORT int CSharp_TiltStateChangedEventProxy_getTiltState(event *e) { return e->value; }
 
 static void streaming(feature *f, int on)

@@ -23,10 +23,6 @@ enum { DET_Text, DET_Bitmap };
 enum { TAPT_LostTargetFollowTime };
 #define PI 3.14159265358979323846
 
-/* Observations as ts_motion.c lays them out, whose entry points read them (SphericalAnglesProxy: scanner.c's). */
-typedef struct { obj h; double ha, va; } angles;
-typedef struct { obj h; int type; angles angles; double value; } observation;
-typedef struct { obj h; int count; observation item[3]; } observations;
 typedef struct { obj h; int type, working_mode, target_id, check_id, lock_mode, laser_mode, pointer, weak;
     double size, distance, range_min, range_max; } target;
 typedef struct { obj h; int type; double value; } parameter;
@@ -93,10 +89,6 @@ static director *new_director(void) { return ssi_new(K_DIRECTOR, sizeof(director
     EXPORT void *CSharp_##upcast(void *o) { return o; } \
     EXPORT feature *CSharp_##get(feature *f) { return f && f->type == t ? f : NULL; } \
     EXPORT void CSharp_##del(obj *o) { ssi_free(o); }
-/* Read-only vectors of enum or int values. */
-#define VALUES(cls) DELETE(cls) \
-    EXPORT uint32_t CSharp_##cls##_size(vec *v) { return v->count; } \
-    EXPORT int CSharp_##cls##_getitem(vec *v, int i) { return i >= 0 && i < v->count ? v->item[i] : 0; }
 static vec *range(int from, int to)
 {
     vec *v = vec_new();
@@ -108,7 +100,7 @@ static vec *range(int from, int to)
 
 /* Face: changing it turns the instrument half a turn and tips the telescope through the zenith. */
 SERVICE(ISsiFace_Upcast, GetSsiFace, DeleteISsiFace, IT_Face)
-VALUES(InstrumentFaceVector)
+VECTOR(InstrumentFaceVector)
 EXPORT vec *CSharp_ISsiFace_ListSupportedInstrumentFaces(feature *f) { return range(0, ssi_connected(f) ? 2 : 0); }
 EXPORT int CSharp_ISsiFace_IsInstrumentFaceSupported(feature *f, int face) { return ssi_connected(f) && face >= 0 && face < 2; }
 EXPORT int CSharp_ISsiFace_GetFace(feature *f) { return ssi_connected(f) ? ssi_instrument.face : 0; }
@@ -123,7 +115,7 @@ EXPORT void CSharp_ISsiFace_ChangeFace(feature *f)
 
 /* Tracking: starting hands the state change and the instrument's current observations to the listeners. */
 SERVICE(ISsiTracking_SWIGUpcast, getSsiTracking, delete_ISsiTracking, IT_Tracking)
-VALUES(TrackingModeVector)
+VECTOR(TrackingModeVector)
 LISTENER(ITrackingStateChangedListenerProxy)
 LISTENER(ITrackingObservationsListenerProxy)
 ADD_REMOVE(ISsiTracking_addTrackingStateChangedListener__SWIG_0, ISsiTracking_removeTrackingStateChangedListener__SWIG_0, L_TRACKING_STATE)
@@ -172,7 +164,7 @@ EXPORT double CSharp_ITimeObservationProxy_getTimeUtc(observation *o) { return o
 
 /* Targets: the current one is the instrument's copy of the last target set; created ones belong to the caller. */
 SERVICE(ISsiTargetsProxy_SWIGUpcast, ISsiTargetsProxy_getSsiTargets, delete_ISsiTargetsProxy, IT_Target)
-VALUES(TargetTypeVector)
+VECTOR(TargetTypeVector)
 EXPORT director *CSharp_CreateTargetListener(void) { return new_director(); }
 EXPORT void CSharp_ReleaseTargetListener(obj *d) { ssi_free(d); }
 EXPORT void CSharp_RegisterTargetListener(director *d, void *cb) { d->cb[0] = cb; }
@@ -261,16 +253,16 @@ EXPORT int CSharp_PrismIdTargetIsTargetIdSupported(target *t, int id) { return i
 EXPORT vec *CSharp_IBrimeto360TargetProxy_listSupportedCheckIdModes(target *t) { return range(0, 3); }
 EXPORT vec *CSharp_IBrimetoMultiTrackTargetProxy_listSupportedCheckIdModes(target *t) { return range(0, 2); }
 EXPORT vec *CSharp_IPrism360DegreeTargetProxy_listSupportedTargetLockModes(target *t) { return range(0, 2); }
-VALUES(WorkingModeVector)
-VALUES(IntVectorTS)
-VALUES(Brimeto360CheckIdModeVector)
-VALUES(BrimetoMultiTrackCheckIdModeVector)
-VALUES(Prism360DegreeTargetLockModeVector)
+VECTOR(WorkingModeVector)
+VECTOR(IntVectorTS)
+VECTOR(Brimeto360CheckIdModeVector)
+VECTOR(BrimetoMultiTrackCheckIdModeVector)
+VECTOR(Prism360DegreeTargetLockModeVector)
 
 /* Target aiming: its one parameter, the time the instrument keeps following a lost target (seconds). A parameter
  * read is a scratch copy the caller may change; setting it stores the value. */
 SERVICE(ISsiTargetAimingProxy_SWIGUpcast, ISsiTargetAimingProxy_getTargetAiming, delete_ISsiTargetAimingProxy, IT_TargetAiming)
-VALUES(TargetAimingParameterTypeVector)
+VECTOR(TargetAimingParameterTypeVector)
 EXPORT vec *CSharp_ISsiTargetAimingProxy_listSupportedParameterTypes(feature *f) { return range(0, ssi_connected(f) ? 1 : 0); }
 EXPORT parameter *CSharp_ISsiTargetAimingProxy_getTargetAimingParameter(feature *f, int type)
 {

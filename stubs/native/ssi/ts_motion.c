@@ -15,6 +15,7 @@ enum { MS_Measuring, MS_NotMeasuring };
 enum { OT_Angle, OT_Distance, OT_AnglePrecision, OT_DistancePrecision };
 enum { SPT_RelativeAngles, SPT_HorizontalAngle, SPT_AbsoluteAngles, SPT_SearchMode, SPT_SearchView, SPT_TargetMode };
 enum { SS_Searching, SS_NotSearching };
+static int search_state = SS_NotSearching, multi_search_state = SS_NotSearching;
 #define TWO_PI 6.283185307179586
 
 __attribute__((constructor)) static void init(void)
@@ -23,16 +24,6 @@ __attribute__((constructor)) static void init(void)
         ssi_supported[T_MEASUREMENT] = ssi_supported[T_MULTI_SEARCH] = 1;
 }
 
-static vec *list(const int *items, int count)
-{
-    vec *v = vec_new();
-    for (int i = 0; i < count; i++)
-        vec_add(v, items[i]);
-    return v;
-}
-#define VECTOR(cls) DELETE(cls) \
-    EXPORT uint32_t CSharp_##cls##_size(vec *v) { return v->count; } \
-    EXPORT intptr_t CSharp_##cls##_getitem(vec *v, int i) { return i >= 0 && i < v->count ? v->item[i] : 0; }
 #define GET(cls, name, type, field) EXPORT type CSharp_##cls##_##name(void *p) { return ((PARAM *)p)->field; }
 #define SET(cls, name, type, field) \
     EXPORT void CSharp_##cls##_##name(void *p, type value) { ((PARAM *)p)->field = value; }
@@ -86,10 +77,6 @@ static void hook_forget(obj *d)
 
 /* Observations: a container of the angles, and with a distance its slope distance and precision; the tracking
  * (ts_features.c) hands out containers of this layout too. */
-typedef struct { obj h; double ha, va; } angles; /* SphericalAnglesProxy, whose entry points scanner.c serves */
-typedef struct { obj h; int type; angles angles; double value; } observation;
-typedef struct { obj h; int count; observation item[3]; } observations;
-
 static observations *observe(int with_distance, double precision)
 {
     observations *c = ssi_new(K_CONTAINER, sizeof *c);
@@ -112,12 +99,14 @@ EXPORT vec *CSharp_TSObservationContainerProxy_getObservations(observations *c)
 VECTOR(IObservationVector)
 DELETE(ITSObservationProxy)
 EXPORT int CSharp_ITSObservationProxy_getObservationType(observation *o) { return o->type; }
-#define OBSERVATION(get, cls, t) UPCAST(cls) DELETE(cls) \
+#define OBSERVATION(get, cls, t) DELETE(cls) \
     EXPORT observation *CSharp_##get(observation *o) { return o && o->type == t ? o : NULL; }
 OBSERVATION(ITSObservationProxy_getAngleObservation, IAngleObservationProxy, OT_Angle)
 OBSERVATION(ITSObservationProxy_getDistanceObservation, IDistanceObservationProxy, OT_Distance)
 OBSERVATION(ITSObservationProxy_getDistancePrecisionObservation, IDistancePrecisionObservationProxy,
     OT_DistancePrecision)
+UPCAST(IAngleObservationProxy)
+UPCAST(IDistancePrecisionObservationProxy)
 EXPORT void *CSharp_DownCastITSObservationToIDistanceObservationType(void *o) { return o; }
 EXPORT angles *CSharp_IAngleObservationProxy_getAngles(observation *o) { return &o->angles; }
 EXPORT double CSharp_IDistanceObservationProxy_getSlopeDistance(observation *o) { return o->value; }
@@ -133,21 +122,18 @@ FEATURE(ISsiMeasurementProxy, getSsiMeasurement, T_MEASUREMENT)
 EXPORT vec *CSharp_ISsiMeasurementProxy_listSupportedMeasurementTypes(feature *f)
 {
     static const int types[] = { MT_Angles, MT_AnglesAndDistance };
-    return list(types, ssi_connected(f) ? 2 : 0);
+    return vec_list(types, ssi_connected(f) ? 2 : 0);
 }
 EXPORT vec *CSharp_ISsiMeasurementProxy_listSupportedMeasurementParameterTypes(feature *f, int type)
 {
     static const int types[] = { MPT_Mode, MPT_DistancePrecision };
-    return list(types, !ssi_connected(f) ? 0 : type == MT_AnglesAndDistance ? 2 : 1);
+    return vec_list(types, !ssi_connected(f) ? 0 : type == MT_AnglesAndDistance ? 2 : 1);
 }
 EXPORT measurement_parameter *CSharp_ISsiMeasurementProxy_getMeasurementParameter(feature *f, int type)
 {
     if (!ssi_connected(f))
         return NULL;
-    measurement_parameter *p = ssi_new(K_PARAM, sizeof *p);
-    *p = type == MPT_Mode ? m.mode : m.precision;
-    p->h.heap = 1;
-    return p;
+    return ssi_copy(type == MPT_Mode ? &m.mode : &m.precision, sizeof m.mode);
 }
 EXPORT void CSharp_ISsiMeasurementProxy_setMeasurementParameter(feature *f, measurement_parameter *p)
 {
@@ -287,21 +273,21 @@ UPCAST(ISsiSearch)
 EXPORT feature *CSharp_getSsiSearch(feature *f) { return f && f->type == T_SEARCH ? f : NULL; }
 EXPORT vec *CSharp_ISsiSearch_listSupportedParameterTypes(feature *f)
 {
-    return list(search_types, ssi_connected(f) ? 6 : 0);
+    return vec_list(search_types, ssi_connected(f) ? 6 : 0);
 }
 EXPORT search_parameter *CSharp_ISsiSearch_createParameter(feature *f, int type)
 {
     return search_parameter_new(f, type);
 }
 EXPORT int CSharp_ISsiSearch_isTargetSupported(feature *f, void *target) { return ssi_connected(f) && target; }
-EXPORT int CSharp_ISsiSearch_getSearchState(feature *f) { return SS_NotSearching; }
+EXPORT int CSharp_ISsiSearch_getSearchState(feature *f) { return search_state; }
 EXPORT void CSharp_ISsiSearch_search(feature *f, search_parameter *p)
 {
     if (!ssi_connected(f))
         return;
-    hook_call(&search_hooks, f, SS_Searching);
+    hook_call(&search_hooks, f, search_state = SS_Searching);
     search_move(p);
-    hook_call(&search_hooks, f, SS_NotSearching);
+    hook_call(&search_hooks, f, search_state = SS_NotSearching);
 }
 EXPORT void CSharp_ISsiSearch_cancelSearch(feature *f) { ssi_connected(f); }
 HOOKS(ISsiSearch, SearchStateChangedListener, search_hooks)
@@ -323,18 +309,18 @@ EXPORT feature *CSharp_ISsiMultiTargetSearchProxy_getSsiMultiTargetSearch(featur
 }
 EXPORT vec *CSharp_ISsiMultiTargetSearchProxy_listSupportedSearchParameterTypes(feature *f)
 {
-    return list(search_types, ssi_connected(f) ? 6 : 0);
+    return vec_list(search_types, ssi_connected(f) ? 6 : 0);
 }
 EXPORT search_parameter *CSharp_ISsiMultiTargetSearchProxy_createParameter(feature *f, int type)
 {
     return search_parameter_new(f, type);
 }
-EXPORT int CSharp_ISsiMultiTargetSearchProxy_getSearchState(feature *f) { return SS_NotSearching; }
+EXPORT int CSharp_ISsiMultiTargetSearchProxy_getSearchState(feature *f) { return multi_search_state; }
 EXPORT void CSharp_ISsiMultiTargetSearchProxy_search(feature *f, vec *parameters)
 {
     if (!ssi_connected(f))
         return;
-    hook_call(&multi_search_hooks, f, SS_Searching);
+    hook_call(&multi_search_hooks, f, multi_search_state = SS_Searching);
     for (int i = 0; i < parameters->count; i++) {
         search_move((search_parameter *)parameters->item[i]);
         observations *found = observe(1, m.precision.deviation);
@@ -342,7 +328,7 @@ EXPORT void CSharp_ISsiMultiTargetSearchProxy_search(feature *f, vec *parameters
         ssi_free(&found->h);
         hook_call(&progress_hooks, f, 100 * (i + 1) / parameters->count);
     }
-    hook_call(&multi_search_hooks, f, SS_NotSearching);
+    hook_call(&multi_search_hooks, f, multi_search_state = SS_NotSearching);
 }
 EXPORT void CSharp_ISsiMultiTargetSearchProxy_cancelSearch(feature *f) { ssi_connected(f); }
 HOOKS(ISsiMultiTargetSearchProxy, SearchStateChangedListener, multi_search_hooks)
@@ -361,6 +347,7 @@ DELETE(SearchParameterVector)
 enum { TTPT_Angle, TTPT_HorizontalAngle, TTPT_VerticalAngle };
 enum { TTFT_Speed, TTFT_DualSpeed, TTFT_ServoFocus };
 enum { TTS_Turning, TTS_NotTurning };
+static int turn_to_state = TTS_NotTurning;
 #define MAXIMUM_SPEED (TWO_PI / 4)
 typedef struct { obj h; int type; double ha, va; } turn_parameter;
 typedef struct { obj h; int type; double speed, vertical_speed, distance; } turn_feature;
@@ -374,7 +361,7 @@ EXPORT int CSharp_ISsiServoProxy_isTurnToParameterTypeSupported(feature *f, int 
 EXPORT vec *CSharp_ISsiServoProxy_listSupportedTurnToFeatureTypes(feature *f, int type)
 {
     static const int angle[] = { TTFT_Speed, TTFT_DualSpeed, TTFT_ServoFocus }, one[] = { TTFT_Speed, TTFT_ServoFocus };
-    return !ssi_connected(f) ? vec_new() : type == TTPT_Angle ? list(angle, 3) : list(one, 2);
+    return !ssi_connected(f) ? vec_new() : type == TTPT_Angle ? vec_list(angle, 3) : vec_list(one, 2);
 }
 EXPORT turn_parameter *CSharp_ISsiServoProxy_createTurnToParameter(feature *f, int type)
 {
@@ -403,17 +390,17 @@ EXPORT void CSharp_ISsiServoProxy_turnTo(feature *f, turn_settings *s)
             return;
         }
     }
-    hook_call(&turn_to_hooks, f, TTS_Turning);
+    hook_call(&turn_to_hooks, f, turn_to_state = TTS_Turning);
     turn_parameter *p = s->parameter;
     turn(p->type == TTPT_VerticalAngle ? ssi_instrument.ha : p->ha,
         p->type == TTPT_HorizontalAngle ? ssi_instrument.va : p->va);
     for (int i = 0; i < s->features->count; i++)
         if (((turn_feature *)s->features->item[i])->type == TTFT_ServoFocus)
             ssi_instrument.distance = ((turn_feature *)s->features->item[i])->distance;
-    hook_call(&turn_to_hooks, f, TTS_NotTurning);
+    hook_call(&turn_to_hooks, f, turn_to_state = TTS_NotTurning);
 }
 EXPORT void CSharp_ISsiServoProxy_cancelTurnTo(feature *f) { ssi_connected(f); }
-EXPORT int CSharp_ISsiServoProxy_getTurnToState(feature *f) { return TTS_NotTurning; }
+EXPORT int CSharp_ISsiServoProxy_getTurnToState(feature *f) { return turn_to_state; }
 HOOKS(ISsiServoProxy, TurnToStateChangedListener, turn_to_hooks)
 LISTENER(ITurnToStateChangedListenerProxy, director_connect, delete_ITurnToStateChangedListenerProxy)
 EVENT(TurnToStateChangedEventProxy, getTurnToState, int)
@@ -471,7 +458,7 @@ FEATURE(ISsiJoystickProxy, getSsiJoystick, T_JOYSTICK)
 EXPORT vec *CSharp_ISsiJoystickProxy_listSupportedTurnTypes(feature *f)
 {
     static const int types[] = { JTT_PresetDirection };
-    return list(types, ssi_connected(f) ? 1 : 0);
+    return vec_list(types, ssi_connected(f) ? 1 : 0);
 }
 EXPORT joystick_turn *CSharp_ISsiJoystickProxy_createTurn(feature *f, int type)
 {
@@ -533,7 +520,7 @@ FEATURE(ISsiStatusLightProxy, getSsiStatusLight, T_STATUS_LIGHT)
 EXPORT vec *CSharp_ISsiStatusLightProxy_listSupportedStatusLightTypes(feature *f)
 {
     static const int types[] = { 0, 1, 2, 3 };
-    return list(types, ssi_connected(f) ? 4 : 0);
+    return vec_list(types, ssi_connected(f) ? 4 : 0);
 }
 EXPORT light *CSharp_ISsiStatusLightProxy_createStatusLightConfiguration(feature *f, int type)
 {
@@ -543,10 +530,7 @@ EXPORT light *CSharp_ISsiStatusLightProxy_createStatusLightConfiguration(feature
         ssi_raise(E_ARGUMENT, "Status light not supported.");
         return NULL;
     }
-    light *l = ssi_new(K_PARAM, sizeof *l);
-    *l = lights[type];
-    l->h.heap = 1;
-    return l;
+    return ssi_copy(&lights[type], sizeof *lights);
 }
 EXPORT vec *CSharp_ISsiStatusLightProxy_getStatusLightConfiguration(feature *f)
 {
@@ -589,7 +573,7 @@ SET(IStatusLightConfiguration, setBrightness, int, brightness)
 EXPORT vec *CSharp_IStatusLightConfiguration_listSupportedStatusLightStates(light *l)
 {
     static const int states[] = { SLS_Off, SLS_On, SLS_Slow, SLS_Fast };
-    return list(states, SLS_COUNT);
+    return vec_list(states, SLS_COUNT);
 }
 EXPORT int CSharp_IStatusLightConfiguration_isSupported(light *l, int state) { return state >= 0 && state < SLS_COUNT; }
 #undef PARAM

@@ -17,7 +17,6 @@ enum { SIT_COUNT = 7 }; /* ServiceInfoTypeProxy: next service date, runtime, run
 
 typedef struct { obj h; int mode, channel, network; } radio; /* channel 1-16, network id 0-255 */
 typedef struct { obj h; int type; int64_t value; } service_info; /* dates in seconds since 1970, runtimes in s */
-typedef struct { obj h; double ha, va; } angles; /* SphericalAnglesProxy, whose entry points scanner.c serves */
 typedef struct { feature *f; listeners l; int streaming; } idle_stream;
 
 static struct {
@@ -43,8 +42,6 @@ __attribute__((constructor)) static void init(void)
 /* Casts: to a base class (the same object here), and from the interface proxy to a feature of its type. */
 #define CAST(name) EXPORT void *CSharp_##name(void *o) { return o; }
 #define GET(name, t) EXPORT feature *CSharp_##name(feature *f) { return f && f->type == t ? f : NULL; }
-#define VECTOR(cls) DELETE(cls) EXPORT uint32_t CSharp_##cls##_size(vec *v) { return v->count; } \
-    EXPORT int CSharp_##cls##_getitem(vec *v, int i) { return i >= 0 && i < v->count ? v->item[i] : 0; }
 
 /* A value the instrument takes only within its range. */
 static int in_range(int module, feature *f, double value, double min, double max)
@@ -177,13 +174,7 @@ EXPORT vec *CSharp_ISsiRadioConfigurationTSProxy_listSupportedRadioModes(feature
 }
 EXPORT radio *CSharp_ISsiRadioConfigurationTSProxy_createRadioConfiguration(feature *f, int mode)
 {
-    radio *r;
-    if (!in_range(MODULE, f, mode, RM_Single, RM_Single))
-        return NULL;
-    r = ssi_new(K_PARAM, sizeof *r);
-    *r = ts.radio;
-    r->h.heap = 1;
-    return r;
+    return in_range(MODULE, f, mode, RM_Single, RM_Single) ? ssi_copy(&ts.radio, sizeof ts.radio) : NULL;
 }
 EXPORT radio *CSharp_ISsiRadioConfigurationTSProxy_getRadioConfiguration(feature *f) { return ssi_connected(f) ? &ts.radio : NULL; }
 EXPORT void CSharp_ISsiRadioConfigurationTSProxy_setRadioConfiguration(feature *f, radio *r)

@@ -13,7 +13,6 @@
 #include "ssi.h"
 #include "../DecoderDLL.c"
 
-#define WEAK __attribute__((weak)) EXPORT
 enum { IT_SsiVision = 24 };
 enum { CI_Default, CI_Tele, CI_Measure, CI_Overview, CI_Panorama, CI_Plummet };
 enum { CFT_Image, CFT_Panorama, CFT_Video, CFT_Focus, CFT_COUNT };
@@ -33,9 +32,6 @@ enum { K_CAPTURE = 40, K_FORMAT, K_DECODER, K_ESTIMATE };
 /* A capture parameter: one value (brightness, sharpness, white balance, resolution, zoom step, overlap), or the
  * image format or frame it was given; the typed casts are the same object. */
 typedef struct { obj h; int type; double quality; } format;
-/* Angles and rectangular frames are the Common module's objects (scanner.c serves them), laid out as there. */
-typedef struct { obj h; double ha, va; } angles;
-typedef struct { obj h; int type; angles ul, lr; } frame;
 typedef struct { obj h; int type; int value; format *format; frame *frame, default_frame; } param;
 /* A property of a camera or a capture: an integer (id, zoom step, white balance), a text, the pixel size, or
  * intrinsics (size in pixels, principal distance); the contract proxies are the same object. */
@@ -52,8 +48,7 @@ typedef struct camera {
     listeners video_listeners, video_state_listeners, pano_image_listeners, pano_state_listeners, pano_status_listeners;
     int streaming, panorama;
 } camera;
-/* A panorama estimate; its time estimate (seconds) is laid out as the Common module's. */
-typedef struct { obj h; uint32_t elapsed, remaining, predicted; } time_estimate;
+/* A panorama estimate. */
 typedef struct { obj h; int completed, total; time_estimate time; } estimate;
 
 static camera cameras[2] = { { .id = CI_Overview, .pixel_size = 2.2e-6 }, { .id = CI_Tele, .pixel_size = 1.4e-6 } };
@@ -89,23 +84,15 @@ EXPORT void SWIGRegisterStringCallback_BrimetoSsiVision(void *cb) { }
 EXPORT void SetModuleTypeIdentifier_BrimetoSsiVision(int id) { ssi_module_id[MODULE] = id; }
 
 /* Vectors of enum values or objects. */
-#define VECTOR(cls) DELETE(cls) EXPORT vec *CSharp_new_##cls(void) { return vec_new(); } \
-    EXPORT uint32_t CSharp_##cls##_size(vec *v) { return v->count; } \
-    EXPORT intptr_t CSharp_##cls##_getitem(vec *v, int i) { return i >= 0 && i < v->count ? v->item[i] : 0; }
+#define VECTORS(cls) VECTOR(cls) EXPORT vec *CSharp_new_##cls(void) { return vec_new(); }
 VECTOR(CameraInformationVector)
 VECTOR(CaptureParameterTypeVector)
-VECTOR(ImageFormatTypeVector)
-VECTOR(ResolutionVector)
-VECTOR(WhiteBalanceTypeVector)
-VECTOR(ICaptureParameterVector)
+VECTORS(ImageFormatTypeVector)
+VECTORS(ResolutionVector)
+VECTORS(WhiteBalanceTypeVector)
+DELETE(ICaptureParameterVector)
+EXPORT vec *CSharp_new_ICaptureParameterVector(void) { return vec_new(); }
 EXPORT void CSharp_ICaptureParameterVector_Add(vec *v, param *p) { vec_add(v, (intptr_t)p); }
-static vec *values(const int *items, int count)
-{
-    vec *v = vec_new();
-    for (int i = 0; i < count; i++)
-        vec_add(v, items[i]);
-    return v;
-}
 
 /* The vision feature: its cameras and a frame decoder. */
 UPCAST(ISsiVision) DELETE(ISsiVision)
@@ -120,7 +107,7 @@ static camera *find(int id)
 EXPORT vec *CSharp_ISsiVision_listAvailableCameras(feature *f)
 {
     const int ids[] = { CI_Overview, CI_Tele };
-    return values(ids, ssi_connected(f) ? 2 : 0);
+    return vec_list(ids, ssi_connected(f) ? 2 : 0);
 }
 EXPORT int CSharp_ISsiVision_hasCamera(feature *f, int id) { return ssi_connected(f) && find(id); }
 EXPORT camera *CSharp_ISsiVision_getCamera(feature *f, int id)
@@ -280,7 +267,7 @@ static int listed(const int *items, int count, int value)
             return 1;
     return 0;
 }
-EXPORT vec *CSharp_ICaptureParameterWhiteBalanceProxy_listSupportedWhiteBalanceTypes(param *p) { return values(white_balances, 5); }
+EXPORT vec *CSharp_ICaptureParameterWhiteBalanceProxy_listSupportedWhiteBalanceTypes(param *p) { return vec_list(white_balances, 5); }
 EXPORT int CSharp_ICaptureParameterWhiteBalanceProxy_isSupported(param *p, int v) { return listed(white_balances, 5, v); }
 EXPORT int CSharp_ICaptureParameterWhiteBalanceProxy_getWhiteBalanceType(param *p) { return p->value; }
 EXPORT void CSharp_ICaptureParameterWhiteBalanceProxy_setWhiteBalanceType(param *p, int v) { set(p, v, listed(white_balances, 5, v)); }
@@ -288,7 +275,7 @@ EXPORT void CSharp_ICaptureParameterWhiteBalanceProxy_setWhiteBalanceType(param 
 /* Resolutions: images up to VGA; video only at the clip's size. */
 static const int resolutions[] = { R_QQVGA160x120, R_QVGA320x240, R_VGA };
 #define RESOLUTION(cls, count) \
-    EXPORT vec *CSharp_ICaptureParameter##cls##_listSupportedResolutions(param *p) { return values(resolutions, count); } \
+    EXPORT vec *CSharp_ICaptureParameter##cls##_listSupportedResolutions(param *p) { return vec_list(resolutions, count); } \
     EXPORT int CSharp_ICaptureParameter##cls##_isSupported(param *p, int v) { return listed(resolutions, count, v); } \
     EXPORT int CSharp_ICaptureParameter##cls##_getResolution(param *p) { return p->value; } \
     EXPORT void CSharp_ICaptureParameter##cls##_setResolution(param *p, int v) { set(p, v, listed(resolutions, count, v)); }
@@ -301,7 +288,7 @@ static void size_of(int resolution, int *width, int *height)
 }
 
 /* Image formats: JPEG only, with its quality; a parameter keeps the format object it was given. */
-EXPORT vec *CSharp_ICaptureParameterImageFormat_listSupportedImageFormatTypes(param *p) { return values(&default_format.type, 1); }
+EXPORT vec *CSharp_ICaptureParameterImageFormat_listSupportedImageFormatTypes(param *p) { return vec_list(&default_format.type, 1); }
 EXPORT int CSharp_ICaptureParameterImageFormat_isSupported(param *p, int type) { return type == IFT_Jpeg; }
 EXPORT format *CSharp_ICaptureParameterImageFormat_createImageFormat(param *p, int type)
 {
@@ -398,9 +385,7 @@ DELETE(IImageCaptureProxy) UPCAST(IImageCaptureProxy)
 EXPORT int CSharp_ICaptureProxy_getCaptureType(capture *k) { return 0; }
 EXPORT capture *CSharp_ICaptureProxy_clone(capture *k)
 {
-    capture *copy = ssi_new(K_CAPTURE, sizeof *copy);
-    *copy = *k;
-    copy->h.heap = 1;
+    capture *copy = ssi_copy(k, sizeof *k);
     copy->data = malloc(k->size);
     memcpy(copy->data, k->data, k->size);
     return copy;
@@ -444,12 +429,12 @@ LISTENERS(ICameraFeatureVideoProxy, VideoStreamingUpdateListener, video_listener
 LISTENERS(ICameraFeatureVideoProxy, StreamingStateChangedListener, video_state_listeners)
 DELETE(VideoStreamingUpdateEventProxy)
 EXPORT capture *CSharp_VideoStreamingUpdateEventProxy_getImageCapture(event *e) { return (capture *)e->value; }
-/* The streaming-state listener and its event belong to the Common module (weak: a Common file may define them). */
-WEAK director *CSharp_new_IStreamingStateChangedListenerProxy(void) { return ssi_new(K_DIRECTOR, sizeof(director)); }
-WEAK void CSharp_delete_IStreamingStateChangedListenerProxy(obj *o) { ssi_free(o); }
-WEAK void CSharp_IStreamingStateChangedListenerProxy_director_connect(director *d, void *cb) { d->cb[0] = cb; }
-WEAK int CSharp_StreamingStateChangedEventProxy_getStreamingState(event *e) { return e->value; }
-WEAK void CSharp_delete_StreamingStateChangedEventProxy(obj *o) { ssi_free(o); }
+/* The streaming-state listener and its event (the Common module's). */
+EXPORT director *CSharp_new_IStreamingStateChangedListenerProxy(void) { return ssi_new(K_DIRECTOR, sizeof(director)); }
+EXPORT void CSharp_delete_IStreamingStateChangedListenerProxy(obj *o) { ssi_free(o); }
+EXPORT void CSharp_IStreamingStateChangedListenerProxy_director_connect(director *d, void *cb) { d->cb[0] = cb; }
+EXPORT int CSharp_StreamingStateChangedEventProxy_getStreamingState(event *e) { return e->value; }
+EXPORT void CSharp_delete_StreamingStateChangedEventProxy(obj *o) { ssi_free(o); }
 
 /* Video: starting hands the clip's access units (each a whole picture) to the update listeners as H.264
  * captures at the clip's size; every change of state goes to the state listeners. */
@@ -515,16 +500,12 @@ EXPORT estimate *CSharp_PanoramaStatusUpdateEventProxy_getEstimate(event *e) { r
 EXPORT int CSharp_IPanoramaEstimateProxy_getImagesCompleted(estimate *e) { return e->completed; }
 EXPORT int CSharp_IPanoramaEstimateProxy_getImagesTotal(estimate *e) { return e->total; }
 EXPORT time_estimate *CSharp_IPanoramaEstimateProxy_getTimeEstimate(estimate *e) { return &e->time; }
-/* The time estimate belongs to the Common module (weak, as above). */
-WEAK uint32_t CSharp_TimeEstimateProxy_getTimeElapsed(time_estimate *t) { return t->elapsed; }
-WEAK uint32_t CSharp_TimeEstimateProxy_getTimeRemaining(time_estimate *t) { return t->remaining; }
-WEAK uint32_t CSharp_TimeEstimateProxy_getPredictedDuration(time_estimate *t) { return t->predicted; }
 EXPORT int CSharp_ICameraFeaturePanoramaProxy_getPanoramaState(camfeature *f) { return f->camera->panorama; }
 
 /* The frame parameter: rectangular frames only; a new one starts as the default frame. */
 VECTOR(FrameTypeVector)
 UPCAST(ICaptureParameterFrame)
-EXPORT vec *CSharp_ICaptureParameterFrame_listAllFrameTypes(param *p) { return values(&p->default_frame.type, 1); }
+EXPORT vec *CSharp_ICaptureParameterFrame_listAllFrameTypes(param *p) { return vec_list(&p->default_frame.type, 1); }
 EXPORT frame *CSharp_ICaptureParameterFrame_getFrame(param *p) { return p->frame; }
 EXPORT frame *CSharp_ICaptureParameterFrame_getDefaultFrame(param *p) { return &p->default_frame; }
 EXPORT void CSharp_ICaptureParameterFrame_setFrame(param *p, frame *f) { p->frame = f; }
@@ -534,10 +515,7 @@ EXPORT frame *CSharp_ICaptureParameterFrame_createFrame(param *p, int type)
         ssi_raise(E_ARGUMENT, "Frame type not supported.");
         return NULL;
     }
-    frame *f = ssi_new(K_EVENT, sizeof *f);
-    *f = p->default_frame;
-    f->h.heap = 1;
-    return f;
+    return ssi_copy(&p->default_frame, sizeof(frame));
 }
 
 /* The images over the frame: columns and rows of fields of view (4:3) overlapping by the overlap (percent). */

@@ -2690,17 +2690,8 @@ namespace App.Calibration
     [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_InstrumentFaceVector_getitem")]
     public static extern int InstrumentFaceVector_getitem(HandleRef jarg1, int jarg2);
 
-    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_new_InstrumentFaceVector")]
-    public static extern IntPtr new_InstrumentFaceVector();
-
     [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_delete_TurnToFeatureVector")]
     public static extern void delete_TurnToFeatureVector(HandleRef jarg1);
-
-    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_TurnToFeatureVector_size")]
-    public static extern uint TurnToFeatureVector_size(HandleRef jarg1);
-
-    [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_TurnToFeatureVector_getitem")]
-    public static extern IntPtr TurnToFeatureVector_getitem(HandleRef jarg1, int jarg2);
 
     [DllImport("Brimeto.Ssi.CSWrapped.TotalStation.dll", EntryPoint = "CSharp_TurnToFeatureVector_Add")]
     public static extern void TurnToFeatureVector_Add(HandleRef jarg1, HandleRef jarg2);

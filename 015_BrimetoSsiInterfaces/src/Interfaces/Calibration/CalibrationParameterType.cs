@@ -1,7 +1,7 @@
 namespace Brimeto.Ssi.Interfaces.Calibration
 {
     /// <summary>
-    /// Names a parameter of a calibration run. Two keys are equal when their names are.
+    /// Names a parameter of a calibration run.
     /// </summary>
     public class CalibrationParameterType
     {
@@ -13,17 +13,6 @@ namespace Brimeto.Ssi.Interfaces.Calibration
         protected CalibrationParameterType(string name)
         {
             _name = name;
-        }
-
-        public override bool Equals(object obj)
-        {
-            var other = obj as CalibrationParameterType;
-            return other != null && other._name == _name;
-        }
-
-        public override int GetHashCode()
-        {
-            return _name == null ? 0 : _name.GetHashCode();
         }
 
         public override string ToString()

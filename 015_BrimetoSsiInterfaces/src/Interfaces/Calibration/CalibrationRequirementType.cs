@@ -1,7 +1,7 @@
 namespace Brimeto.Ssi.Interfaces.Calibration
 {
     /// <summary>
-    /// Names a requirement a calibration puts on its setup. Two keys are equal when their names are.
+    /// Names a requirement a calibration puts on its setup.
     /// </summary>
     public class CalibrationRequirementType
     {
@@ -10,17 +10,6 @@ namespace Brimeto.Ssi.Interfaces.Calibration
         protected CalibrationRequirementType(string name)
         {
             _name = name;
-        }
-
-        public override bool Equals(object obj)
-        {
-            var other = obj as CalibrationRequirementType;
-            return other != null && other._name == _name;
-        }
-
-        public override int GetHashCode()
-        {
-            return _name == null ? 0 : _name.GetHashCode();
         }
 
         public override string ToString()

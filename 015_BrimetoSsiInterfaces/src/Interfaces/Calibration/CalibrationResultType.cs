@@ -1,7 +1,7 @@
 namespace Brimeto.Ssi.Interfaces.Calibration
 {
     /// <summary>
-    /// Names a result of a calibration. Two keys are equal when their names are.
+    /// Names a result of a calibration.
     /// </summary>
     public class CalibrationResultType
     {
@@ -10,17 +10,6 @@ namespace Brimeto.Ssi.Interfaces.Calibration
         protected CalibrationResultType(string name)
         {
             _name = name;
-        }
-
-        public override bool Equals(object obj)
-        {
-            var other = obj as CalibrationResultType;
-            return other != null && other._name == _name;
-        }
-
-        public override int GetHashCode()
-        {
-            return _name == null ? 0 : _name.GetHashCode();
         }
 
         public override string ToString()

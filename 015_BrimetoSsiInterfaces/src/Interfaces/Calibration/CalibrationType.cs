@@ -1,7 +1,7 @@
 namespace Brimeto.Ssi.Interfaces.Calibration
 {
     /// <summary>
-    /// Names a calibration of the sensor. Two keys are equal when their names are.
+    /// Names a calibration of the sensor.
     /// </summary>
     public class CalibrationType
     {
@@ -15,17 +15,6 @@ namespace Brimeto.Ssi.Interfaces.Calibration
         protected CalibrationType(string name)
         {
             _name = name;
-        }
-
-        public override bool Equals(object obj)
-        {
-            var other = obj as CalibrationType;
-            return other != null && other._name == _name;
-        }
-
-        public override int GetHashCode()
-        {
-            return _name == null ? 0 : _name.GetHashCode();
         }
 
         public override string ToString()

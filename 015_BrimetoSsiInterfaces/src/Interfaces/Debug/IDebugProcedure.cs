@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace Brimeto.Ssi.Interfaces.Debug
 {
     /// <summary>
@@ -7,12 +5,5 @@ namespace Brimeto.Ssi.Interfaces.Debug
     /// </summary>
     public interface IDebugProcedure
     {
-        string Name { get; }
-
-        string Description { get; }
-
-        IEnumerable<IDebugProcedureParameter> Parameters { get; }
-
-        void Execute(IDebugOutputWriter outputWriter);
     }
 }

@@ -1,5 +1,3 @@
-using System;
-
 namespace Brimeto.Ssi.Interfaces.Debug
 {
     /// <summary>
@@ -7,12 +5,5 @@ namespace Brimeto.Ssi.Interfaces.Debug
     /// </summary>
     public interface IDebugProcedureParameter
     {
-        string Name { get; }
-
-        string Description { get; }
-
-        Type Type { get; }
-
-        object Value { get; set; }
     }
 }

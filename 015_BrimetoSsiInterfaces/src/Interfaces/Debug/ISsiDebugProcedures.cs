@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace Brimeto.Ssi.Interfaces.Debug
 {
     /// <summary>
@@ -7,14 +5,5 @@ namespace Brimeto.Ssi.Interfaces.Debug
     /// </summary>
     public interface ISsiDebugProcedures : ISsiInterface
     {
-        IEnumerable<IDebugProcedure> ListSupportedProcedures();
-
-        IDebugProcedure GetWellKnownProcedure(WellKnownDebugProcedure wellKnownDebugProcedure);
-
-        void SetOutputWriter(IDebugOutputWriter outputWriter);
-
-        void ExecuteProcedure(IDebugProcedure procedure);
-
-        bool IsSupported(IDebugProcedure procedure);
     }
 }

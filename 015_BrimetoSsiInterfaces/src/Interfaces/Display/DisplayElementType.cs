@@ -1,7 +1,7 @@
 namespace Brimeto.Ssi.Interfaces.Display
 {
     /// <summary>
-    /// Names a kind of display element. Two keys are equal when their names are.
+    /// Names a kind of display element.
     /// </summary>
     public class DisplayElementType
     {
@@ -13,17 +13,6 @@ namespace Brimeto.Ssi.Interfaces.Display
         protected DisplayElementType(string name)
         {
             _name = name;
-        }
-
-        public override bool Equals(object obj)
-        {
-            var other = obj as DisplayElementType;
-            return other != null && other._name == _name;
-        }
-
-        public override int GetHashCode()
-        {
-            return _name == null ? 0 : _name.GetHashCode();
         }
 
         public override string ToString()

@@ -1,7 +1,7 @@
 namespace Brimeto.Ssi.Interfaces.SensorProperties
 {
     /// <summary>
-    /// Names a property of the sensor. Two keys are equal when their names are.
+    /// Names a property of the sensor.
     /// </summary>
     public class SensorPropertyType
     {
@@ -19,17 +19,6 @@ namespace Brimeto.Ssi.Interfaces.SensorProperties
         protected SensorPropertyType(string name)
         {
             _name = name;
-        }
-
-        public override bool Equals(object obj)
-        {
-            var other = obj as SensorPropertyType;
-            return other != null && other._name == _name;
-        }
-
-        public override int GetHashCode()
-        {
-            return _name == null ? 0 : _name.GetHashCode();
         }
 
         public override string ToString()

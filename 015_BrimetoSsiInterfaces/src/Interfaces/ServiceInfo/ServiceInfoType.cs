@@ -1,7 +1,7 @@
 namespace Brimeto.Ssi.Interfaces.ServiceInfo
 {
     /// <summary>
-    /// Names a piece of service information. Two keys are equal when their names are.
+    /// Names a piece of service information.
     /// </summary>
     public class ServiceInfoType
     {
@@ -15,17 +15,6 @@ namespace Brimeto.Ssi.Interfaces.ServiceInfo
         protected ServiceInfoType(string name)
         {
             _name = name;
-        }
-
-        public override bool Equals(object obj)
-        {
-            var other = obj as ServiceInfoType;
-            return other != null && other._name == _name;
-        }
-
-        public override int GetHashCode()
-        {
-            return _name == null ? 0 : _name.GetHashCode();
         }
 
         public override string ToString()

@@ -1,7 +1,7 @@
 namespace Brimeto.Ssi.Interfaces.Subscriptions
 {
     /// <summary>
-    /// Names a subscription of the sensor. Two keys are equal when their names are.
+    /// Names a subscription of the sensor.
     /// </summary>
     public class SubscriptionType
     {
@@ -13,17 +13,6 @@ namespace Brimeto.Ssi.Interfaces.Subscriptions
         protected SubscriptionType(string name)
         {
             _name = name;
-        }
-
-        public override bool Equals(object obj)
-        {
-            var other = obj as SubscriptionType;
-            return other != null && other._name == _name;
-        }
-
-        public override int GetHashCode()
-        {
-            return _name == null ? 0 : _name.GetHashCode();
         }
 
         public override string ToString()

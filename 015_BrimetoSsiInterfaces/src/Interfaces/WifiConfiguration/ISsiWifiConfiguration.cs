@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace Brimeto.Ssi.Interfaces.WifiConfiguration
 {
     /// <summary>
@@ -7,16 +5,5 @@ namespace Brimeto.Ssi.Interfaces.WifiConfiguration
     /// </summary>
     public interface ISsiWifiConfiguration : ISsiInterface
     {
-        IEnumerable<WifiParameterType> ListSupportedWifiParameterTypes();
-
-        bool IsSupported(WifiParameterType wifiParameterType);
-
-        IWifiParameter CreateWifiParameter(WifiParameterType parameterType);
-
-        TWifiParameter CreateWifiParameter<TWifiParameter>(WifiParameterType<TWifiParameter> parameterType) where TWifiParameter : IWifiParameter;
-
-        void SetWifiSettings(WifiSettings settings);
-
-        WifiSettings GetWifiSettings();
     }
 }

@@ -5,6 +5,5 @@ namespace Brimeto.Ssi.Interfaces.WifiConfiguration
     /// </summary>
     public interface IWifiParameter
     {
-        WifiParameterType Type { get; }
     }
 }

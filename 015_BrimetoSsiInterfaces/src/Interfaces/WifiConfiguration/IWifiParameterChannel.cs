@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace Brimeto.Ssi.Interfaces.WifiConfiguration
 {
     /// <summary>
@@ -7,10 +5,5 @@ namespace Brimeto.Ssi.Interfaces.WifiConfiguration
     /// </summary>
     public interface IWifiParameterChannel : IWifiParameter
     {
-        IEnumerable<Channel> ListSupportedChannels();
-
-        bool IsSupported(Channel channel);
-
-        Channel Channel { get; set; }
     }
 }

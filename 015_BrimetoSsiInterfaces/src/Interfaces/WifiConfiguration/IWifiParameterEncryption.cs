@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace Brimeto.Ssi.Interfaces.WifiConfiguration
 {
     /// <summary>
@@ -7,12 +5,5 @@ namespace Brimeto.Ssi.Interfaces.WifiConfiguration
     /// </summary>
     public interface IWifiParameterEncryption : IWifiParameter
     {
-        IEnumerable<EncryptionType> ListSupportedEncryptions();
-
-        bool IsSupported(EncryptionType encryption);
-
-        EncryptionType Encryption { get; set; }
-
-        string Key { get; set; }
     }
 }

@@ -5,6 +5,5 @@ namespace Brimeto.Ssi.Interfaces.WifiConfiguration
     /// </summary>
     public interface IWifiParameterSSID : IWifiParameter
     {
-        string SSID { get; set; }
     }
 }

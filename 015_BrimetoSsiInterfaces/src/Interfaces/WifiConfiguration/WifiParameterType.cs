@@ -1,7 +1,7 @@
 namespace Brimeto.Ssi.Interfaces.WifiConfiguration
 {
     /// <summary>
-    /// Names a Wi-Fi setting. Two keys are equal when their names are.
+    /// Names a Wi-Fi setting.
     /// </summary>
     public class WifiParameterType
     {
@@ -14,17 +14,6 @@ namespace Brimeto.Ssi.Interfaces.WifiConfiguration
         protected WifiParameterType(string name)
         {
             _name = name;
-        }
-
-        public override bool Equals(object obj)
-        {
-            var other = obj as WifiParameterType;
-            return other != null && other._name == _name;
-        }
-
-        public override int GetHashCode()
-        {
-            return _name == null ? 0 : _name.GetHashCode();
         }
 
         public override string ToString()

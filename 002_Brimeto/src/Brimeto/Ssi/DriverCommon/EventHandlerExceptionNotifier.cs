@@ -1,11 +1,9 @@
 using System;
-using System.Threading;
 
 namespace Brimeto.Ssi.DriverCommon
 {
     /// <summary>
-    /// Reports exceptions thrown by application event handlers that the drivers caught, so
-    /// an application can learn of them.
+    /// Receives the exceptions thrown by application event handlers that the drivers caught.
     /// </summary>
     public sealed class EventHandlerExceptionNotifier
     {
@@ -15,16 +13,8 @@ namespace Brimeto.Ssi.DriverCommon
         {
         }
 
-        /// <summary>
-        /// Occurs when an event handler has thrown.
-        /// </summary>
-        public event EventHandler<ThreadExceptionEventArgs> ExceptionOccured;
-
         public void OnExceptionOccured(object sender, Exception exception)
         {
-            var handler = ExceptionOccured;
-            if (handler != null)
-                handler(sender, new ThreadExceptionEventArgs(exception));
         }
     }
 }

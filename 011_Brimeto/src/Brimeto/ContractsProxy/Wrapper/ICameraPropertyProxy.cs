@@ -16,10 +16,6 @@ public class ICameraPropertyProxy : IDisposable {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  public static HandleRef getCPtr(ICameraPropertyProxy obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
   ~ICameraPropertyProxy() {
     Dispose();
   }

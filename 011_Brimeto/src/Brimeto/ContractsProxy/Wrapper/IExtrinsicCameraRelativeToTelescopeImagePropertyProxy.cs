@@ -16,10 +16,6 @@ public class IExtrinsicCameraRelativeToTelescopeImagePropertyProxy : IDisposable
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  public static HandleRef getCPtr(IExtrinsicCameraRelativeToTelescopeImagePropertyProxy obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
   ~IExtrinsicCameraRelativeToTelescopeImagePropertyProxy() {
     Dispose();
   }

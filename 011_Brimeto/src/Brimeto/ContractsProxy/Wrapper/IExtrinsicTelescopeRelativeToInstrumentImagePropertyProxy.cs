@@ -16,10 +16,6 @@ public class IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy : IDispos
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  public static HandleRef getCPtr(IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
   ~IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy() {
     Dispose();
   }

@@ -16,10 +16,6 @@ public class IIntrinsicCroppingPropertyProxy : IDisposable {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  public static HandleRef getCPtr(IIntrinsicCroppingPropertyProxy obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
   ~IIntrinsicCroppingPropertyProxy() {
     Dispose();
   }

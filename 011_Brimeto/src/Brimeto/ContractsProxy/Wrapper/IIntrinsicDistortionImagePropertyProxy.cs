@@ -16,10 +16,6 @@ public class IIntrinsicDistortionImagePropertyProxy : IDisposable {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  public static HandleRef getCPtr(IIntrinsicDistortionImagePropertyProxy obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
   ~IIntrinsicDistortionImagePropertyProxy() {
     Dispose();
   }

@@ -16,10 +16,6 @@ public class IIntrinsicImagePropertyProxy : IDisposable {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  public static HandleRef getCPtr(IIntrinsicImagePropertyProxy obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
   ~IIntrinsicImagePropertyProxy() {
     Dispose();
   }

@@ -19,10 +19,6 @@ public class InstrumentFaceVector : IEnumerable<InstrumentFaceProxy>, IEnumerabl
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  internal static HandleRef GetCPtr(InstrumentFaceVector obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
   ~InstrumentFaceVector() {
     Dispose();
   }
@@ -133,13 +129,6 @@ public class InstrumentFaceVector : IEnumerable<InstrumentFaceProxy>, IEnumerabl
     int ret = NativeBridge.InstrumentFaceVector_getitem(swigCPtr, index);
     if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return (InstrumentFaceProxy)ret;
-  }
-
-  /// <summary>
-  /// A vector created here owns its native storage and releases it on Dispose or finalization.
-  /// </summary>
-  public InstrumentFaceVector() : this(NativeBridge.new_InstrumentFaceVector(), true) {
-    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
 }

@@ -18,17 +18,6 @@ public class CameraInformationVector : IEnumerable<CameraInformationProxy>, IDis
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  /// <summary>
-  /// Creates an empty native vector that this wrapper owns and deletes on Dispose.
-  /// </summary>
-  public CameraInformationVector() : this(NativeMethods.new_CameraInformationVector(), true) {
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
-  }
-
-  internal static HandleRef GetCPtr(CameraInformationVector obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
   ~CameraInformationVector() {
     Dispose();
   }
@@ -44,10 +33,6 @@ public class CameraInformationVector : IEnumerable<CameraInformationProxy>, IDis
       }
       GC.SuppressFinalize(this);
     }
-  }
-
-  public CameraInformationProxy this[int index] {
-    get { return getitem(index); }
   }
 
   public int Count {

@@ -18,17 +18,6 @@ public class CaptureParameterTypeVector : IEnumerable<CaptureParameterTypeProxy>
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  /// <summary>
-  /// Creates an empty native vector that this wrapper owns and deletes on Dispose.
-  /// </summary>
-  public CaptureParameterTypeVector() : this(NativeMethods.new_CaptureParameterTypeVector(), true) {
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
-  }
-
-  internal static HandleRef GetCPtr(CaptureParameterTypeVector obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
   ~CaptureParameterTypeVector() {
     Dispose();
   }
@@ -44,10 +33,6 @@ public class CaptureParameterTypeVector : IEnumerable<CaptureParameterTypeProxy>
       }
       GC.SuppressFinalize(this);
     }
-  }
-
-  public CaptureParameterTypeProxy this[int index] {
-    get { return getitem(index); }
   }
 
   public int Count {

@@ -47,12 +47,6 @@ public class FocusStateChangedEventProxy : IDisposable {
     return (int)swigCPtr.Handle.ToInt64();
   }
 
-  public FocusStateProxy getFocusState() {
-    FocusStateProxy ret = (FocusStateProxy)NativeMethods.FocusStateChangedEventProxy_getFocusState(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
-    return ret;
-  }
-
 }
 
 }

@@ -18,17 +18,6 @@ public class FrameRateVector : IEnumerable<FrameRateProxy>, IDisposable {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  /// <summary>
-  /// Creates an empty native vector that this wrapper owns and deletes on Dispose.
-  /// </summary>
-  public FrameRateVector() : this(NativeMethods.new_FrameRateVector(), true) {
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
-  }
-
-  internal static HandleRef GetCPtr(FrameRateVector obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
   ~FrameRateVector() {
     Dispose();
   }
@@ -44,10 +33,6 @@ public class FrameRateVector : IEnumerable<FrameRateProxy>, IDisposable {
       }
       GC.SuppressFinalize(this);
     }
-  }
-
-  public FrameRateProxy this[int index] {
-    get { return getitem(index); }
   }
 
   public int Count {

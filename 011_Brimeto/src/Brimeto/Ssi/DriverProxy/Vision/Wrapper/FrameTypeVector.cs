@@ -18,17 +18,6 @@ public class FrameTypeVector : IEnumerable<global::Brimeto.Ssi.DriverProxy.Commo
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  /// <summary>
-  /// Creates an empty native vector that this wrapper owns and deletes on Dispose.
-  /// </summary>
-  public FrameTypeVector() : this(NativeMethods.new_FrameTypeVector(), true) {
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
-  }
-
-  internal static HandleRef GetCPtr(FrameTypeVector obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
   ~FrameTypeVector() {
     Dispose();
   }
@@ -44,10 +33,6 @@ public class FrameTypeVector : IEnumerable<global::Brimeto.Ssi.DriverProxy.Commo
       }
       GC.SuppressFinalize(this);
     }
-  }
-
-  public global::Brimeto.Ssi.DriverProxy.Common.Wrapper.FrameTypeProxy this[int index] {
-    get { return getitem(index); }
   }
 
   public int Count {

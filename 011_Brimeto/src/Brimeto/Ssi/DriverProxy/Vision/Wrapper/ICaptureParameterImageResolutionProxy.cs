@@ -16,10 +16,6 @@ public class ICaptureParameterImageResolutionProxy : IDisposable {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  public static HandleRef getCPtr(ICaptureParameterImageResolutionProxy obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
   ~ICaptureParameterImageResolutionProxy() {
     Dispose();
   }

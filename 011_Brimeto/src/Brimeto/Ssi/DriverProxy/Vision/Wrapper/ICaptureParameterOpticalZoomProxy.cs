@@ -16,10 +16,6 @@ public class ICaptureParameterOpticalZoomProxy : IDisposable {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  public static HandleRef getCPtr(ICaptureParameterOpticalZoomProxy obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
   ~ICaptureParameterOpticalZoomProxy() {
     Dispose();
   }

@@ -16,10 +16,6 @@ public class ICaptureParameterPanoramaOverlapProxy : IDisposable {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  public static HandleRef getCPtr(ICaptureParameterPanoramaOverlapProxy obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
   ~ICaptureParameterPanoramaOverlapProxy() {
     Dispose();
   }

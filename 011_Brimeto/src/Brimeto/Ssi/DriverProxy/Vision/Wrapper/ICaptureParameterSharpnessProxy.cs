@@ -16,10 +16,6 @@ public class ICaptureParameterSharpnessProxy : IDisposable {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  public static HandleRef getCPtr(ICaptureParameterSharpnessProxy obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
-  }
-
   ~ICaptureParameterSharpnessProxy() {
     Dispose();
   }

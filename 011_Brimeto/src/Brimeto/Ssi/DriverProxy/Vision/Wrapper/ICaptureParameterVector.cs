@@ -1,15 +1,13 @@
 namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper {
 
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using CaptureParameters;
 
 /// <summary>
 /// Native vector of capture parameters, filled with Add and handed to captures, panoramas and video.
 /// </summary>
-public class ICaptureParameterVector : IEnumerable<ICaptureParameterProxy>, IDisposable {
+public class ICaptureParameterVector : IDisposable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 
@@ -44,39 +42,6 @@ public class ICaptureParameterVector : IEnumerable<ICaptureParameterProxy>, IDis
       }
       GC.SuppressFinalize(this);
     }
-  }
-
-  public ICaptureParameterProxy this[int index] {
-    get { return getitem(index); }
-  }
-
-  public int Count {
-    get { return (int)size(); }
-  }
-
-  /// <summary>
-  /// Walks the items by index; Count is read again before each step.
-  /// </summary>
-  public IEnumerator<ICaptureParameterProxy> GetEnumerator() {
-    for (int i = 0; i < Count; i++)
-      yield return getitem(i);
-  }
-
-  IEnumerator IEnumerable.GetEnumerator() {
-    return GetEnumerator();
-  }
-
-  public uint size() {
-    uint ret = NativeMethods.ICaptureParameterVector_size(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
-    return ret;
-  }
-
-  public ICaptureParameterProxy getitem(int index) {
-    IntPtr cPtr = NativeMethods.ICaptureParameterVector_getitem(swigCPtr, index);
-    ICaptureParameterProxy ret = (cPtr == IntPtr.Zero) ? null : new ICaptureParameterProxy(cPtr, false);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
-    return ret;
   }
 
   /// <summary>

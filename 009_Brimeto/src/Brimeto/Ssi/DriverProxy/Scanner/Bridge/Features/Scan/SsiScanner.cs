@@ -141,19 +141,7 @@ namespace Brimeto.Ssi.DriverProxy.Scanner.Bridge.Features.Scan
 
 		#region Mapping & Listener bridge tables
 
-		private class ScanStateMapping : MappingTable<ScanStateMapping, ScanState, ScanStateProxy>
-		{
-			protected override void Fill()
-			{
-				Add(ScanState.Idle, ScanStateProxy.ScanState_Idle);
-				Add(ScanState.Starting, ScanStateProxy.ScanState_Starting);
-				Add(ScanState.Running, ScanStateProxy.ScanState_Running);
-				Add(ScanState.Suspending, ScanStateProxy.ScanState_Suspending);
-				Add(ScanState.Suspended, ScanStateProxy.ScanState_Suspended);
-				Add(ScanState.Resuming, ScanStateProxy.ScanState_Resuming);
-				Add(ScanState.Stopping, ScanStateProxy.ScanState_Stopping);
-			}
-		}
+		private class ScanStateMapping : MappingTable<ScanStateMapping, ScanState, ScanStateProxy> { }
 
 		private class ScanProgressListener : IScanProgressListenerProxy, IListenerBridge<ScanProgressEventArgs>
 		{
