@@ -1,6 +1,7 @@
 using System;
 using Brimeto.Ssi;
 using Brimeto.Ssi.Connection;
+using Brimeto.Ssi.DriverManagement;
 using Brimeto.Ssi.DriverProxy.TotalStation.Windows.Bridge;
 using Brimeto.Ssi.Interfaces.TotalStation;
 
@@ -17,25 +18,34 @@ namespace ChangeFace
         }
     }
 
-    // No licence key exists here, so this example begins behind the SDK's licence check, as the tests do: it hands
-    // the driver a licence object of its own, which allows the total-station driver.
-    internal class ExampleLicense : IApplicationLicense
+    /// <summary>
+    /// The example's details, as an application hands them to the driver manager.
+    /// </summary>
+    internal class ExampleDetails : IIsvDetails
     {
         public string ApplicationId => "ChangeFace example";
-        public string HostSerialNumber => Environment.MachineName;
-        public bool IsSensorDriverAllowed(string sensorModel) => sensorModel == "TotalStation";
-        public bool IsGNSSAdvancedAllowed() => false;
-        public bool IsTotalStationAdvancedAllowed() => false;
     }
 
     /// <summary>
-    /// Connects to the total station over IP, changes its face and reads it, and disconnects.
+    /// Takes the application's licence from the driver manager, connects to the total station over IP, changes its
+    /// face and reads it, and disconnects. Where the licence doesn't allow the total station, prints the refusal.
     /// </summary>
     internal static class Program
     {
-        private static void Main()
+        private static int Main()
         {
-            ISensor sensor = new TotalStationDriver(new ExampleLicense()).CreateSensor();
+            var manager = new DriverManager(new ExampleDetails());
+            ISensor sensor;
+            try
+            {
+                sensor = new TotalStationDriver(manager.ApplicationLicense).CreateSensor();
+            }
+            catch (SsiException e)
+            {
+                Console.WriteLine("The licence refuses the total-station driver: {0}", e.Message);
+                Console.WriteLine("Host serial: {0}", manager.GetHostSerial());
+                return 1;
+            }
             var ip = (IConnectionParameterIPSettings)sensor.CreateConnectionParameter(ConnectionParameterType.TcpIpSettings);
             ip.Host = "127.0.0.1";
             sensor.Connect(new ConnectionSettings(ConnectionType.ConnectionTypeTcpIp, ip));
@@ -50,6 +60,7 @@ namespace ChangeFace
             {
                 sensor.Disconnect();
             }
+            return 0;
         }
     }
 }
