@@ -10,7 +10,7 @@ namespace Brimeto.Ssi.Tests
     // 008's ListenerBridgeContainer: one native listener serves every handler of an event, and its events are queued.
     public class ProxyBridgeTests
     {
-        private class Args : EventArgs { }
+        private class Args : EventArgs { public int N; }
 
         private class Listener : IListenerBridge<Args>
         {
@@ -35,6 +35,20 @@ namespace Brimeto.Ssi.Tests
             Assert.Empty(removed);
             container.Remove(b);
             Assert.Equal(added, removed);
+        }
+
+        [Fact]
+        public void DeliversABurstInTheOrderRaisedToASlowHandler()
+        {
+            var added = new List<Listener>();
+            var container = new ListenerBridgeContainer<Args, Listener>(null, added.Add, l => { });
+            var calls = new BlockingCollection<int>();
+            container.Add((s, e) => { System.Threading.Thread.Sleep(3); calls.Add(e.N); });
+            for (int i = 0; i < 40; i++)
+            {
+                added[0].EventInvokeQueue.Enqueue(new Args { N = i });
+            }
+            Assert.Equal(Enumerable.Range(0, 40), Enumerable.Range(0, 40).Select(i => calls.TryTake(out var n, 5000) ? n : -1));
         }
     }
 }

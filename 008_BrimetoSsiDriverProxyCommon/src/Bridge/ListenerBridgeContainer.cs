@@ -117,19 +117,19 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge
             // blocking in Take.
             if ( !queue.IsCompleted )
             {
-              // Each work item takes one item, not necessarily the one it was queued for; one Add
-              // per work item keeps the counts equal.
-              TEventArgs eventArgs = queue.Take();
-              // Completion may happen while Take waits, so this is checked again before delivery.
-              if ( queue.IsCompleted )
-              {
-                return;
-              }
-
               // Serializes handler calls so listeners never run concurrently, even though work
-              // items run in parallel on the thread pool.
+              // items run in parallel on the thread pool. Each work item takes the oldest item under
+              // the lock, so items are delivered in the order they were queued; one Add per work
+              // item keeps the counts equal.
               lock ( syncRoot )
               {
+                TEventArgs eventArgs = queue.Take();
+                // Completion may happen while Take waits, so this is checked again before delivery.
+                if ( queue.IsCompleted )
+                {
+                  return;
+                }
+
                 InvokeEvent( eventArgs );
               }
             }
