@@ -178,6 +178,18 @@ namespace Brimeto.Ssi.Tests
             Assert.Equal("up Enter", Next(buttons.Pressed));
         }
 
+        [Fact]
+        public void ADisplayBitmapsDarkPixelLandsInItsPlace()
+        {
+            // A white bottom-up 8x8 bitmap, dark at x 2, y 5 (row 2 from the bottom in the file, 24-byte rows).
+            byte[] bmp = ((MemoryStream)Bmp(8, 8)).ToArray();
+            for (int i = 54; i < bmp.Length; i++)
+                bmp[i] = 255;
+            Array.Clear(bmp, 54 + 2 * 24 + 2 * 3, 3);
+            byte[] columns = App.Calibration.BitmapDisplayElement.ConvertToNative(new MemoryStream(bmp), 127, 160, 64);
+            Assert.Equal(new byte[] { 0, 0, 1 << 5, 0, 0, 0, 0, 0 }, columns);
+        }
+
         // An uncompressed 24-bit BMP (the header fields the element reads), all black.
         private static Stream Bmp(int width, int height)
         {

@@ -74,7 +74,7 @@ namespace App.Calibration
     /// <summary>
     /// A null stream yields a null buffer, which is passed to the display as is.
     /// </summary>
-    private static byte[] ConvertToNative(Stream Bitmap, int Luminance, int MaxWidth, int MaxHeight)
+    internal static byte[] ConvertToNative(Stream Bitmap, int Luminance, int MaxWidth, int MaxHeight)
     {
       byte[] tbyte=null;
       if (Bitmap != null)
