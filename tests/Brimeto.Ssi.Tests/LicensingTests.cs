@@ -39,6 +39,7 @@ namespace Brimeto.Ssi.Tests
             Assert.Equal(Serial, manager.GetHostSerial());
             Assert.Equal(Serial, DriverManager.GetHostSerialNumber());
             Assert.EndsWith(".config", manager.ConfigurationPath);
+            Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(manager.ConfigurationPath), "Brimeto.Ssi.dll")));
         }
 
         [Theory]

@@ -94,13 +94,8 @@ namespace Brimeto.Ssi.DriverManagement
             string fname = AppDomain.CurrentDomain.FriendlyName;
             // CodeBase is used here, so the config file is expected beside this assembly and named
             // after the app domain's friendly name, e.g. "App.exe" gives "App.exe.config".
-            string fullname = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase), fname + ".config");
-            if (fullname.StartsWith("file:"))
-            {
-                // Drops the six characters of the "file:/" prefix that CodeBase carries as a URI,
-                // leaving a plain path.
-                fullname = fullname.Substring(6);
-            }
+            // CodeBase is a URI; its local path is the plain path.
+            string fullname = Path.Combine(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath), fname + ".config");
             return fullname;
         }
         internal static IApplicationLicense CreateLicense(IIsvDetails e)
