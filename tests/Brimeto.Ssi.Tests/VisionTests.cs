@@ -30,14 +30,16 @@ namespace Brimeto.Ssi.Tests
 
         private static T Next<T>(BlockingCollection<T> events) => events.TryTake(out T e, 5000) ? e : throw new System.TimeoutException();
 
-        [Fact]
-        public void DecoderH264TurnsPushedFramesIntoBitmaps()
+        [Theory]
+        [InlineData("frames.h264", 64, 48)]
+        [InlineData("frame1280x720.h264", 1280, 720)]
+        public void DecoderH264TurnsPushedFramesIntoBitmaps(string file, int width, int height)
         {
             var decoder = new DecoderH264();
-            decoder.InitDecoder(64, 48);
+            decoder.InitDecoder(width, height);
             Assert.Null(decoder.PushData(new byte[] { 0, 0, 0, 1 }));
-            using (var bitmap = new Bitmap(decoder.PushData(File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(typeof(VisionTests).Assembly.Location), "Data", "frames.h264")))))
-                Assert.Equal(new Size(64, 48), bitmap.Size);
+            using (var bitmap = new Bitmap(decoder.PushData(File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(typeof(VisionTests).Assembly.Location), "Data", file)))))
+                Assert.Equal(new Size(width, height), bitmap.Size);
         }
 
         [Fact]

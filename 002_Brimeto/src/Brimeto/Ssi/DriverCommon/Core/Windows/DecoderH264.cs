@@ -49,10 +49,10 @@ namespace Brimeto.Ssi.DriverCommon.Core.Windows
         private int _height;
 
         /// <summary>
-        /// This one unmanaged buffer receives every decoded frame. A frame of width * height * 4
-        /// bytes must fit in it, e.g. 640x480 needs 1,228,800 bytes.
+        /// This one unmanaged buffer receives every decoded frame; InitDecoder sizes it for a frame of
+        /// width * height * 4 bytes, e.g. 640x480 needs 1,228,800 bytes.
         /// </summary>
-        private readonly IntPtr memframe = Marshal.AllocHGlobal(2000000);
+        private IntPtr memframe = new IntPtr(0);
         /// <summary>
         /// A zero handle means no decoder session is open; CloseDecoder relies on this.
         /// </summary>
@@ -82,6 +82,8 @@ namespace Brimeto.Ssi.DriverCommon.Core.Windows
 
             //release resource of previous session
             CloseDecoder();
+            Marshal.FreeHGlobal(memframe);
+            memframe = Marshal.AllocHGlobal(width * height * 4);
 
             // A negative return is an error code; any other value counts as success.
             var size = DecoderLibrary.InitDecoderWithSize(ref data, width, height);
