@@ -5,6 +5,7 @@ using Brimeto.Ssi.Interfaces;
 using Brimeto.Ssi.Interfaces.Joystick;
 using Brimeto.Ssi.Interfaces.Servo;
 using Brimeto.Ssi.Interfaces.StatusLight;
+using Brimeto.Ssi.Interfaces.TotalStation;
 using Brimeto.Ssi.Interfaces.TotalStation.Observations;
 using Brimeto.Ssi.Interfaces.TotalStation.Search;
 using Xunit;
@@ -77,6 +78,18 @@ namespace Brimeto.Ssi.Tests
             Assert.Equal(MeasurementMode.Coarse, ((IMeasurementParameterMode)measurement.CreateMeasurementParameter(MeasurementParameterType.Mode)).Mode);
             Assert.Equal(new[] { MeasurementState.Measuring, MeasurementState.NotMeasuring }, Events(states, 2));
             Assert.Throws<ArgumentOutOfRangeException>(() => precision.StandardDeviation = 0.02);
+        }
+
+        [Fact]
+        public void MeasuresTheHorizontalAngleWithItsOffsetAsTurnedTo()
+        {
+            var sensor = NativeInstrument.Connect();
+            var adjustment = sensor.GetInterface<ISsiHorizontalAngleAdjustment>();
+            adjustment.SetHorizontalAngleOffset(2.5);
+            TurnTo(sensor, 4.321, 1.2, 25);
+            Assert.Equal(4.321, Angles(sensor)[0], 9);
+            Assert.Equal(4.321, sensor.GetInterface<ISsiIdleAngles>().GetIdleAngles().HorizontalAngle, 9);
+            adjustment.SetHorizontalAngleOffset(0);
         }
 
         [Theory]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
+using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.RadioConfigurationTS;
 using Brimeto.Ssi.Interfaces;
 using Brimeto.Ssi.Interfaces.ServiceInfo;
 using Brimeto.Ssi.Interfaces.StartupConfiguration;
@@ -124,6 +125,16 @@ namespace Brimeto.Ssi.Tests
             configuration.NetworkId = 42;
             radio.SetRadioConfiguration(configuration);
             Assert.Equal(42, radio.GetRadioConfiguration().NetworkId);
+        }
+
+        [Fact]
+        public void RefusesARadioChannelOutsideItsLimitsAndKeepsTheConfiguration()
+        {
+            var radio = NativeInstrument.Connect().GetInterface<ISsiRadioConfigurationTS>();
+            var old = radio.GetRadioConfiguration();
+            var outside = new RadioConfiguration(RadioMode.Single, 1, 16, 0, 255, 40, old.NetworkId + 1);
+            Assert.Equal(4, Assert.Throws<SsiException>(() => radio.SetRadioConfiguration(outside)).ErrorCode);
+            Assert.Equal(new[] { old.Channel, old.NetworkId }, new[] { radio.GetRadioConfiguration().Channel, radio.GetRadioConfiguration().NetworkId });
         }
 
         [Fact]

@@ -311,8 +311,9 @@ EXPORT param *CSharp_ISsiScannerProxy_createScanParameter(feature *f)
     if (!ssi_connected(f))
         return NULL;
     param *p = ssi_new(K_PARAM, sizeof *p);
-    p->default_frame = (frame){ { K_EVENT, 0 }, FT_Rectangular, { { K_EVENT, 0 }, ssi_instrument.ha - 0.05,
-        ssi_instrument.va - 0.05 }, { { K_EVENT, 0 }, ssi_instrument.ha + 0.05, ssi_instrument.va + 0.05 } };
+    double ha = ssi_ha(ssi_instrument.ha, 1);
+    p->default_frame = (frame){ { K_EVENT, 0 }, FT_Rectangular, { { K_EVENT, 0 }, ha - 0.05,
+        ssi_instrument.va - 0.05 }, { { K_EVENT, 0 }, ha + 0.05, ssi_instrument.va + 0.05 } };
     p->default_resolution = new_resolution(RT_Angular);
     p->format = PF_CartesianLuminance;
     return p;

@@ -117,4 +117,11 @@ typedef struct { obj h; int count; observation item[3]; } observations;
 /* The instrument's pose, shared by every module: angles in radians, face 0 or 1, last distance in metres. */
 typedef struct { double ha, va, distance; int face; } instrument;
 extern instrument ssi_instrument;
+/* Horizontal angles as the instrument reports them (ts_settings.c): ssi_ha(ha, 1) is its own angle plus the horizontal
+ * angle offset, ssi_ha(target, -1) a reported angle (a turn's target) as its own; both within [0, 2π) as ssi_wrap
+ * brings an angle. After a turn, a face change or a new offset, ssi_pose_changed hands the new idle angles to their
+ * streams. */
+double ssi_wrap(double angle);
+double ssi_ha(double ha, int sign);
+void ssi_pose_changed(void);
 #endif

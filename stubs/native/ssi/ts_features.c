@@ -111,6 +111,7 @@ EXPORT void CSharp_ISsiFace_ChangeFace(feature *f)
     ssi_instrument.ha += ssi_instrument.ha < PI ? PI : -PI;
     ssi_instrument.va = 2 * PI - ssi_instrument.va;
     ssi_instrument.face ^= 1;
+    ssi_pose_changed();
 }
 
 /* Tracking: starting hands the state change and the instrument's current observations to the listeners. */
@@ -144,7 +145,7 @@ static void tracking(feature *f, int on, int mode)
     raise_event(f, L_TRACKING_STATE, ts.tracking = on ? OTS_Tracking : OTS_NotTracking);
     if (!on)
         return;
-    observations o = { { K_EVENT, 0 }, 3, { { { K_EVENT, 0 }, OT_Angle, { { K_EVENT, 0 }, ssi_instrument.ha,
+    observations o = { { K_EVENT, 0 }, 3, { { { K_EVENT, 0 }, OT_Angle, { { K_EVENT, 0 }, ssi_ha(ssi_instrument.ha, 1),
         ssi_instrument.va } }, { { K_EVENT, 0 }, OT_Distance, .value = ssi_instrument.distance },
         { { K_EVENT, 0 }, OT_Time, .value = (double)time(NULL) } } };
     raise_event(f, L_OBSERVATIONS, (intptr_t)&o);

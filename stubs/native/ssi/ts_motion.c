@@ -81,7 +81,7 @@ static observations *observe(int with_distance, double precision)
 {
     observations *c = ssi_new(K_CONTAINER, sizeof *c);
     c->item[c->count++] = (observation){ { K_EVENT, 0 }, OT_Angle,
-        { { K_EVENT, 0 }, ssi_instrument.ha, ssi_instrument.va } };
+        { { K_EVENT, 0 }, ssi_ha(ssi_instrument.ha, 1), ssi_instrument.va } };
     if (with_distance) {
         c->item[c->count++] = (observation){ { K_EVENT, 0 }, OT_Distance, .value = ssi_instrument.distance };
         c->item[c->count++] = (observation){ { K_EVENT, 0 }, OT_DistancePrecision, .value = precision };
@@ -199,7 +199,7 @@ static search_parameter *search_parameter_new(feature *f, int type)
     }
     search_parameter *p = ssi_new(K_PARAM, sizeof *p);
     p->type = type;
-    p->ha = p->stop = type == SPT_RelativeAngles ? 0.2 : ssi_instrument.ha;
+    p->ha = p->stop = type == SPT_RelativeAngles ? 0.2 : ssi_ha(ssi_instrument.ha, 1);
     p->va = type == SPT_RelativeAngles ? 0.1 : ssi_instrument.va;
     return p;
 }
@@ -238,32 +238,27 @@ SET(ISearchParameterViewProxy, setSearchView, int, choice)
 GET(ISearchParameterTargetModeProxy, getTargetMode, int, choice)
 SET(ISearchParameterTargetModeProxy, setTargetMode, int, choice)
 
-/* The pose the servo, the joystick and the searches turn to; a vertical angle past the half circle is face 2. */
-static double wrap(double angle)
-{
-    while (angle >= TWO_PI)
-        angle -= TWO_PI;
-    while (angle < 0)
-        angle += TWO_PI;
-    return angle;
-}
+/* The pose the servo, the joystick and the searches turn to (the instrument's own angles); a vertical angle past the
+ * half circle is face 2. */
 static void turn(double ha, double va)
 {
-    ssi_instrument.ha = wrap(ha);
-    ssi_instrument.va = wrap(va);
+    ssi_instrument.ha = ssi_wrap(ha);
+    ssi_instrument.va = ssi_wrap(va);
     ssi_instrument.face = ssi_instrument.va > TWO_PI / 2;
+    ssi_pose_changed();
 }
 
 /* A search ends where its window ends: a relative window adds its size to the direction, a horizontal angle or
- * absolute angles turn to it (the stop angle); mode, view and target mode only choose how it searches. */
+ * absolute angles (reported angles) turn to it (the stop angle); mode, view and target mode only choose how it
+ * searches. */
 static void search_move(search_parameter *p)
 {
     if (p->type == SPT_RelativeAngles)
         turn(ssi_instrument.ha + p->ha, ssi_instrument.va + p->va);
     else if (p->type == SPT_HorizontalAngle)
-        turn(p->ha, ssi_instrument.va);
+        turn(ssi_ha(p->ha, -1), ssi_instrument.va);
     else if (p->type == SPT_AbsoluteAngles)
-        turn(p->stop, p->va);
+        turn(ssi_ha(p->stop, -1), p->va);
 }
 #undef PARAM
 
@@ -368,7 +363,7 @@ EXPORT turn_parameter *CSharp_ISsiServoProxy_createTurnToParameter(feature *f, i
     if (!ssi_connected(f))
         return NULL;
     turn_parameter *p = ssi_new(K_PARAM, sizeof *p);
-    *p = (turn_parameter){ { K_PARAM, 1 }, type, ssi_instrument.ha, ssi_instrument.va };
+    *p = (turn_parameter){ { K_PARAM, 1 }, type, ssi_ha(ssi_instrument.ha, 1), ssi_instrument.va };
     return p;
 }
 EXPORT turn_feature *CSharp_ISsiServoProxy_createTurnToFeature(feature *f, int type)
@@ -392,7 +387,7 @@ EXPORT void CSharp_ISsiServoProxy_turnTo(feature *f, turn_settings *s)
     }
     hook_call(&turn_to_hooks, f, turn_to_state = TTS_Turning);
     turn_parameter *p = s->parameter;
-    turn(p->type == TTPT_VerticalAngle ? ssi_instrument.ha : p->ha,
+    turn(p->type == TTPT_VerticalAngle ? ssi_instrument.ha : ssi_ha(p->ha, -1),
         p->type == TTPT_HorizontalAngle ? ssi_instrument.va : p->va);
     for (int i = 0; i < s->features->count; i++)
         if (((turn_feature *)s->features->item[i])->type == TTFT_ServoFocus)

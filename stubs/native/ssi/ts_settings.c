@@ -2,6 +2,7 @@
  * call them (TotalStation module; the startup configuration is the Common module's): track light, reticle, servo
  * focus, idle angles, horizontal angle adjustment, radio, service info, temperature, pressure, PPM parameters,
  * startup mode and laser plummet. */
+#include <float.h>
 #include <math.h>
 #include <stddef.h>
 #define MODULE M_TOTALSTATION
@@ -94,19 +95,29 @@ EXPORT void CSharp_ISsiServoFocus_SetFocusDistance(feature *f, double distance)
         ts.focus = distance;
 }
 
-/* Horizontal angle adjustment: an offset (radians) added to the instrument's horizontal angle. */
+/* Horizontal angle adjustment: an offset (radians, finite) added to every horizontal angle the instrument reports
+ * and taken off every one it turns to. */
 CAST(ISsiHorizontalAngleAdjustment_Upcast) GET(GetSsiHorizontalAngleAdjustment, IT_HorizontalAngleAdjustment)
+double ssi_wrap(double angle)
+{
+    angle = fmod(angle, 2 * M_PI);
+    return angle < 0 ? angle + 2 * M_PI : angle;
+}
+double ssi_ha(double ha, int sign) { return ssi_wrap(ha + sign * ts.ha_offset); }
 EXPORT double CSharp_ISsiHorizontalAngleAdjustment_GetHorizontalAngleOffset(feature *f)
 {
     return ssi_connected(f) ? ts.ha_offset : 0;
 }
 EXPORT void CSharp_ISsiHorizontalAngleAdjustment_SetHorizontalAngleOffset(feature *f, double offset)
 {
-    if (ssi_connected(f))
+    if (in_range(MODULE, f, offset, -DBL_MAX, DBL_MAX)) {
         ts.ha_offset = offset;
+        ssi_pose_changed();
+    }
 }
 
-/* Idle angles: the instrument's adjusted angles; starting the stream hands them to the feature's listeners. */
+/* Idle angles: the instrument's adjusted angles; starting the stream, and each change of them while it streams,
+ * hands them to the feature's listeners. */
 CAST(ISsiIdleAngles_Upcast) GET(GetSsiIdleAngles, IT_IdleAngles)
 static idle_stream *stream(feature *f)
 {
@@ -116,15 +127,7 @@ static idle_stream *stream(feature *f)
     ts.idle[i].f = f;
     return &ts.idle[i];
 }
-static angles idle_angles(void)
-{
-    double ha = ssi_instrument.ha + ts.ha_offset;
-    while (ha >= 2 * M_PI)
-        ha -= 2 * M_PI;
-    while (ha < 0)
-        ha += 2 * M_PI;
-    return (angles){ { K_EVENT, 0 }, ha, ssi_instrument.va };
-}
+static angles idle_angles(void) { return (angles){ { K_EVENT, 0 }, ssi_ha(ssi_instrument.ha, 1), ssi_instrument.va }; }
 EXPORT angles *CSharp_ISsiIdleAngles_GetIdleAngles(feature *f)
 {
     angles *a = ssi_new(K_EVENT, sizeof *a);
@@ -135,6 +138,19 @@ EXPORT angles *CSharp_ISsiIdleAngles_GetIdleAngles(feature *f)
 }
 EXPORT void CSharp_ISsiIdleAngles_AddIdleAnglesChangedListener(feature *f, director *d) { listeners_add(&stream(f)->l, d); }
 EXPORT void CSharp_ISsiIdleAngles_RemoveIdleAnglesChangedListener(feature *f, director *d) { listeners_remove(&stream(f)->l, d); }
+static void send(idle_stream *s)
+{
+    angles a = idle_angles();
+    event e = { { K_EVENT, 0 }, (intptr_t)&a };
+    for (int i = 0; i < s->l.count; i++)
+        ((void (*)(void *, void *))s->l.item[i]->cb[0])(s->l.item[i], &e);
+}
+void ssi_pose_changed(void)
+{
+    for (int i = 0; i < MAX_ITEMS && ts.idle[i].f; i++)
+        if (ts.idle[i].streaming && ts.idle[i].f->sensor->state == CS_Connected)
+            send(&ts.idle[i]);
+}
 static void streaming(feature *f, int on)
 {
     idle_stream *s = stream(f);
@@ -145,10 +161,8 @@ static void streaming(feature *f, int on)
         return;
     }
     s->streaming = on;
-    angles a = idle_angles();
-    event e = { { K_EVENT, 0 }, (intptr_t)&a };
-    for (int i = 0; on && i < s->l.count; i++)
-        ((void (*)(void *, void *))s->l.item[i]->cb[0])(s->l.item[i], &e);
+    if (on)
+        send(s);
 }
 EXPORT void CSharp_ISsiIdleAngles_StartStreamingIdleAngles(feature *f) { streaming(f, 1); }
 EXPORT void CSharp_ISsiIdleAngles_StopStreamingIdleAngles(feature *f) { streaming(f, 0); }
@@ -162,7 +176,8 @@ EXPORT void CSharp_DeleteIdleAnglesChangedListenerProxy(director *d)
 }
 EXPORT angles *CSharp_IdleAnglesChangedEventProxy_getAngles(event *e) { return (angles *)e->value; }
 
-/* Radio: one mode (single); a configuration made for it carries the current settings until it is set. */
+/* Radio: one mode (single); a configuration made for it carries the current settings until it is set, and one
+ * outside the limits its getters report is refused. */
 CAST(ISsiRadioConfigurationTSProxySWIGUpcast) GET(ISsiRadioConfigurationTSProxy_getSsiRadioConfiguration, IT_RadioConfiguration)
 VECTOR(RadioModeVector) DELETE(IRadioConfigurationTS)
 EXPORT vec *CSharp_ISsiRadioConfigurationTSProxy_listSupportedRadioModes(feature *f)
@@ -179,7 +194,7 @@ EXPORT radio *CSharp_ISsiRadioConfigurationTSProxy_createRadioConfiguration(feat
 EXPORT radio *CSharp_ISsiRadioConfigurationTSProxy_getRadioConfiguration(feature *f) { return ssi_connected(f) ? &ts.radio : NULL; }
 EXPORT void CSharp_ISsiRadioConfigurationTSProxy_setRadioConfiguration(feature *f, radio *r)
 {
-    if (ssi_connected(f) && r) {
+    if (ssi_connected(f) && r && in_range(MODULE, f, r->channel, 1, 16) && in_range(MODULE, f, r->network, 0, 255)) {
         ts.radio.channel = r->channel;
         ts.radio.network = r->network;
     }

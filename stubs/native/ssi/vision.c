@@ -210,7 +210,7 @@ EXPORT vec *CSharp_ICameraFeatureProxy_listSupportedCaptureParameterTypes(camfea
 /* The default frame of a panorama: 90 by 30 degrees round the direction the instrument points in. */
 static frame default_frame(void)
 {
-    double ha = ssi_instrument.ha, va = ssi_instrument.va;
+    double ha = ssi_ha(ssi_instrument.ha, 1), va = ssi_instrument.va;
     return (frame){ { K_EVENT, 0 }, 0, { { K_EVENT, 0 }, ha - M_PI / 4, va - M_PI / 12 }, { { K_EVENT, 0 }, ha + M_PI / 4, va + M_PI / 12 } };
 }
 EXPORT param *CSharp_ICameraFeatureProxy_createCaptureParameter(camfeature *f, int type)
@@ -563,7 +563,7 @@ EXPORT void CSharp_ICameraFeaturePanoramaProxy_startPanorama(camfeature *f, vec 
     instrument start = ssi_instrument;
     notify(&c->pano_state_listeners, c->panorama = 1);
     for (int i = 0; i < e.total && c->panorama; i++) {
-        ssi_instrument.ha = fmod(g.f.ul.ha + (i % g.columns + 0.5) * g.hspan / g.columns + 2 * M_PI, 2 * M_PI);
+        ssi_instrument.ha = ssi_ha(g.f.ul.ha + (i % g.columns + 0.5) * g.hspan / g.columns, -1);
         ssi_instrument.va = g.f.ul.va + (i / g.columns + 0.5) * g.vspan / g.rows;
         image_event image = { { K_EVENT, 0 }, take(c, parameters), i };
         for (int l = 0; l < c->pano_image_listeners.count; l++)
