@@ -154,6 +154,23 @@ namespace Brimeto.Ssi.Tests
         private static double[] Angles(object error) => error is ICollimationError c ? new[] { c.HorizontalAngle, c.VerticalAngle }
             : error is ITrunnionAxisError t ? new[] { t.Angle } : new[] { ((ITiltOffset)error).Trunnion, ((ITiltOffset)error).Sighting };
 
+        // The automatic autolock routine: its ignore-warning parameter, created, set and run with; its target requirements.
+        [Fact]
+        public void RunsAutolockWithItsIgnoreWarningParameterAndReadsItsRequirements()
+        {
+            var calibration = NativeInstrument.Connect().GetInterface<ISsiCalibration>().GetCalibration(CalibrationTypeTotalStation.AutolockAutomatic);
+            Assert.Equal(new[] { CalibrationParameterType.IgnoreWarning }, calibration.ListSupportedParameterTypes());
+            var parameter = (ICalibrationParameterIgnoreWarning)calibration.CreateParameter(CalibrationParameterType.IgnoreWarning);
+            Assert.False(parameter.Ignore);
+            parameter.Ignore = true;
+            Assert.True(parameter.Ignore);
+            calibration.RunCalibrationBlocking(new[] { parameter });
+            Assert.Equal(new CalibrationRequirementType[] { CalibrationRequirementTypeTotalstation.SlopeDistance, CalibrationRequirementTypeTotalstation.VerticalAngle },
+                calibration.ListSupportedCalibrationRequirementTypes());
+            var distance = (ICalibrationRequirementSlopeDistance)calibration.GetCalibrationRequirement(CalibrationRequirementTypeTotalstation.SlopeDistance);
+            Assert.True(0 < distance.SlopeDistanceMin && distance.SlopeDistanceMin < distance.SlopeDistanceMax);
+        }
+
         [Fact]
         public void ShowsTextAndBitmapsAndPassesButtonPressesOn()
         {

@@ -549,6 +549,58 @@ EXPORT step *CSharp_CalibrationStepChangedEventProxy_getStep(event *e) { return 
 EXPORT int CSharp_CalibrationStateChangedEventProxy_getState(event *e) { return e->value; }
 EXPORT int CSharp_CalibrationProgressProxy_getProgress(event *e) { return e->value; }
 
+/* What a routine takes and requires before its run: the autolock routines take the ignore-warning parameter (the
+ * caller's, created here); those aiming at a target require its slope distance and vertical angle (zenith) within
+ * limits (CalibrationRequirementTypeProxy order), which stay the routine's. */
+enum CalibrationParameterTypeProxy { CPT_IgnoreWarning };
+typedef struct { obj h; int type, ignore; } calibration_parameter;
+#define LIMITS(min, max, vmin, vmax) \
+    { { { K_PARAM, 0 }, CRT_SlopeDistance, min, max }, { { K_PARAM, 0 }, CRT_VerticalAngle, vmin, vmax } }
+static struct { int ignore_warning; requirement requirements[2]; } demands[ROUTINES] = {
+    [4] = { 1, LIMITS(50, 300, 1.4137, 1.7279) }, /* autolock: 81-99 degrees */
+    [5] = { 1, LIMITS(50, 300, 1.4137, 1.7279) }, /* autolock, automatic */
+    [6] = { 0, LIMITS(100, 1000, 1.4137, 1.7279) }, /* collimation error */
+    [7] = { 0, LIMITS(20, 1000, 0.7854, 1.2566) } }; /* trunnion axis error: a steep sight, 45-72 degrees */
+#define DEMAND(c) demands[(c)->type - CT_TiltSensorCalibration]
+VECTOR(CalibrationParameterTypeVector)
+VECTOR(CalibrationRequirementTypeVector)
+EXPORT vec *CSharp_ICalibrationContainerProxy_listSupportedCalibrationParameterTypes(container *c)
+{
+    static const int types[] = { CPT_IgnoreWarning };
+    return vec_list(types, DEMAND(c).ignore_warning);
+}
+EXPORT calibration_parameter *CSharp_ICalibrationContainerProxy_createParameter(container *c, int type)
+{
+    if (type != CPT_IgnoreWarning || !DEMAND(c).ignore_warning) {
+        ssi_raise(E_ARGUMENT, "Calibration parameter type not supported.");
+        return NULL;
+    }
+    calibration_parameter *p = ssi_new(K_PARAM, sizeof *p);
+    p->type = type;
+    return p;
+}
+DELETE(ICalibrationParameterProxy)
+EXPORT calibration_parameter *CSharp_ICalibrationParameterProxy_getCalibrationParameterIgnoreWarning(calibration_parameter *p) { return p && p->type == CPT_IgnoreWarning ? p : NULL; }
+EXPORT int CSharp_ICalibrationParameterIgnoreWarningProxy_getIgnore(calibration_parameter *p) { return p->ignore; }
+EXPORT void CSharp_ICalibrationParameterIgnoreWarningProxy_setIgnore(calibration_parameter *p, int ignore) { p->ignore = ignore; }
+EXPORT vec *CSharp_ICalibrationContainerProxy_listSupportedCalibrationRequirementTypes(container *c)
+{
+    vec *v = vec_new();
+    for (int i = CRT_SlopeDistance; i <= CRT_VerticalAngle; i++)
+        if (DEMAND(c).requirements[i].h.kind)
+            vec_add(v, i);
+    return v;
+}
+EXPORT requirement *CSharp_ICalibrationContainerProxy_getCalibrationRequirement(container *c, int type)
+{
+    if (type < CRT_SlopeDistance || type > CRT_VerticalAngle || !DEMAND(c).requirements[type].h.kind) {
+        ssi_raise(E_ARGUMENT, "Calibration requirement type not supported.");
+        return NULL;
+    }
+    return &DEMAND(c).requirements[type];
+}
+EXPORT int CSharp_ICalibrationRequirementProxy_getType(requirement *r) { return r->type; }
+
 static void raise_event(listeners *l, intptr_t value)
 {
     event e = { { K_EVENT, 0 }, value };

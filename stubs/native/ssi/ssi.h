@@ -113,6 +113,10 @@ typedef struct { obj h; int type; angles ul, lr; } frame;
 typedef struct { obj h; uint32_t elapsed, remaining, predicted; } time_estimate;
 typedef struct { obj h; int type; angles angles; double value; } observation;
 typedef struct { obj h; int count; observation item[3]; } observations;
+/* A calibration routine's requirement (the Common module hands it out, the TotalStation module reads its limits):
+ * the target's slope distance (metres) or vertical angle (radians) it needs, from min to max. */
+enum CalibrationRequirementTypeProxy { CRT_SlopeDistance, CRT_VerticalAngle };
+typedef struct { obj h; int type; double min, max; } requirement;
 
 /* The instrument's pose, shared by every module: angles in radians, face 0 or 1, last distance in metres. */
 typedef struct { double ha, va, distance; int face; } instrument;

@@ -465,6 +465,13 @@ ROUTINE(IGreenHighPowerLaserCalibrationProxy_SWIGUpcast, IGreenHighPowerLaserCal
 RESULT(ICalibrationResultCollimationErrorProxy, getCalibrationResultCollimationError, getCollimationError, COLLIMATION_ERROR)
 RESULT(ICalibrationResultTrunnionAxisErrorProxy, getCalibrationResultTrunnionAxisError, getTrunnionAxisError, TRUNNION_AXIS_ERROR)
 RESULT(ICalibrationResultGHPLCollimationErrorProxy, getCalibrationResultGHPLCollimationError, getGHPLCollimationError, GHPL_COLLIMATION_ERROR)
+/* A routine's requirements (the Common module hands them out): their limits, read through their kind. */
+#define REQUIREMENT(cls, cast, t, get_min, get_max) UP(cls##_SWIGUpcast) \
+    EXPORT requirement *CSharp_##cast(requirement *r) { return r && r->type == t ? r : NULL; } \
+    EXPORT double CSharp_##cls##_##get_min(requirement *r) { return r->min; } \
+    EXPORT double CSharp_##cls##_##get_max(requirement *r) { return r->max; }
+REQUIREMENT(ICalibrationRequirementSlopeDistanceProxy, getCalibrationRequirementSlopeDistance, CRT_SlopeDistance, getSlopeDistanceMin, getSlopeDistanceMax)
+REQUIREMENT(ICalibrationRequirementVerticalAngleProxy, getCalibrationRequirementVerticalAngle, CRT_VerticalAngle, getVerticalAngleMin, getVerticalAngleMax)
 
 vec *ts_calibration_results(int type)
 {
