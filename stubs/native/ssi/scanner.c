@@ -71,8 +71,9 @@ static int in_range(double v, double min, double max, const char *name)
     return 0;
 }
 
-/* Common objects: angles, rectangular frames (span measured clockwise from the upper-left corner), time
- * estimates, and points with their luminance and colour (each cast of a point is the point itself). */
+/* Common objects: angles, rectangular frames (span measured clockwise from the upper-left corner, vertical limits
+ * the corners' vertical angles; equal when their corners are), time estimates, and points with their luminance and
+ * colour (each cast of a point is the point itself). */
 EXPORT angles *CSharp_new_HaVaAnglesProxy__SWIG_2(double ha, double va)
 {
     angles *a = ssi_new(K_EVENT, sizeof *a);
@@ -101,6 +102,14 @@ EXPORT void CSharp_IFrameRectangularProxy_setOppositeCorners(frame *f, angles *u
 }
 EXPORT double CSharp_IFrameBoundsProxy_getHorizontalSpan(frame *f) { return fmod(f->lr.ha - f->ul.ha + 4 * PI, 2 * PI); }
 EXPORT double CSharp_IFrameBoundsProxy_getVerticalSpan(frame *f) { return fabs(f->lr.va - f->ul.va); }
+EXPORT frame *CSharp_IFrameProxy_getFrameVerticalLimits(frame *f) { return f; }
+EXPORT double CSharp_IFrameVerticalLimitsProxy_getVerticalLimitMin(frame *f) { return fmin(f->ul.va, f->lr.va); }
+EXPORT double CSharp_IFrameVerticalLimitsProxy_getVerticalLimitMax(frame *f) { return fmax(f->ul.va, f->lr.va); }
+EXPORT int CSharp_IFrameProxy_equals(frame *f, frame *g)
+{
+    return g && f->type == g->type && f->ul.ha == g->ul.ha && f->ul.va == g->ul.va && f->lr.ha == g->lr.ha &&
+        f->lr.va == g->lr.va;
+}
 
 EXPORT uint32_t CSharp_TimeEstimateProxy_getTimeElapsed(time_estimate *t) { return t->elapsed; }
 EXPORT uint32_t CSharp_TimeEstimateProxy_getTimeRemaining(time_estimate *t) { return t->remaining; }
