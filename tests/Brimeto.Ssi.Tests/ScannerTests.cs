@@ -102,6 +102,15 @@ namespace Brimeto.Ssi.Tests
             Assert.Equal("Idle Starting Running Suspending Suspended Resuming Stopping", string.Join(" ", states.Distinct().OrderBy(s => s)));
         }
 
+        [Fact]
+        public void ReadsBackTheScanFilePathSet()
+        {
+            var p = Scanner().CreateScanParameter();
+            Assert.Equal("", p.ScanFilePath);
+            p.ScanFilePath = "/tmp/scan.pts";
+            Assert.Equal("/tmp/scan.pts", p.ScanFilePath);
+        }
+
         [Theory]
         [InlineData("suspend")]
         [InlineData("resume")]

@@ -28,7 +28,7 @@ typedef struct { obj h; time_estimate time; int scanned, remaining, predicted; }
 /* Every resolution kind in one: the casts answer for the kinds whose fields they read (a preset sets both
  * intervals, so it answers the angular or spatial cast too). */
 typedef struct { obj h; int type, preset, time_ms; angles interval; double metres, speed, frequency; } resolution;
-typedef struct { obj h; frame *frame, default_frame; resolution *resolution, default_resolution; int format; } param;
+typedef struct { obj h; frame *frame, default_frame; resolution *resolution, default_resolution; int format; char *path; } param;
 typedef struct { obj h; double x, y, z; unsigned char luminance, red, green, blue; } point;
 typedef struct { obj h; int count; point item[]; } points;
 typedef struct { obj h; points *set; int format; } data_update;
@@ -314,7 +314,8 @@ static estimate estimate_of(grid g, int scanned)
 }
 
 /* Scan parameters: the frame and resolution set (the caller keeps them; the defaults until then), the point
- * format, and the estimate they give. New frames and resolutions stay for the process's life. */
+ * format, the scan file path (kept as set; the points come as data events whatever it names), and the estimate
+ * they give. New frames and resolutions stay for the process's life. */
 EXPORT param *CSharp_ISsiScannerProxy_createScanParameter(feature *f)
 {
     if (!ssi_connected(f))
@@ -327,7 +328,7 @@ EXPORT param *CSharp_ISsiScannerProxy_createScanParameter(feature *f)
     p->format = PF_CartesianLuminance;
     return p;
 }
-DELETE(IScanParameterProxy)
+EXPORT void CSharp_delete_IScanParameterProxy(param *p) { free(p->path), ssi_free(&p->h); }
 DELETE(IScanEstimateProxy)
 EXPORT frame *CSharp_IScanParameterProxy_getFrame(param *p) { return p->frame; }
 EXPORT void CSharp_IScanParameterProxy_setFrame(param *p, frame *f) { p->frame = f; }
@@ -360,6 +361,8 @@ EXPORT void CSharp_IScanParameterProxy_setPointFormatType(param *p, int format)
         p->format = format;
 }
 EXPORT vec *CSharp_IScanParameterProxy_listAllPointFormatTypes(param *p) { return range(PF_CartesianLuminanceRGB + 1); }
+EXPORT char *CSharp_IScanParameterProxy_getScanFilePath(param *p) { return ssi_string(p->path); }
+EXPORT void CSharp_IScanParameterProxy_setScanFilePath(param *p, const char *path) { free(p->path), p->path = strdup(path ? path : ""); }
 static frame *frame_of(param *p) { return p->frame ? p->frame : &p->default_frame; }
 static resolution *resolution_of(param *p) { return p->resolution ? p->resolution : &p->default_resolution; }
 EXPORT estimate *CSharp_IScanParameterProxy_estimateScan(param *p)
