@@ -143,8 +143,12 @@ namespace Brimeto.Ssi.Tests
             using (var bitmap = new Bitmap(vision.DecodeH264Frame(((MemoryStream)frame.Stream).ToArray(), frame.Width, frame.Height)))
                 Assert.Equal(new Size(160, 120), bitmap.Size);
             Assert.Throws<SsiException>(() => video.StartVideo(new IVideoCaptureParameter[0]));
+            while (frames.TryTake(out _, 500)) { } // the start's frames (a full queue drops some)
+            video.ChangeVideo(new[] { P<IVideoCaptureParameter>(video, CaptureParameterType.WhiteBalance) });
+            Assert.Equal(ImageFormatType.H264, Next(frames).Format);
             video.StopVideo();
             Assert.Throws<SsiException>(() => video.StopVideo());
+            Assert.Throws<SsiException>(() => video.ChangeVideo(new IVideoCaptureParameter[0]));
             Assert.Equal(Enumerable.Range(0, 4).Select(i => (StreamingState)i).ToArray(), Enumerable.Range(0, 4).Select(i => Next(states)).OrderBy(s => s).ToArray());
         }
     }

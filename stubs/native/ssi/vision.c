@@ -437,22 +437,16 @@ EXPORT int CSharp_StreamingStateChangedEventProxy_getStreamingState(event *e) { 
 EXPORT void CSharp_delete_StreamingStateChangedEventProxy(obj *o) { ssi_free(o); }
 
 /* Video: starting hands the clip's access units (each a whole picture) to the update listeners as H.264
- * captures at the clip's size; every change of state goes to the state listeners. */
+ * captures at the clip's size; every change of state goes to the state listeners. A change while streaming hands
+ * the clip on again, as the video in its new settings (the clip's size is the only video resolution). */
 static void streaming_state(camera *c, int state)
 {
     c->streaming = state;
     notify(&c->video_state_listeners, state);
 }
 EXPORT int CSharp_ICameraFeatureVideoProxy_getVideoStreamingState(camfeature *f) { return f->camera->streaming; }
-EXPORT void CSharp_ICameraFeatureVideoProxy_startVideo(camfeature *f, vec *parameters)
+static void stream(camera *c)
 {
-    camera *c = f->camera;
-    if (c->streaming != SS_Stopped) {
-        ssi_raise(E_STATE, "Video is already streaming.");
-        return;
-    }
-    streaming_state(c, SS_Starting);
-    streaming_state(c, SS_Started);
     AVCodecParserContext *parser = av_parser_init(AV_CODEC_ID_H264);
     AVCodecContext *codec = avcodec_alloc_context3(NULL);
     const uint8_t *source = clip;
@@ -474,6 +468,24 @@ EXPORT void CSharp_ICameraFeatureVideoProxy_startVideo(camfeature *f, vec *param
     }
     av_parser_close(parser);
     avcodec_free_context(&codec);
+}
+EXPORT void CSharp_ICameraFeatureVideoProxy_startVideo(camfeature *f, vec *parameters)
+{
+    camera *c = f->camera;
+    if (c->streaming != SS_Stopped) {
+        ssi_raise(E_STATE, "Video is already streaming.");
+        return;
+    }
+    streaming_state(c, SS_Starting);
+    streaming_state(c, SS_Started);
+    stream(c);
+}
+EXPORT void CSharp_ICameraFeatureVideoProxy_changeVideo(camfeature *f, vec *parameters)
+{
+    if (f->camera->streaming != SS_Started)
+        ssi_raise(E_STATE, "Video is not streaming.");
+    else
+        stream(f->camera);
 }
 EXPORT void CSharp_ICameraFeatureVideoProxy_stopVideo(camfeature *f)
 {
