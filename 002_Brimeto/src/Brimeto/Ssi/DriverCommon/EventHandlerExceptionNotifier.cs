@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 
 namespace Brimeto.Ssi.DriverCommon
 {
@@ -13,8 +14,14 @@ namespace Brimeto.Ssi.DriverCommon
         {
         }
 
+        /// <summary>
+        /// Raised with the sender and the exception for each exception handed to OnExceptionOccured.
+        /// </summary>
+        public event EventHandler<ThreadExceptionEventArgs> ExceptionOccured;
+
         public void OnExceptionOccured(object sender, Exception exception)
         {
+            ExceptionOccured?.Invoke(sender, new ThreadExceptionEventArgs(exception));
         }
     }
 }
