@@ -111,7 +111,16 @@ namespace App.Calibration
             {
                 foreach (ISearchParameterProxy parameterProxy in parameterProxies)
                     vector.Add(parameterProxy);
-                _proxy.search(vector);
+                // The state property follows the search; the events come from the instrument.
+                SearchState = SearchState.Scanning;
+                try
+                {
+                    _proxy.search(vector);
+                }
+                finally
+                {
+                    SearchState = SearchState.NotSearching;
+                }
             }
             foreach (ISearchParameterProxy parameterProxy in parameterProxies)
                 parameterProxy.Dispose();
