@@ -16,8 +16,8 @@ namespace Brimeto.Ssi.Interfaces.Vision
         IEnumerable<CameraInformation> ListAvailableCameras();
 
         /// <summary>
-        /// Lets callers test for a camera before calling GetCamera, which throws
-        /// InvalidOperationException when no camera has that id or none is connected. It takes the
+        /// Lets callers test for a camera before calling GetCamera, which passes on the driver's
+        /// SsiException when no camera has that id or none is connected. It takes the
         /// same CameraInformation values that ListAvailableCameras returns.
         /// </summary>
         bool HasCamera(CameraInformation cameraInformation);
@@ -25,7 +25,7 @@ namespace Brimeto.Ssi.Interfaces.Vision
         /// <summary>
         /// Gets a specific camera instance based on the camera information.
         /// </summary>
-        /// <exception cref="System.InvalidOperationException">Thrown when there is no camera with that id or no camera is connected</exception>
+        /// <exception cref="Brimeto.Ssi.SsiException">The driver's, passed on when there is no camera with that id or no camera is connected</exception>
         /// <param name="cameraId"> camera id</param>
         ICamera GetCamera(CameraInformation cameraId);
 

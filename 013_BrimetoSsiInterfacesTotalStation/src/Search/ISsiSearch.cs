@@ -16,7 +16,8 @@ namespace Brimeto.Ssi.Interfaces.TotalStation.Search
         event EventHandler<SearchStateChangedEventArgs> SearchStateChanged;
 
         /// <summary>
-        /// Raised with the observations of a target found.
+        /// Raised with the observations of a target found, where the driver reports them; a search
+        /// through a native driver's proxy raises none.
         /// </summary>
         event EventHandler<SearchObservationsEventArgs> NewSearchObservations;
 
