@@ -512,9 +512,7 @@ static void select_power_source(sensor *s, int type)
     if (type < PST_InternalBattery || type > PST_ExternalPower || type == ssi.current_source)
         return;
     ssi.current_source = type;
-    event e = { { K_EVENT, 0 }, (intptr_t)&ssi.sources[type] };
-    for (int i = 0; i < s->power_listeners.count; i++)
-        CALL(s->power_listeners.item[i], 0, void (*)(void *, void *))(s->power_listeners.item[i], &e);
+    listeners_notify(&s->power_listeners, (intptr_t)&ssi.sources[type]);
 }
 
 /* Calibration: a run walks the routine's steps, raising step, state and progress events; one runs at a time. */
@@ -601,17 +599,10 @@ EXPORT requirement *CSharp_ICalibrationContainerProxy_getCalibrationRequirement(
 }
 EXPORT int CSharp_ICalibrationRequirementProxy_getType(requirement *r) { return r->type; }
 
-static void raise_event(listeners *l, intptr_t value)
-{
-    event e = { { K_EVENT, 0 }, value };
-    for (int i = 0; i < l->count; i++)
-        CALL(l->item[i], 0, void (*)(void *, void *))(l->item[i], &e);
-}
-
 static void step_state(step *p, int state)
 {
     if (p->state != state)
-        raise_event(&p->state_l, p->state = state);
+        listeners_notify(&p->state_l, p->state = state);
 }
 
 /* Waits for confirm or cancel (manual steps), or checks for cancel (automatic ones); 1 when canceled. */
@@ -648,7 +639,7 @@ void calibration_release(sensor *s)
 static void active_calibration(sensor *s, int type)
 {
     ssi.active_calibration = type;
-    raise_event(&s->calibration_listeners, type);
+    listeners_notify(&s->calibration_listeners, type);
 }
 
 EXPORT void CSharp_ICalibrationContainerProxy_runCalibrationBlocking(container *c, vec *parameters)
@@ -664,7 +655,7 @@ EXPORT void CSharp_ICalibrationContainerProxy_runCalibrationBlocking(container *
     for (int i = 0; i < c->nsteps; i++) {
         step *p = c->steps[i];
         p->confirmed = p->canceled = 0;
-        raise_event(&c->step_l, (intptr_t)p);
+        listeners_notify(&c->step_l, (intptr_t)p);
         step_state(p, CS_Prepare);
         if (p->type == CST_Manual)
             step_state(p, CS_WaitForConfirm);
@@ -676,7 +667,7 @@ EXPORT void CSharp_ICalibrationContainerProxy_runCalibrationBlocking(container *
         if (!result)
             step_state(p, CS_Working);
         for (int progress = 0; !result && progress <= 100; progress += 25)
-            raise_event(&p->progress_l, progress);
+            listeners_notify(&p->progress_l, progress);
         if (p->type == CST_Compensator) {
             vec *found = ts_calibration_results(c->type);
             p->results = *found;

@@ -92,6 +92,7 @@ void vec_add(vec *v, intptr_t item);
 vec *vec_list(const int *items, int count);
 void listeners_add(listeners *l, director *d);
 void listeners_remove(listeners *l, director *d);
+void listeners_notify(listeners *l, intptr_t value);
 char *ssi_string(const char *s);
 /* Errors go to the module whose call raised them: each file defines MODULE before it includes this header. */
 enum { M_COMMON, M_TOTALSTATION, M_SCANNER, M_VISION };

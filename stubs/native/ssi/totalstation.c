@@ -64,11 +64,8 @@ static void streaming(feature *f, int on)
         return;
     }
     f->sensor->tilt_streaming = on;
-    event e = { { K_EVENT, 0 }, (intptr_t)&ts.tilt };
-    for (int i = 0; on && i < f->sensor->tilt_listeners.count; i++) {
-        director *d = f->sensor->tilt_listeners.item[i];
-        ((void (*)(void *, void *))d->cb[0])(d, &e);
-    }
+    if (on)
+        listeners_notify(&f->sensor->tilt_listeners, (intptr_t)&ts.tilt);
 }
 EXPORT void CSharp_ISsiTiltProxy_startStreamingTiltValues(feature *f) { streaming(f, 1); }
 EXPORT void CSharp_ISsiTiltProxy_stopStreamingTiltValues(feature *f) { streaming(f, 0); }

@@ -71,10 +71,7 @@ static listeners *list(feature *f, int which)
 }
 static void raise_event(feature *f, int which, intptr_t value)
 {
-    event e = { { K_EVENT, 0 }, value };
-    listeners *l = list(f, which);
-    for (int i = 0; i < l->count; i++)
-        ((void (*)(void *, void *))l->item[i]->cb[0])(l->item[i], &e);
+    listeners_notify(list(f, which), value);
 }
 static director *new_director(void) { return ssi_new(K_DIRECTOR, sizeof(director)); }
 #define ADD_REMOVE(add, remove, which) \

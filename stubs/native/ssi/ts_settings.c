@@ -141,9 +141,7 @@ EXPORT void CSharp_ISsiIdleAngles_RemoveIdleAnglesChangedListener(feature *f, di
 static void send(idle_stream *s)
 {
     angles a = idle_angles();
-    event e = { { K_EVENT, 0 }, (intptr_t)&a };
-    for (int i = 0; i < s->l.count; i++)
-        ((void (*)(void *, void *))s->l.item[i]->cb[0])(s->l.item[i], &e);
+    listeners_notify(&s->l, (intptr_t)&a);
 }
 void ssi_pose_changed(void)
 {

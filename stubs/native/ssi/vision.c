@@ -418,12 +418,6 @@ EXPORT property *CSharp_IImageCaptureProxy_getProperty(capture *k, int type)
 #define LISTENERS(cls, name, list) \
     EXPORT void CSharp_##cls##_add##name(camfeature *f, director *l) { listeners_add(&f->camera->list, l); } \
     EXPORT void CSharp_##cls##_remove##name(camfeature *f, director *l) { listeners_remove(&f->camera->list, l); }
-static void notify(listeners *l, intptr_t value)
-{
-    event e = { { K_EVENT, 0 }, value };
-    for (int i = 0; i < l->count; i++)
-        ((void (*)(void *, void *))l->item[i]->cb[0])(l->item[i], &e);
-}
 DIRECTOR(IVideoStreamingUpdateListenerProxy)
 LISTENERS(ICameraFeatureVideoProxy, VideoStreamingUpdateListener, video_listeners)
 LISTENERS(ICameraFeatureVideoProxy, StreamingStateChangedListener, video_state_listeners)
@@ -442,7 +436,7 @@ EXPORT void CSharp_delete_StreamingStateChangedEventProxy(obj *o) { ssi_free(o);
 static void streaming_state(camera *c, int state)
 {
     c->streaming = state;
-    notify(&c->video_state_listeners, state);
+    listeners_notify(&c->video_state_listeners, state);
 }
 EXPORT int CSharp_ICameraFeatureVideoProxy_getVideoStreamingState(camfeature *f) { return f->camera->streaming; }
 static void stream(camera *c)
@@ -459,7 +453,7 @@ static void stream(camera *c)
             for (int p = 0; p < IPT_COUNT; p++)
                 k.props[p] = (property){ { K_PROPERTY, 0 }, p };
             k.props[IPT_CameraID].value = c->id;
-            notify(&c->video_listeners, (intptr_t)&k);
+            listeners_notify(&c->video_listeners, (intptr_t)&k);
         }
         if (length == 0 || used < 0)
             break;
@@ -573,7 +567,7 @@ EXPORT void CSharp_ICameraFeaturePanoramaProxy_startPanorama(camfeature *f, vec 
     grid g = grid_of(parameters);
     estimate e = plan(g, 0);
     instrument start = ssi_instrument;
-    notify(&c->pano_state_listeners, c->panorama = 1);
+    listeners_notify(&c->pano_state_listeners, c->panorama = 1);
     for (int i = 0; i < e.total && c->panorama; i++) {
         ssi_instrument.ha = ssi_ha(g.f.ul.ha + (i % g.columns + 0.5) * g.hspan / g.columns, -1);
         ssi_instrument.va = g.f.ul.va + (i / g.columns + 0.5) * g.vspan / g.rows;
@@ -581,9 +575,9 @@ EXPORT void CSharp_ICameraFeaturePanoramaProxy_startPanorama(camfeature *f, vec 
         for (int l = 0; l < c->pano_image_listeners.count; l++)
             ((void (*)(void *, void *))c->pano_image_listeners.item[l]->cb[0])(c->pano_image_listeners.item[l], &image);
         e = plan(g, i + 1);
-        notify(&c->pano_status_listeners, (intptr_t)&e);
+        listeners_notify(&c->pano_status_listeners, (intptr_t)&e);
     }
     ssi_instrument = start;
-    notify(&c->pano_state_listeners, c->panorama = 0);
+    listeners_notify(&c->pano_state_listeners, c->panorama = 0);
 }
 EXPORT void CSharp_ICameraFeaturePanoramaProxy_stopPanorama(camfeature *f) { f->camera->panorama = 0; }
