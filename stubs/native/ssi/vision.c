@@ -59,7 +59,7 @@ static const int supported[CFT_COUNT][CPT_PanoramaOverlap + 1] = {
     [CFT_Panorama] = { [CPT_WhiteBalance] = 1, [CPT_Frame] = 1, [CPT_ImageResolution] = 1, [CPT_PanoramaOverlap] = 1 },
     [CFT_Video] = { [CPT_WhiteBalance] = 1, [CPT_VideoResolution] = 1 } };
 static format default_format = { { K_FORMAT, 0 }, IFT_Jpeg, 80 };
-extern const uint8_t clip[], clip_end[];
+__attribute__((visibility("hidden"))) extern const uint8_t clip[], clip_end[];
 __asm__(".section .rodata\nclip: .incbin \"clip.h264\"\nclip_end:\n.previous");
 
 __attribute__((constructor)) static void init(void)
