@@ -40,7 +40,8 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.TargetAiming
     /// </exception>
     public TargetAimingParameterLostTargetFollowTime(double lostTargetFollowTime)
     {
-      // Only the follow time is assigned here; this constructor never sets the bounds.
+      // Only the maximum bound is opened here; the minimum stays at its default.
+      LostTargetFollowTimeMaximum = double.MaxValue;
       LostTargetFollowTime = lostTargetFollowTime;
     }
 
