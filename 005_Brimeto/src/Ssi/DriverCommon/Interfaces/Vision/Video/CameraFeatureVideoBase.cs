@@ -149,13 +149,14 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Vision.Video
 				if (value == _streamingState)
 					return;
 				_streamingState = value;
-				// The field is read twice, once in the test and once in the call. A handler
-				// removed between those two reads could leave a null call.
-				if (_videoStreamingStateChanged != null)
+				// The field is read once into a local, so a handler removed after the test
+				// cannot leave a null call.
+				var handler = _videoStreamingStateChanged;
+				if (handler != null)
 				{
 					// The handler runs on the thread that sets the state, before the setter
 					// returns.
-					_videoStreamingStateChanged(this, new StreamingStateChangedEventArgs(_streamingState));
+					handler(this, new StreamingStateChangedEventArgs(_streamingState));
 				}
 			}
 		}
@@ -239,7 +240,8 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Vision.Video
 		{
 			// Handlers run on the calling thread. With no subscribers, the frame is dropped
 			// silently.
-			if (_videoUpdate != null) _videoUpdate(this, eventArgs);
+			var handler = _videoUpdate;
+			if (handler != null) handler(this, eventArgs);
 		}
 	}
 }
