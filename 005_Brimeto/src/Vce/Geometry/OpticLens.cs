@@ -297,8 +297,9 @@ namespace Brimeto.Vce.Geometry
             if (that == null)
                 return false;
 
-            // Angular magnification takes no part in equality, so lenses differing only in
-            // magnification compare equal.
+            if (_angularMagnification != that._angularMagnification)
+                return false;
+
             if (!this.DecenteringAngle.Equals(that.DecenteringAngle))
                 return false;
 
@@ -320,10 +321,11 @@ namespace Brimeto.Vce.Geometry
         /// <returns>An integer that is used to view items in hashtables.</returns>
         public override int GetHashCode()
         {
-            // Uses the reference-based base hash and the array reference, so two lenses that
-            // compare equal will usually hash differently.
-            return base.GetHashCode() + _angularMagnification.GetHashCode() +
-			_decenteringAngle.GetHashCode() + _lensDistortion.GetHashCode() + _type.GetHashCode();
+            // Built only from values that Equals compares, so equal lenses hash alike.
+            int hash = _type.GetHashCode() * 31 + _angularMagnification.GetHashCode();
+            for (int i = 0; i < _lensDistortion.Length; i++)
+                hash = unchecked(hash * 31 + _lensDistortion[i].GetHashCode());
+            return hash;
         }
 
         /// <summary>
