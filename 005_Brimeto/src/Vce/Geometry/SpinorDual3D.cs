@@ -96,7 +96,7 @@ namespace Brimeto.Vce.Geometry
         {
             // Combines the exact component hashes, so two instances that Equals accepts within
             // tolerance can still hash differently.
-            return base.GetHashCode() + f.GetHashCode() + g.GetHashCode() + h.GetHashCode() + triVector.GetHashCode();
+            return f.GetHashCode() + g.GetHashCode() + h.GetHashCode() + triVector.GetHashCode();
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace Brimeto.Vce.Geometry
         /// <returns>Product of dual vectors</returns>
         public static SpinorDual3D operator &(SpinorDual3D lhs, Spinor3D rhs)
         {
-            // OuterProduct uses the argument order that matches Vector3D.OuterProduct(rhs, lhs) in
+            // OuterProduct uses the argument order that matches Vector3D.OuterProduct(lhs, rhs) in
             // the vector & vector spinor product, and its three entries feed the f, g, h terms
             // below.
             var op = Vector3D.OuterProduct(lhs, rhs);
