@@ -148,7 +148,14 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Calibration
             {
                 // On failure the step returns to Ready so it can be rerun, unless it was canceled;
                 // the exception is rethrown either way.
-                UpdateState(m_IsCanceled ? CalibrationState.CanceledByUser : CalibrationState.Ready);
+                if (m_IsCanceled)
+                {
+                    UpdateState(CalibrationState.CanceledByUser);
+                }
+                else
+                {
+                    Reset();
+                }
                 throw;
             }
             UpdateState(CalibrationState.Completed);
