@@ -78,9 +78,9 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Utilities.Frame
     /// </remarks>
     public double VerticalSpan
     {
-      // Returns the maximum angle, not max minus min, so with limits Pi/4 and Pi/2 the span is
-      // Pi/2.
-      get { return VerticalLimitMax; }
+      // Returns max minus min, so with limits Pi/4 and Pi/2 the span is
+      // Pi/4.
+      get { return VerticalLimitMax - VerticalLimitMin; }
     }
   }
 }
