@@ -142,11 +142,11 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge
                             lock (lockObject1)
                             {
                                 // access one by one data in the Queue in the order of first in first out
-                                foreach (var dataItem in queue.GetConsumingEnumerable())
+                                TEventArgs1 dataItem;
+                                while (queue.TryTake(out dataItem))
                                 {
-                                    // GetConsumingEnumerable blocks while the queue is empty, so
-                                    // the draining worker holds the lock and its pool thread until
-                                    // CompleteAdding is called.
+                                    // TryTake returns false once the queue is empty, so the
+                                    // draining worker then releases the lock and its pool thread.
                                     InvokeEvent(dataItem);
                                 }
                             }
@@ -215,7 +215,8 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge
                             lock (lockObject2)
                             {
                                 // access one by one data in the Queue in the order of first in first out
-                                foreach (var dataItem in queue.GetConsumingEnumerable())
+                                TEventArgs2 dataItem;
+                                while (queue.TryTake(out dataItem))
                                 {
                                     InvokeEvent(dataItem);
                                 }
