@@ -9,7 +9,7 @@ using System.Collections.Generic;
 /// Wraps a native vector of calibration requirement types. The native vector is freed only if this
 /// instance owns it.
 /// </summary>
-public class CalibrationRequirementTypeVector  : IEnumerable<CalibrationRequirementTypeProxy> , IEnumerable {
+public class CalibrationRequirementTypeVector  : IDisposable, IEnumerable<CalibrationRequirementTypeProxy> , IEnumerable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 
