@@ -125,9 +125,9 @@ public class HaVaAnglesProxy : IDisposable {
 
   public HaVaAnglesProxy clone() {
     IntPtr cPtr = BrimetoSsiCommonPINVOKE.HaVaAnglesProxy_clone(swigCPtr);
-    // A zero pointer yields null. Otherwise the wrapper is created without ownership, so disposing
-    // the clone never deletes its native object.
-    HaVaAnglesProxy ret = (cPtr == IntPtr.Zero) ? null : new HaVaAnglesProxy(cPtr, false);
+    // A zero pointer yields null. Otherwise the wrapper owns the new native copy, so disposing
+    // the clone deletes its native object.
+    HaVaAnglesProxy ret = (cPtr == IntPtr.Zero) ? null : new HaVaAnglesProxy(cPtr, true);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
