@@ -297,9 +297,9 @@ public class HaVaAnglesVector : IDisposable, IEnumerable, IList<HaVaAnglesProxy>
 
   private HaVaAnglesProxy getitemcopy(int index) {
     global::System.IntPtr cPtr = BrimetoSsiCommonPINVOKE.HaVaAnglesVector_getitemcopy(swigCPtr, index);
-    // The proxy is built with ownership false, so disposing or finalizing it never deletes the
-    // native element.
-    HaVaAnglesProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new HaVaAnglesProxy(cPtr, false);
+    // The proxy is built with ownership true, so disposing or finalizing it deletes the native
+    // copy of the element.
+    HaVaAnglesProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new HaVaAnglesProxy(cPtr, true);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
