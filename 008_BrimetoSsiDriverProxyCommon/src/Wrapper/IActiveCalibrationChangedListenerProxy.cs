@@ -110,9 +110,9 @@ private static Dictionary<IntPtr, GCHandle> swigMethodTable = new Dictionary<Int
       }
     }
 
-    // Checks that the found method belongs to this hierarchy, which separates an override from an
-    // unrelated method of the same name and parameter types.
-    bool result = methodInfo != null && typeof(IActiveCalibrationChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // Checks that the found method is declared in a subclass, which separates an override from the
+    // base method and from an unrelated method of the same name and parameter types.
+    bool result = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IActiveCalibrationChangedListenerProxy));
 
     return result;
   }
@@ -123,14 +123,14 @@ private static Dictionary<IntPtr, GCHandle> swigMethodTable = new Dictionary<Int
     IActiveCalibrationChangedListenerProxy obj;
     GCHandle gch;
     lock (swigMethodTable) {
-      // Throws KeyNotFoundException if the pointer was never registered or already removed; Target
-      // is null once the weakly held listener has been collected.
+      // Throws KeyNotFoundException if the pointer was never registered or already removed; a
+      // weakly held listener that has been collected (null Target) is skipped.
       gch = swigMethodTable[cPtr];
       obj = (IActiveCalibrationChangedListenerProxy)gch.Target;
       // The event wrapper does not own the native event, so the native caller keeps it. The call
       // runs under the table lock, so a listener that disposes a listener inside it takes the same
       // lock on this thread.
-      obj.activeCalibrationTypeChanged(new CalibrationTypeEventProxy(calibrationTypeEvent, false));
+      obj?.activeCalibrationTypeChanged(new CalibrationTypeEventProxy(calibrationTypeEvent, false));
     }
   }
 
