@@ -99,7 +99,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
           swigDelegate.Add(swigCPtr.Handle, gch);
         }
       }
-			BrimetoSsiCommonPINVOKE.ICalibrationProgressListenerProxy_director_connect(swigCPtr, SwigDirectorMethodonCalibrationProgressUpdate);
+			BrimetoSsiCommonPINVOKE.ICalibrationProgressListenerProxy_director_connect(swigCPtr, hasMethodOnCalibrationProgressUpdate ? SwigDirectorMethodonCalibrationProgressUpdate : null);
     }
 
 		private void SwigDirectorDisconnect() {
@@ -117,7 +117,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
       System.Runtime.InteropServices.GCHandle gch = new System.Runtime.InteropServices.GCHandle();
       lock(swigDelegate) {
         gch = swigDelegate[jself];
-        ((ICalibrationProgressListenerProxy)gch.Target).onCalibrationProgressUpdate(new CalibrationProgressProxy(jarg1, false));
+        ((ICalibrationProgressListenerProxy)gch.Target)?.onCalibrationProgressUpdate(new CalibrationProgressProxy(jarg1, false));
       }
     }
 
@@ -128,7 +128,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
       System.Reflection.MethodInfo methodInfo = this.GetType().GetMethod(methodName,
         System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic,
         null, methodTypes, null);
-      return methodInfo != null && typeof(ICalibrationProgressListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+      return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ICalibrationProgressListenerProxy));
     }
   }
 
