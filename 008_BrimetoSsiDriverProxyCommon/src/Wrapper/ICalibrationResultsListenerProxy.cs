@@ -122,17 +122,21 @@ public class ICalibrationResultsListenerProxy : IDisposable {
         break;
       }
     }
-    // True only when the found method is declared on this class or a subclass and its parameters
+    // True only when the found method is declared on a subclass and its parameters
     // match exactly.
-    return methodInfo != null && typeof(ICalibrationResultsListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ICalibrationResultsListenerProxy));
   }
 
   private static void SwigDirectorcalibrationResults(IntPtr objectRef, IntPtr arg0) {
     lock(swigDelegateMap) {
-      // Throws KeyNotFoundException if the pointer was never registered or has already been
+      // Returns without action if the pointer was never registered or has already been
       // removed.
-      GCHandle handle = swigDelegateMap[objectRef];
+      GCHandle handle;
+      if (!swigDelegateMap.TryGetValue(objectRef, out handle))
+        return;
       ICalibrationResultsListenerProxy obj = (ICalibrationResultsListenerProxy)handle.Target;
+      if (obj == null)
+        return;
       // The event wrapper does not own its native memory, so it must not be kept beyond this call.
       obj.calibrationResults(new CalibrationResultsEventProxy(arg0, false));
     }
