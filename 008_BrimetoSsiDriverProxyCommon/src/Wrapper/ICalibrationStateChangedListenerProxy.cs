@@ -88,7 +88,7 @@ public class ICalibrationStateChangedListenerProxy : IDisposable {
     GCHandle gch = GCHandle.Alloc(this, GCHandleType.Weak);
     swigDelegate0 = gch;
     // Registers only when a subclass overrides the method; without an entry, a native callback for
-    // this handle throws KeyNotFoundException.
+    // this handle is ignored.
     if (SwigDerivedClassHasMethod("calibrationStateChanged", SwigMethodTypes0)) {
       lock (swigDelegateTable) {
         swigDelegateTable.Add(swigCPtr.Handle, swigDelegate0);
@@ -128,8 +128,8 @@ public class ICalibrationStateChangedListenerProxy : IDisposable {
         break;
       }
     }
-    // The match must be declared on this class or a subclass to count.
-    return methodInfo != null && typeof(ICalibrationStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // The match must be declared on a subclass to count.
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ICalibrationStateChangedListenerProxy));
   }
 
   private static void SwigInvokecalibrationStateChanged(IntPtr thisRef, IntPtr eventRawPtr)
@@ -137,8 +137,10 @@ public class ICalibrationStateChangedListenerProxy : IDisposable {
     GCHandle gch_t;
     lock (swigDelegateTable) {
       // Target is null if the wrapper was collected before Dispose unregistered it.
-      gch_t = swigDelegateTable[thisRef];
-      ((ICalibrationStateChangedListenerProxy)gch_t.Target).calibrationStateChanged(new CalibrationStateChangedEventProxy(eventRawPtr, false));
+      if (!swigDelegateTable.TryGetValue(thisRef, out gch_t)) return;
+      ICalibrationStateChangedListenerProxy target = gch_t.Target as ICalibrationStateChangedListenerProxy;
+      if (target == null) return;
+      target.calibrationStateChanged(new CalibrationStateChangedEventProxy(eventRawPtr, false));
     }
   }
   // ---- End SWIG Director Implementation -------
