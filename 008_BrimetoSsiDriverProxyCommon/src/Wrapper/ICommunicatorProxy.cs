@@ -231,9 +231,9 @@ public partial class ICommunicatorProxy : IDisposable {
         break;
       }
     }
-    // The match is accepted only when the declaring type is this class or derives from it. Public,
+    // The match is accepted only when the declaring type is a class derived from this one. Public,
     // non-public and instance methods are all searched.
-    return methodInfo != null && typeof(ICommunicatorProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ICommunicatorProxy));
   }
 
   private static bool SwigDirectorconnect(IntPtr jself) {
