@@ -79,12 +79,11 @@ public class IConnectionStateChangedListenerProxy : IDisposable {
   private static Dictionary<IntPtr, GCHandle> cPtrToDirector = new Dictionary<IntPtr, GCHandle>();
 
   private void SwigDirectorConnect() {
-    // A weak handle does not keep this object alive; a registered listener stays reachable through
-    // the static table until Dispose.
+    // A weak handle does not keep this object alive; a listener that is dropped without Dispose is
+    // finalized, and its finalizer deletes the native listener.
     swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
 
-    // This checks for any onConnectionStateChanged(ConnectionStateProxy) visible on the runtime
-    // type, including the one declared here, so the entry is nearly always added.
+    // The entry is added only when a subclass declares onConnectionStateChanged(ConnectionStateProxy).
     if (SwigDerivedClassHasMethod("onConnectionStateChanged", swigMethodTypes0)) {
       lock (cPtrToDirector) {
         // Add throws if the same native address is already registered.
@@ -122,18 +121,19 @@ public class IConnectionStateChangedListenerProxy : IDisposable {
         }
       }
     }
-    // The match must be declared on this class or a subclass, so an unrelated method with the same
-    // name is not counted.
-    return (methodOpt != null && typeof(IConnectionStateChangedListenerProxy).IsAssignableFrom(methodOpt.DeclaringType));
+    // The match must be declared on a subclass, so the base method or an unrelated method with the
+    // same name is not counted.
+    return (methodOpt != null && methodOpt.DeclaringType.IsSubclassOf(typeof(IConnectionStateChangedListenerProxy)));
   }
 
   private static void SwigDirectorS_0(IntPtr cPtr, int state) {
     GCHandle directorHandle;
     lock (cPtrToDirector) {
-      // The indexer throws KeyNotFoundException for an unregistered pointer, and Target is null if
-      // the object was already collected.
+      // The indexer throws KeyNotFoundException for an unregistered pointer; a listener already
+      // collected (null Target) is skipped.
       directorHandle = cPtrToDirector[cPtr];
-      ((IConnectionStateChangedListenerProxy)directorHandle.Target).onConnectionStateChanged((ConnectionStateProxy)state);
+      IConnectionStateChangedListenerProxy target = (IConnectionStateChangedListenerProxy)directorHandle.Target;
+      if (target != null) target.onConnectionStateChanged((ConnectionStateProxy)state);
     }
   }
 
