@@ -117,8 +117,8 @@ public class ICurrentPowerSourceChangedListenerProxy : IDisposable {
       return matches;
     }).FirstOrDefault();
 
-    // The declaring type must be this class or a subclass of it.
-    return methodInfo != null && typeof(ICurrentPowerSourceChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // The declaring type must be a subclass of this class.
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ICurrentPowerSourceChangedListenerProxy));
   }
 
   /// <summary>
@@ -127,7 +127,9 @@ public class ICurrentPowerSourceChangedListenerProxy : IDisposable {
   /// </summary>
   private static void SwigDirectorOnCurrentPowerSourceChanged(IntPtr cPtr, IntPtr powerSourceEvent) {
     lock(swigDirectorInstances) {
-      (swigDirectorInstances[cPtr].Target as ICurrentPowerSourceChangedListenerProxy).onCurrentPowerSourceChanged(new PowerSourceEventProxy(powerSourceEvent, false));
+      GCHandle handle;
+      ICurrentPowerSourceChangedListenerProxy target = swigDirectorInstances.TryGetValue(cPtr, out handle) ? handle.Target as ICurrentPowerSourceChangedListenerProxy : null;
+      if (target != null) target.onCurrentPowerSourceChanged(new PowerSourceEventProxy(powerSourceEvent, false));
     }
   }
 
