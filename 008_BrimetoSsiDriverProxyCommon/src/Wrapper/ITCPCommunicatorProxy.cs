@@ -248,9 +248,9 @@ public class ITCPCommunicatorProxy : ICommunicatorProxy {
         break;
       }
     }
-    // Only a method declared on this class or a subclass counts; this includes the declarations
-    // here, so every signature below matches and is registered.
-    bool hasDerivedMethod = methodInfo != null && typeof(ITCPCommunicatorProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // Only a method declared on a subclass of this class counts; the declarations here do not,
+    // so a plain instance registers none of them.
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ITCPCommunicatorProxy));
     return hasDerivedMethod;
   }
 
