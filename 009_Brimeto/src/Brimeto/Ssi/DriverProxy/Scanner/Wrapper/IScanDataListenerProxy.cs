@@ -119,9 +119,8 @@ public class IScanDataListenerProxy : IDisposable {
       }
     }
 
-    // A match declared on this class itself also counts, because IsAssignableFrom accepts the same
-    // type.
-    return ((method != null) && typeof(IScanDataListenerProxy).IsAssignableFrom(method.DeclaringType));
+    // A match declared on this class itself does not count; only subclasses that declare it do.
+    return ((method != null) && method.DeclaringType.IsSubclassOf(typeof(IScanDataListenerProxy)));
   }
 
   /// <summary>
@@ -131,7 +130,7 @@ public class IScanDataListenerProxy : IDisposable {
   private static void SwigDirectoronScanDataUpdate(IntPtr jself, IntPtr jniSelf) {
     lock(mWeakReferences) {
       GCHandle handle = mWeakReferences[jself];
-      ((IScanDataListenerProxy)handle.Target).onScanDataUpdate(new ScanDataUpdateProxy(jniSelf, false));
+      ((IScanDataListenerProxy)handle.Target)?.onScanDataUpdate(new ScanDataUpdateProxy(jniSelf, false));
     }
   }
 
