@@ -104,9 +104,9 @@ public class IScanStateListenerProxy : IDisposable {
         if (param_match) method = methods[i];
       }
     }
-    // The match must be declared in this type or a subclass, so an unrelated method with the same
-    // name and signature does not count.
-    return method != null && typeof(IScanStateListenerProxy).IsAssignableFrom(method.DeclaringType);
+    // The match must be declared in a subclass, so the base method or an unrelated method with the
+    // same name and signature does not count.
+    return method != null && method.DeclaringType.IsSubclassOf(typeof(IScanStateListenerProxy));
   }
 
   private static void SwigDirectorScanStateChange(IntPtr swigCPtr, IntPtr scanStateUpdate) {
@@ -114,7 +114,7 @@ public class IScanStateListenerProxy : IDisposable {
       // The lookup happens under the same lock used by Dispose, so an entry cannot be removed
       // mid-dispatch.
       GCHandle handle = swigInstances[swigCPtr];
-      ((IScanStateListenerProxy)handle.Target).onScanStateChange(new ScanStateUpdateProxy(scanStateUpdate, false));
+      ((IScanStateListenerProxy)handle.Target)?.onScanStateChange(new ScanStateUpdateProxy(scanStateUpdate, false));
     }
   }
 
