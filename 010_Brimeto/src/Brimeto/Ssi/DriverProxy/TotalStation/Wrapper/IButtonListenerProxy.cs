@@ -133,7 +133,7 @@ public class IButtonListenerProxy : IDisposable {
         break;
       }
     }
-    bool hasDerivedMethod = methodInfo != null && typeof(IButtonListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IButtonListenerProxy));
     return hasDerivedMethod;
   }
 
@@ -146,21 +146,27 @@ public class IButtonListenerProxy : IDisposable {
       // The indexer throws KeyNotFoundException for an address that was never registered or has
       // already been removed by Dispose.
       GCHandle gch = swigDerivedOnButtonDownMethodCache[cPtr];
-      ((IButtonListenerProxy)gch.Target).onButtonDown((ButtonTypeProxy)type);
+      IButtonListenerProxy target = (IButtonListenerProxy)gch.Target;
+      if (target != null)
+        target.onButtonDown((ButtonTypeProxy)type);
     }
   }
 
   private static void SwigDirectorOnButtonLongPressed(IntPtr cPtr, int type) {
     lock(swigDerivedOnButtonLongPressedMethodCache) {
       GCHandle gch = swigDerivedOnButtonLongPressedMethodCache[cPtr];
-      ((IButtonListenerProxy)gch.Target).onButtonLongPressed((ButtonTypeProxy)type);
+      IButtonListenerProxy target = (IButtonListenerProxy)gch.Target;
+      if (target != null)
+        target.onButtonLongPressed((ButtonTypeProxy)type);
     }
   }
 
   private static void SwigDirectorOnButtonUp(IntPtr cPtr, int type) {
     lock(swigDerivedOnButtonUpMethodCache) {
       GCHandle gch = swigDerivedOnButtonUpMethodCache[cPtr];
-      ((IButtonListenerProxy)gch.Target).onButtonUp((ButtonTypeProxy)type);
+      IButtonListenerProxy target = (IButtonListenerProxy)gch.Target;
+      if (target != null)
+        target.onButtonUp((ButtonTypeProxy)type);
     }
   }
 
