@@ -86,7 +86,7 @@ public partial class ILinkQualityListenerProxy : IDisposable {
         directorMap.Add(swigCPtr.Handle, swigDelegate0);
       }
     }
-    NativeBridge.ILinkQualityListenerProxy_director_connect(swigCPtr, linkQualityDelegate);
+    NativeBridge.ILinkQualityListenerProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("linkQuality", methodTypes0) ? linkQualityDelegate : null);
   }
 
   /// <summary>
@@ -105,10 +105,9 @@ public partial class ILinkQualityListenerProxy : IDisposable {
 
   private static void SwigDirector_connect_linkQualityEvent(IntPtr cPtr, IntPtr jarg2) {
     lock (directorMap) {
-      // Throws KeyNotFoundException when the pointer has no map entry, for example after disposal
-      // or when linkQuality is not overridden.
+      // Throws KeyNotFoundException when the pointer has no map entry, for example after disposal.
       GCHandle gch = directorMap[cPtr];
-      ((ILinkQualityListenerProxy)gch.Target).linkQuality(new LinkQualityEventProxy(jarg2, false));
+      ((ILinkQualityListenerProxy)gch.Target)?.linkQuality(new LinkQualityEventProxy(jarg2, false));
     }
   }
 }
