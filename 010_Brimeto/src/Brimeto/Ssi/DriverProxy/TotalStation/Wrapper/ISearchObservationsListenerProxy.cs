@@ -121,9 +121,8 @@ public class ISearchObservationsListenerProxy : IDisposable {
         }
       }
     }
-    // The match must take exactly the listed parameter types and be declared in this class or a
-    // subclass.
-    return(method != null) && typeof(ISearchObservationsListenerProxy).IsAssignableFrom(method.DeclaringType);
+    // The match must take exactly the listed parameter types and be declared in a subclass.
+    return(method != null) && method.DeclaringType.IsSubclassOf(typeof(ISearchObservationsListenerProxy));
   }
 
   private static Dictionary<IntPtr,GCHandle> swigDirectorInstances = new Dictionary<IntPtr,GCHandle>();
@@ -137,7 +136,7 @@ public class ISearchObservationsListenerProxy : IDisposable {
     GCHandle gch;
     lock (swigDirectorInstances) {
       gch = swigDirectorInstances[(IntPtr)cPtr];
-      ((ISearchObservationsListenerProxy)gch.Target).observationSearch(new SearchObservationsEventProxy(arg0, false));
+      ((ISearchObservationsListenerProxy)gch.Target)?.observationSearch(new SearchObservationsEventProxy(arg0, false));
     }
   }
 }
