@@ -116,9 +116,9 @@ public class ISearchProgressListenerProxy : IDisposable {
       }
     }
 
-    // True only when a method with exactly these parameter types exists and is declared on this
-    // class or a subclass.
-    return methodInfo != null && typeof(ISearchProgressListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // True only when a method with exactly these parameter types exists and is declared on a
+    // subclass.
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ISearchProgressListenerProxy));
       }
 
   public delegate void SwigDelegateISearchProgressListenerProxy_0(IntPtr arg_C, IntPtr arg_0);
@@ -134,7 +134,8 @@ public class ISearchProgressListenerProxy : IDisposable {
     GCHandle swigTarget = new GCHandle();
     lock (swigDelegates0) {
       swigTarget = swigDelegates0[cPtr];
-      ((ISearchProgressListenerProxy)swigTarget.Target).searchProgressChanged(new SearchProgressEventProxy(arg_0, false));
+      ISearchProgressListenerProxy target = (ISearchProgressListenerProxy)swigTarget.Target;
+      if (target != null) target.searchProgressChanged(new SearchProgressEventProxy(arg_0, false));
     }
   }
 
