@@ -115,9 +115,9 @@ public class ISearchStateChangedListenerProxy : IDisposable {
       }
     }
 
-    // True only when a method with exactly these parameter types exists and is declared on this
-    // class or a subclass.
-    return methodInfo != null && typeof(ISearchStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // True only when a method with exactly these parameter types exists and is declared on a
+    // subclass.
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(ISearchStateChangedListenerProxy));
       }
 
   public delegate void SwigDelegateISearchStateChangedListenerProxy_0(IntPtr arg_C, IntPtr arg_0);
@@ -133,7 +133,8 @@ public class ISearchStateChangedListenerProxy : IDisposable {
     GCHandle swigTarget = new GCHandle();
     lock (swigDelegates0) {
       swigTarget = swigDelegates0[cPtr];
-      ((ISearchStateChangedListenerProxy)swigTarget.Target).searchStateChanged(new SearchStateChangedEventProxy(arg_0, false));
+      ISearchStateChangedListenerProxy target = (ISearchStateChangedListenerProxy)swigTarget.Target;
+      if (target != null) target.searchStateChanged(new SearchStateChangedEventProxy(arg_0, false));
     }
   }
 
