@@ -68,10 +68,10 @@ public class ITSObservationProxy : IDisposable {
   }
 
   /// <summary>
-  /// The clone wrapper is created without ownership, so disposing it does not free the native copy.
+  /// The clone wrapper is created with ownership, so disposing it frees the native copy.
   /// </summary>
   public virtual ITSObservationProxy clone() {
-    ITSObservationProxy ret = new ITSObservationProxy(NativeBridge.ITSObservationProxy_clone(swigCPtr), false);
+    ITSObservationProxy ret = new ITSObservationProxy(NativeBridge.ITSObservationProxy_clone(swigCPtr), true);
     if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
