@@ -132,8 +132,8 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
                 }
             }
             if ((methodInfo != null)) {
-                // Accepts a method declared on this class or on any class derived from it.
-                return typeof(ITargetChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+                // Accepts a method declared on a class derived from this one.
+                return methodInfo.DeclaringType.IsSubclassOf(typeof(ITargetChangedListenerProxy));
             }
             return false;
         }
@@ -149,7 +149,10 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
                 // The indexer throws KeyNotFoundException if the pointer has no entry. The event
                 // proxy it creates does not own its native object.
                 System.Runtime.InteropServices.GCHandle gch = swigMethodCallbacks[objectRef];
-                ((ITargetChangedListenerProxy)gch.Target).targetChanged(new TargetChangedEventProxy(jarg1, false));
+                ITargetChangedListenerProxy target = (ITargetChangedListenerProxy)gch.Target;
+                if ((target != null)) {
+                    target.targetChanged(new TargetChangedEventProxy(jarg1, false));
+                }
             }
         }
     }
