@@ -123,7 +123,7 @@ public class ITiltChangedListenerProxy : System.IDisposable {
     }
     // Matches by exact parameter types, so an overload with other types does not count as an
     // override.
-    return (methodInfo != null) && typeof(ITiltChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return (methodInfo != null) && methodInfo.DeclaringType.IsSubclassOf(typeof(ITiltChangedListenerProxy));
   }
 
   private static void SwigDirectorTiltChanged(IntPtr objectRef, IntPtr tiltChangedEvent) {
@@ -135,7 +135,7 @@ public class ITiltChangedListenerProxy : System.IDisposable {
       // on this lock.
       obj = (ITiltChangedListenerProxy)objectsInUse[objectRef].Target;
       // The event wrapper does not own its native memory, so disposing it never frees the event.
-      obj.tiltChanged(new TiltChangedEventProxy(tiltChangedEvent, false));
+      if (obj != null) obj.tiltChanged(new TiltChangedEventProxy(tiltChangedEvent, false));
     }
   }
 
