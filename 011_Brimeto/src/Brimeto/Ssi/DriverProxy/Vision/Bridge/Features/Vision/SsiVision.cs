@@ -176,7 +176,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Bridge.Features.Vision
             BitmapFileHeader wBITMAPFILEHEADER = new BitmapFileHeader();
             // The two bytes read "BM" in little-endian.
             wBITMAPFILEHEADER.signature = 0x4D42;
-            wBITMAPFILEHEADER.fileSize = Marshal.SizeOf(typeof(BitmapFileHeader));
+            wBITMAPFILEHEADER.fileSize = Marshal.SizeOf(typeof(BitmapFileHeader)) + Marshal.SizeOf(typeof(BitmapInfoHeader)) + wFileSize;
             wBITMAPFILEHEADER.reserved1 = 0;
             wBITMAPFILEHEADER.reserved2 = 0;
             // Pixels start right after both headers: 14 + 40 = 54.
