@@ -74,7 +74,7 @@ public class IFocusStateChangedListenerProxy : global::System.IDisposable {
 
   private void SwigDirectorConnect() {
     // A weak handle, so the map does not keep the listener alive; once collected, gch.Target is
-    // null and the callback's cast-and-call fails.
+    // null and the callback skips it.
     swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
     // Only listeners whose subclass overrides focusStateChanged are registered for dispatch.
     if (SwigDerivedClassHasMethod("focusStateChanged", IFocusStateChangedListenerProxy.SwigMethodTypes0)) {
@@ -114,9 +114,9 @@ public class IFocusStateChangedListenerProxy : global::System.IDisposable {
         break;
       }
     }
-    // The match must be declared on this type or a subclass; that includes this class's own
-    // focusStateChanged, which the search also finds.
-    return methodInfo != null && typeof(IFocusStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // The match must be declared on a subclass; this class's own focusStateChanged, which the
+    // search also finds, does not count.
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IFocusStateChangedListenerProxy));
   }
 
   private static void SwigDirectorfocusStateChanged(IntPtr cPtr, IntPtr jarg2) {
@@ -127,7 +127,7 @@ public class IFocusStateChangedListenerProxy : global::System.IDisposable {
       // Throws KeyNotFoundException if native code calls back for an object whose subclass did not
       // override focusStateChanged, or after Dispose removed it.
       gch = IFocusStateChangedListenerProxy.swigDelegateMap[cPtr];
-      ((IFocusStateChangedListenerProxy)gch.Target).focusStateChanged(new FocusStateChangedEventProxy(jarg2, false));
+      ((IFocusStateChangedListenerProxy)gch.Target)?.focusStateChanged(new FocusStateChangedEventProxy(jarg2, false));
     }
   }
 
