@@ -136,8 +136,8 @@ public class IVideoStreamingUpdateListenerProxy : IDisposable {
         break;
       }
     }
-    // The match must be declared by this type or a subclass of it.
-    bool hasDerivedMethod = methodInfo != null && typeof(IVideoStreamingUpdateListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // The match must be declared by a subclass of this type.
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IVideoStreamingUpdateListenerProxy));
     return hasDerivedMethod;
   }
 
@@ -148,13 +148,16 @@ public class IVideoStreamingUpdateListenerProxy : IDisposable {
   private static void SwigDirectorvideoStreamigUpdate(IntPtr carg1, IntPtr jarg2) {
     IVideoStreamingUpdateListenerProxy obj = null;
     lock(SwigGCHandleDict) {
-      // Throws if the pointer was never registered, and Target is null once the listener has been
-      // collected.
-      obj = (IVideoStreamingUpdateListenerProxy)((GCHandle)SwigGCHandleDict[carg1]).Target;
+      // Pointers that were never registered, and listeners that have been collected (null Target),
+      // are skipped.
+      GCHandle handle;
+      if (SwigGCHandleDict.TryGetValue(carg1, out handle))
+        obj = (IVideoStreamingUpdateListenerProxy)handle.Target;
       // The event wrapper does not own the native event, so the native side keeps its lifetime.
       // The call runs under the registry lock, so it blocks registration and removal until it
       // returns.
-      obj.videoStreamigUpdate(new VideoStreamingUpdateEventProxy(jarg2, false));
+      if (obj != null)
+        obj.videoStreamigUpdate(new VideoStreamingUpdateEventProxy(jarg2, false));
     }
   }
 
