@@ -119,8 +119,8 @@ public class ICalibrationStepChangedListenerProxy : IDisposable {
       }
     }
     // Finds a public or non-public instance method with exactly these parameter types, declared on
-    // this class or a subclass.
-    return (methodToPass != null) && (typeof(ICalibrationStepChangedListenerProxy)).IsAssignableFrom(methodToPass.DeclaringType);
+    // a subclass.
+    return (methodToPass != null) && methodToPass.DeclaringType.IsSubclassOf(typeof(ICalibrationStepChangedListenerProxy));
   }
 
   private static void SwigDirectorcalibrationStepChanged(IntPtr cPtr, IntPtr arg0) {
@@ -128,7 +128,7 @@ public class ICalibrationStepChangedListenerProxy : IDisposable {
     lock (listenerDictionary) {
       // Throws KeyNotFoundException if the pointer was never registered or was already removed.
       listenerGCHandle = listenerDictionary[cPtr];
-      ((ICalibrationStepChangedListenerProxy)(listenerGCHandle.Target)).calibrationStepChanged(new CalibrationStepChangedEventProxy(arg0, false));
+      ((ICalibrationStepChangedListenerProxy)(listenerGCHandle.Target))?.calibrationStepChanged(new CalibrationStepChangedEventProxy(arg0, false));
     }
   }
 

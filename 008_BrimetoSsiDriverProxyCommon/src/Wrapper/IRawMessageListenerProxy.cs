@@ -130,7 +130,7 @@ public partial class IRawMessageListenerProxy : IDisposable {
         break;
       }
     }
-    return methodInfo != null && typeof(IRawMessageListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IRawMessageListenerProxy));
   }
   /// <summary>
   /// Copies the native bytes into a managed array before the call, so the listener never holds
@@ -143,7 +143,7 @@ public partial class IRawMessageListenerProxy : IDisposable {
         // Throws KeyNotFoundException if the native side calls for an unregistered or disconnected
         // listener.
         global::System.Runtime.InteropServices.GCHandle gch = swigDelegateMapping[jself];
-        ((IRawMessageListenerProxy)gch.Target).onRawMessageUpdate(messageId, buffer); 
+        ((IRawMessageListenerProxy)gch.Target)?.onRawMessageUpdate(messageId, buffer); 
       }
   }
 

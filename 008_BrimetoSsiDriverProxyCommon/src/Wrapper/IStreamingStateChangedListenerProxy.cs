@@ -121,7 +121,7 @@ public class IStreamingStateChangedListenerProxy : IDisposable {
         break;
       }
     }
-    bool hasDerivedMethod = methodInfo != null && typeof(IStreamingStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IStreamingStateChangedListenerProxy));
     return hasDerivedMethod;
   }
 
@@ -132,7 +132,7 @@ public class IStreamingStateChangedListenerProxy : IDisposable {
       // The indexer throws KeyNotFoundException if the native pointer has no entry, such as after
       // disconnect or without an override.
       GCHandle gch = swigGCHandleMap[jarg1];
-      ((IStreamingStateChangedListenerProxy)gch.Target).streamingStateChanged(new StreamingStateChangedEventProxy(jarg0, false));
+      ((IStreamingStateChangedListenerProxy)gch.Target)?.streamingStateChanged(new StreamingStateChangedEventProxy(jarg0, false));
     }
   }
 

@@ -78,7 +78,7 @@ public class IScanProgressListenerProxy : IDisposable {
     swigGCHandle = GCHandle.Alloc(this, GCHandleType.Weak);
 
     // The instance is registered only when an onScanProgress taking a ScanProgressUpdateProxy is
-    // found on this type or a subclass.
+    // declared on a subclass.
     if(SwigDerivedClassHasMethod("onScanProgress", swigMethodTypes0)) {
       lock (swigDirectorDictionary) {
         swigDirectorDictionary.Add(swigCPtr.Handle, swigGCHandle);
@@ -116,14 +116,14 @@ public class IScanProgressListenerProxy : IDisposable {
         break;
       }
     }
-    return (methodInfo != null) && typeof(IScanProgressListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return (methodInfo != null) && methodInfo.DeclaringType.IsSubclassOf(typeof(IScanProgressListenerProxy));
   }
   
   private static System.Type[] swigMethodTypes0 = new System.Type[] { typeof(ScanProgressUpdateProxy) };
   private static void SwigDirectorScanProgress(global::System.IntPtr cPtr, global::System.IntPtr scanProgressUpdate) {
     lock (swigDirectorDictionary) {
       GCHandle handle = swigDirectorDictionary[cPtr];
-      ((IScanProgressListenerProxy)handle.Target).onScanProgress(new ScanProgressUpdateProxy(scanProgressUpdate, false));
+      ((IScanProgressListenerProxy)handle.Target)?.onScanProgress(new ScanProgressUpdateProxy(scanProgressUpdate, false));
     }
   }
   

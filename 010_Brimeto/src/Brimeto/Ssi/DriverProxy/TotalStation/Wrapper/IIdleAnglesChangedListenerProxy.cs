@@ -146,9 +146,9 @@ swigHandleMap.Remove(swigCPtr.Handle);
   private static void SwigDirectorOnIdleAnglesChanged(global::System.IntPtr cPtr, global::System.IntPtr eventPtr) {
   lock (swigHandleMap) {
 // A callback for an address missing from the map throws KeyNotFoundException. A collected target
-// gives a null Target and a NullReferenceException.
+// gives a null Target, and the call is skipped.
 GCHandle handle = swigHandleMap[cPtr];
-((IIdleAnglesChangedListenerProxy)(handle.Target)).onIdleAnglesChanged(new IdleAnglesChangedEventProxy(eventPtr, false));}
+((IIdleAnglesChangedListenerProxy)(handle.Target))?.onIdleAnglesChanged(new IdleAnglesChangedEventProxy(eventPtr, false));}
 }    
 }
 

@@ -96,9 +96,9 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
 	        .Where(mi => mi.GetParameters().Select(p => p.ParameterType).SequenceEqual(methodTypes))
 	        .FirstOrDefault();
 	
-	    // Only a method whose parameter types match swigMethodTypes0 exactly, declared on this
-	    // class or a subclass, counts. Overloads with other parameters are ignored.
-	    return (methodInfo != null) && typeof(IMeasurementStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+	    // Only a method whose parameter types match swigMethodTypes0 exactly, declared on a
+	    // subclass, counts. Overloads with other parameters are ignored.
+	    return (methodInfo != null) && methodInfo.DeclaringType.IsSubclassOf(typeof(IMeasurementStateChangedListenerProxy));
 	  }
 	
 	
@@ -109,7 +109,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
 	        // The callback runs while the registry lock is held, so Dispose of any listener waits
 	        // until it returns. The event wrapper does not own the native event.
 	        GCHandle selfRef = SwigDirectorSwigDelegateIMeasurementStateChangedListenerProxies[objectRef];
-	        ((IMeasurementStateChangedListenerProxy)selfRef.Target).measurementStateChanged(new MeasurementStateChangedEventProxy(jarg0, false));
+	        ((IMeasurementStateChangedListenerProxy)selfRef.Target)?.measurementStateChanged(new MeasurementStateChangedEventProxy(jarg0, false));
 	    }
 	  }
 	

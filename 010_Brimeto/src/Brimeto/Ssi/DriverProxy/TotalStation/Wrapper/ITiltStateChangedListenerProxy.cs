@@ -109,14 +109,14 @@ public class ITiltStateChangedListenerProxy : IDisposable {
 
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
     System.Reflection.MethodInfo methodInfo = this.GetType().GetMethod(methodName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance , null, methodTypes, null);
-    return (methodInfo != null) && typeof(ITiltStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return (methodInfo != null) && methodInfo.DeclaringType.IsSubclassOf(typeof(ITiltStateChangedListenerProxy));
   }
 
   private static void SwigDirectorTiltStateChanged(IntPtr cPtr, IntPtr jarg2) {
     lock (swigDelegateMap) {
       // Throws KeyNotFoundException if no managed wrapper was registered for this pointer.
       GCHandle gch = swigDelegateMap[cPtr];
-      ((ITiltStateChangedListenerProxy)gch.Target).tiltStateChanged(new TiltStateChangedEventProxy(jarg2, false));
+      ((ITiltStateChangedListenerProxy)gch.Target)?.tiltStateChanged(new TiltStateChangedEventProxy(jarg2, false));
     }
   }
 

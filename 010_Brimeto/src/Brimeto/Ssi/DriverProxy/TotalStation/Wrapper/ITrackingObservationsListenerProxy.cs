@@ -102,7 +102,7 @@ public class ITrackingObservationsListenerProxy : IDisposable {
   }
   /// <summary>
   /// True only when a method with this exact name and parameter list exists on the runtime type and
-  /// is declared by this class or a subclass.
+  /// is declared by a subclass.
   /// </summary>
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
     int i;
@@ -142,7 +142,7 @@ public class ITrackingObservationsListenerProxy : IDisposable {
         }
 
         if (methodInfo != null)
-          return typeof(ITrackingObservationsListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+          return methodInfo.DeclaringType.IsSubclassOf(typeof(ITrackingObservationsListenerProxy));
         return false;
       }
     }
@@ -159,7 +159,7 @@ public class ITrackingObservationsListenerProxy : IDisposable {
     Dictionary<System.IntPtr, GCHandle> swigInstances = swigDirectorInstances;
     lock (swigInstances) {
       handle = swigInstances[cPtr];
-      ((ITrackingObservationsListenerProxy)handle.Target).observationTracked(new TrackingObservationsEventProxy(jarg1, false));
+      ((ITrackingObservationsListenerProxy)handle.Target)?.observationTracked(new TrackingObservationsEventProxy(jarg1, false));
     }
   }
 }

@@ -102,7 +102,7 @@ public class ITrackingStateChangedListenerProxy : IDisposable {
   }
   /// <summary>
   /// True only when a method with this exact name and parameter list exists on the runtime type and
-  /// is declared by this class or a subclass.
+  /// is declared by a subclass.
   /// </summary>
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
     int i;
@@ -142,7 +142,7 @@ public class ITrackingStateChangedListenerProxy : IDisposable {
         }
 
         if (methodInfo != null)
-          return typeof(ITrackingStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+          return methodInfo.DeclaringType.IsSubclassOf(typeof(ITrackingStateChangedListenerProxy));
         return false;
       }
     }
@@ -159,7 +159,7 @@ public class ITrackingStateChangedListenerProxy : IDisposable {
     Dictionary<System.IntPtr, GCHandle> swigInstances = swigDirectorInstances;
     lock (swigInstances) {
       handle = swigInstances[cPtr];
-      ((ITrackingStateChangedListenerProxy)handle.Target).trackingStateChanged(new TrackingStateChangedEventProxy(jarg1, false));
+      ((ITrackingStateChangedListenerProxy)handle.Target)?.trackingStateChanged(new TrackingStateChangedEventProxy(jarg1, false));
     }
   }
 }

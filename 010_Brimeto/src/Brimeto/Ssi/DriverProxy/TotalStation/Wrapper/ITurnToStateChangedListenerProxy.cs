@@ -84,7 +84,7 @@ public class ITurnToStateChangedListenerProxy : IDisposable {
   private static Type[] swigMethodTypes0 = new Type[] { typeof(TurnToStateChangedEventProxy) };
   /// <summary>
   /// Reports whether this instance's type has an instance method with exactly this name and these
-  /// parameter types, declared on this class or a subclass.
+  /// parameter types, declared on a subclass.
   /// </summary>
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
     MethodInfo methodInfo = null;
@@ -109,9 +109,7 @@ public class ITurnToStateChangedListenerProxy : IDisposable {
         break;
       }
     }
-    // This test also passes when only the base method exists, so every listener built by the
-    // public constructor is registered.
-    return (methodInfo != null) && typeof(ITurnToStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    return (methodInfo != null) && methodInfo.DeclaringType.IsSubclassOf(typeof(ITurnToStateChangedListenerProxy));
   }
 
   private void SwigDirectorConnect() {
@@ -136,11 +134,11 @@ public class ITurnToStateChangedListenerProxy : IDisposable {
   private static void SwigDirectorturnToStateChanged(IntPtr objTSProxyNativeListen, IntPtr jarg1) {
     lock (swigDelegateHandles) {
       // An unregistered pointer throws KeyNotFoundException; after collection Target is null and
-      // the call throws NullReferenceException.
+      // the call is skipped.
       ITurnToStateChangedListenerProxy objTSProxyNativeListenCS = (ITurnToStateChangedListenerProxy)swigDelegateHandles[objTSProxyNativeListen].Target;
       // The event wrapper does not own its native object, so disposing it leaves the caller's
       // event intact.
-      objTSProxyNativeListenCS.turnToStateChanged(new TurnToStateChangedEventProxy(jarg1, false));
+      objTSProxyNativeListenCS?.turnToStateChanged(new TurnToStateChangedEventProxy(jarg1, false));
     }
   }
 

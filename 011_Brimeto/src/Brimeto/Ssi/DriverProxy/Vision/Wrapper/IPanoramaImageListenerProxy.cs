@@ -106,7 +106,7 @@ public class IPanoramaImageListenerProxy : IDisposable {
         break;
       }
     }
-    bool hasDerivedMethod = methodInfo != null && typeof(IPanoramaImageListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IPanoramaImageListenerProxy));
     return hasDerivedMethod;
   }
 
@@ -129,7 +129,7 @@ public class IPanoramaImageListenerProxy : IDisposable {
       IPanoramaImageListenerProxy obj = (IPanoramaImageListenerProxy)swigDelegateObjects[panoramaUpdate].Target;
       // The event wrapper is created with ownership false, so it never deletes the native event
       // the driver passed in.
-      obj.onPanoramaUpdate(new PanoramaUpdateEventProxy(panoramaUpdateCPtr , false));
+      obj?.onPanoramaUpdate(new PanoramaUpdateEventProxy(panoramaUpdateCPtr , false));
     }
   }
 }

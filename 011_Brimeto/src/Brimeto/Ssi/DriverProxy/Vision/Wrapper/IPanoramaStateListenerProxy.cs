@@ -106,7 +106,7 @@ public class IPanoramaStateListenerProxy : IDisposable {
         break;
       }
     }
-    bool hasDerivedMethod = methodInfo != null && typeof(IPanoramaStateListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IPanoramaStateListenerProxy));
     return hasDerivedMethod;
   }
 
@@ -127,7 +127,7 @@ public class IPanoramaStateListenerProxy : IDisposable {
       // KeyNotFoundException inside the callback.
       IPanoramaStateListenerProxy obj = (IPanoramaStateListenerProxy)swigDelegateObjects[panoramaStateUpdate].Target;
       // Ownership false: the driver keeps the native event, and this wrapper must not delete it.
-      obj.onPanoramaStateChange(new PanoramaStateUpdateEventProxy(panoramaStateUpdateCPtr , false));
+      obj?.onPanoramaStateChange(new PanoramaStateUpdateEventProxy(panoramaStateUpdateCPtr , false));
     }
   }
 }

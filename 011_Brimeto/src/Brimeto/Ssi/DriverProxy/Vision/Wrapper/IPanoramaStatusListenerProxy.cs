@@ -137,9 +137,9 @@ public class IPanoramaStatusListenerProxy : IDisposable {
         break;
       }
     }
-    // The declaring type must be this class or a subclass for the match to count.
+    // The declaring type must be a subclass for the match to count.
     bool hasDerivedMethod = methodInfo != null &&
-                            typeof(IPanoramaStatusListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+                            methodInfo.DeclaringType.IsSubclassOf(typeof(IPanoramaStatusListenerProxy));
     return hasDerivedMethod;
   }
 
@@ -157,7 +157,7 @@ public class IPanoramaStatusListenerProxy : IDisposable {
       obj = (IPanoramaStatusListenerProxy)(swigGlobalReferences[jself].Target);
       // The event wrapper does not own its pointer, so native code keeps responsibility for
       // freeing it.
-      obj.onPanoramaStatusChange(new PanoramaStatusUpdateEventProxy(panoramaStatusUpdate, false));
+      obj?.onPanoramaStatusChange(new PanoramaStatusUpdateEventProxy(panoramaStatusUpdate, false));
     }
   }
 
