@@ -8,7 +8,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
 /// Read-only view over a native vector. Each indexer or Count access makes a fresh native call, so
 /// nothing is cached on the managed side.
 /// </summary>
-public class DisconnectModeVector : IEnumerable<DisconnectModeProxy>, IEnumerable {
+public class DisconnectModeVector : IDisposable, IEnumerable<DisconnectModeProxy>, IEnumerable {
   HandleRef swigCPtr;
   protected bool swigCMemOwn;
 

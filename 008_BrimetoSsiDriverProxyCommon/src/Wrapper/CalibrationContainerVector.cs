@@ -9,7 +9,7 @@ using System.Collections.Generic;
 /// Wraps a native vector of calibration containers. The native vector is freed only if this
 /// instance owns it.
 /// </summary>
-public class CalibrationContainerVector  : IEnumerable<ICalibrationContainerProxy> , IEnumerable {
+public class CalibrationContainerVector  : IDisposable, IEnumerable<ICalibrationContainerProxy> , IEnumerable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 

@@ -9,7 +9,7 @@ using System.Collections.Generic;
 /// Wraps a native vector of calibration parameter types. The native vector is freed only if this
 /// instance owns it.
 /// </summary>
-public class CalibrationParameterTypeVector  : IEnumerable<CalibrationParameterTypeProxy> , IEnumerable {
+public class CalibrationParameterTypeVector  : IDisposable, IEnumerable<CalibrationParameterTypeProxy> , IEnumerable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 

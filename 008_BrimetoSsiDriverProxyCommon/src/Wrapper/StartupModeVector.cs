@@ -9,7 +9,7 @@ using System.Collections.Generic;
 /// Read-only view over a native vector; each Count or index read calls into native code rather than
 /// a managed copy.
 /// </summary>
-public class StartupModeVector : IEnumerable<StartupModeProxy> {
+public class StartupModeVector : IDisposable, IEnumerable<StartupModeProxy> {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 

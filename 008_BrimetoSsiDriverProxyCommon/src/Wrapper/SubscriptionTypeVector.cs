@@ -9,7 +9,7 @@ using System.Collections.Generic;
 /// Read-only view over a native vector; each Count or index read calls into native code rather than
 /// a managed copy.
 /// </summary>
-public class SubscriptionTypeVector : IEnumerable<SubscriptionTypeProxy> {
+public class SubscriptionTypeVector : IDisposable, IEnumerable<SubscriptionTypeProxy> {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 

@@ -10,7 +10,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
 /// Read-only view of a native list of status-light types. The wrapper holds the native pointer and
 /// frees it on Dispose or finalization, but only when it owns it.
 /// </summary>
-public class StatusLightTypeVector : IEnumerable<StatusLightTypeProxy>, IEnumerable {
+public class StatusLightTypeVector : IDisposable, IEnumerable<StatusLightTypeProxy>, IEnumerable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 

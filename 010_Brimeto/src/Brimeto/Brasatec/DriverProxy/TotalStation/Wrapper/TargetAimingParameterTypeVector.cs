@@ -10,7 +10,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
 /// Read-only view of a native list of target-aiming parameter types. The wrapper holds the native
 /// pointer and frees it on Dispose or finalization, but only when it owns it.
 /// </summary>
-public class TargetAimingParameterTypeVector : IEnumerable<TargetAimingParameterTypeProxy>, IEnumerable {
+public class TargetAimingParameterTypeVector : IDisposable, IEnumerable<TargetAimingParameterTypeProxy>, IEnumerable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 

@@ -10,7 +10,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
 /// Read-only view of a native list of target states. The wrapper holds the native pointer and frees
 /// it on Dispose or finalization, but only when it owns it.
 /// </summary>
-public class TargetStateVector : IEnumerable<TargetStateProxy>, IEnumerable {
+public class TargetStateVector : IDisposable, IEnumerable<TargetStateProxy>, IEnumerable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 

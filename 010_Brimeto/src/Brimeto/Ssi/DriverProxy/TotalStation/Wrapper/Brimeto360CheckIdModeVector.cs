@@ -15,7 +15,7 @@ using System.Collections;
 using System.Collections.Generic;
 using App.Calibration;
 
-public class Brimeto360CheckIdModeVector : IEnumerable<Brimeto360CheckIdModeProxy>, IEnumerable {
+public class Brimeto360CheckIdModeVector : IDisposable, IEnumerable<Brimeto360CheckIdModeProxy>, IEnumerable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 

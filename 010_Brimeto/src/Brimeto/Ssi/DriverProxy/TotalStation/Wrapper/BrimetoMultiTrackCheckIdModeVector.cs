@@ -15,7 +15,7 @@ using System.Collections;
 using System.Collections.Generic;
 using App.Calibration;
 
-public class BrimetoMultiTrackCheckIdModeVector : IEnumerable<BrimetoMultiTrackCheckIdModeProxy>, IEnumerable {
+public class BrimetoMultiTrackCheckIdModeVector : IDisposable, IEnumerable<BrimetoMultiTrackCheckIdModeProxy>, IEnumerable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 

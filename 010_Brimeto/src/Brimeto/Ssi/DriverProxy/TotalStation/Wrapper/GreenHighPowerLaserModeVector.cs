@@ -12,7 +12,7 @@ using System.Runtime.InteropServices;
 /**
  * dotnet binding to GreenHighPowerLaserModeVector
  */
-public class GreenHighPowerLaserModeVector : IEnumerable<GreenHighPowerLaserModeProxy> {
+public class GreenHighPowerLaserModeVector : IDisposable, IEnumerable<GreenHighPowerLaserModeProxy> {
   /// <summary>
   /// Native vector of laser modes; zeroed once Dispose has run.
   /// </summary>

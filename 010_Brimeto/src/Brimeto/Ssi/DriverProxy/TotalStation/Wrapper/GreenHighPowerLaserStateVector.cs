@@ -10,7 +10,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
 /// Wraps a native vector of laser states; each element comes back from native code as an int and is
 /// cast to the proxy type.
 /// </summary>
-public class GreenHighPowerLaserStateVector : IEnumerable<GreenHighPowerLaserStateProxy> {
+public class GreenHighPowerLaserStateVector : IDisposable, IEnumerable<GreenHighPowerLaserStateProxy> {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 

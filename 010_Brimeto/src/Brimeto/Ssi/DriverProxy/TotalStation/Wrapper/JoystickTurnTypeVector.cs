@@ -10,7 +10,7 @@ using App.Calibration;
 /// Read-only managed view of a native vector of joystick turn types; elements are read one at a
 /// time through native calls.
 /// </summary>
-public class JoystickTurnTypeVector : IEnumerable<JoystickTurnTypeProxy> {
+public class JoystickTurnTypeVector : IDisposable, IEnumerable<JoystickTurnTypeProxy> {
     /// <summary>
     /// Enumerator used to iterate the <see cref="JoystickTurnTypeVector"/> collection.
     /// </summary>

@@ -9,7 +9,7 @@ using App.Calibration;
 /// Read-only view of a native list of measurement types; it offers no way to add items, and each
 /// read goes to native code.
 /// </summary>
-public class MeasurementTypeVector : global::System.Collections.Generic.IEnumerable<MeasurementTypeProxy>, global::System.Collections.IEnumerable {
+public class MeasurementTypeVector : IDisposable, global::System.Collections.Generic.IEnumerable<MeasurementTypeProxy>, global::System.Collections.IEnumerable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 

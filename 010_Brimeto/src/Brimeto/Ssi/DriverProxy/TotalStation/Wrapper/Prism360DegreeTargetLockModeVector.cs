@@ -9,7 +9,7 @@ using App.Calibration;
 /// Read-only view of a native list of 360-degree prism target-lock modes; items are fetched from
 /// native code on each access.
 /// </summary>
-public class Prism360DegreeTargetLockModeVector : global::System.Collections.Generic.IEnumerable<Prism360DegreeTargetLockModeProxy>, global::System.Collections.IEnumerable {
+public class Prism360DegreeTargetLockModeVector : IDisposable, global::System.Collections.Generic.IEnumerable<Prism360DegreeTargetLockModeProxy>, global::System.Collections.IEnumerable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 

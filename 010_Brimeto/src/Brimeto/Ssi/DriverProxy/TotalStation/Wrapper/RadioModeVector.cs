@@ -9,7 +9,7 @@ using App.Calibration;
 /// Read-only view of a native list of radio modes; elements are read through native calls, not
 /// copied in.
 /// </summary>
-public class RadioModeVector : global::System.Collections.Generic.IEnumerable<RadioModeProxy>, global::System.Collections.IEnumerable {
+public class RadioModeVector : IDisposable, global::System.Collections.Generic.IEnumerable<RadioModeProxy>, global::System.Collections.IEnumerable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 

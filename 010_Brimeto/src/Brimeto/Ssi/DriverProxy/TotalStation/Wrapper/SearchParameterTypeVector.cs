@@ -8,7 +8,7 @@ using App.Calibration;
 /// Enumerable view over a native vector of search parameter types. Each element access and size
 /// query calls into native code.
 /// </summary>
-public class SearchParameterTypeVector : global::System.Collections.IEnumerable, global::System.Collections.Generic.IEnumerable<SearchParameterTypeProxy>
+public class SearchParameterTypeVector : IDisposable, global::System.Collections.IEnumerable, global::System.Collections.Generic.IEnumerable<SearchParameterTypeProxy>
  {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;

@@ -15,7 +15,7 @@ using System.Collections;
 using System.Collections.Generic;
 using App.Calibration;
 
-public class TrackLightStateVector : IEnumerable<TrackLightStateProxy>, IEnumerable {
+public class TrackLightStateVector : IDisposable, IEnumerable<TrackLightStateProxy>, IEnumerable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 

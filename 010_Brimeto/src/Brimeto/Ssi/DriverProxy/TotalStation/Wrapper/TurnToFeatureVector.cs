@@ -8,7 +8,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
 /// Managed view over a native vector of turn-to features, as a turn-to settings object takes and
 /// returns them.
 /// </summary>
-public class TurnToFeatureVector
+public class TurnToFeatureVector : IDisposable
 {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;

@@ -11,7 +11,7 @@ using CaptureParameters;
 /// Managed view over a native list of panoramic capture parameters; items are borrowed and stay
 /// valid only while this vector lives.
 /// </summary>
-public class IPanoramicCaptureParameterVector : IEnumerable<IPanoramicCaptureParameterProxy> {
+public class IPanoramicCaptureParameterVector : IDisposable, IEnumerable<IPanoramicCaptureParameterProxy> {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 

@@ -8,7 +8,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper {
     /// Read-only managed view over a native vector of image formats. Every Count and index call
     /// crosses to native code.
     /// </summary>
-    public class ImageFormatTypeVector : IEnumerable<ImageFormatTypeProxy> {
+    public class ImageFormatTypeVector : IDisposable, IEnumerable<ImageFormatTypeProxy> {
         private HandleRef swigCPtr;
         protected bool swigCMemOwn;
         

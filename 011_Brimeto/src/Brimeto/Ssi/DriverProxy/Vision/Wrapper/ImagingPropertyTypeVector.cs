@@ -11,7 +11,7 @@ using CaptureParameters;
 /// <summary>
 /// Read-only view of a native vector of property types, usable with foreach.
 /// </summary>
-public class ImagingPropertyTypeVector : IEnumerable<ImagingPropertyTypeProxy>{
+public class ImagingPropertyTypeVector : IDisposable, IEnumerable<ImagingPropertyTypeProxy>{
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 

@@ -9,7 +9,7 @@ using CaptureParameters;
 /// Wraps a native vector of resolutions; instances built with cMemoryOwn true free the native
 /// vector on Dispose or finalization.
 /// </summary>
-public class ResolutionVector : IEnumerable<ResolutionProxy>, IEnumerable {
+public class ResolutionVector : IDisposable, IEnumerable<ResolutionProxy>, IEnumerable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
   internal ResolutionVector(IntPtr cPtr, bool cMemoryOwn) {

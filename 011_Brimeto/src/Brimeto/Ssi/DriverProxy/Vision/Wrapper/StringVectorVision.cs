@@ -9,7 +9,7 @@ using CaptureParameters;
 /// Wraps a native vector of strings; instances built with cMemoryOwn true free the native vector on
 /// Dispose or finalization.
 /// </summary>
-public class StringVectorVision : IEnumerable<string>, IEnumerable {
+public class StringVectorVision : IDisposable, IEnumerable<string>, IEnumerable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
   internal StringVectorVision(IntPtr cPtr, bool cMemoryOwn) {

@@ -10,7 +10,7 @@ using CaptureParameters;
 /// Read-only managed view over a native vector of video stream modes; every access goes to native
 /// code, and none of the shown members add items.
 /// </summary>
-public class VideoStreamModeVector : IEnumerable<VideoStreamModeProxy> {
+public class VideoStreamModeVector : IDisposable, IEnumerable<VideoStreamModeProxy> {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 

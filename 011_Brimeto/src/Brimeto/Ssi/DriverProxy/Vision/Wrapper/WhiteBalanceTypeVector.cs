@@ -10,7 +10,7 @@ using CaptureParameters;
 /// Read-only managed view over a native vector of white balance types, with each access forwarded
 /// to native code.
 /// </summary>
-public class WhiteBalanceTypeVector : IEnumerable<WhiteBalanceTypeProxy> {
+public class WhiteBalanceTypeVector : IDisposable, IEnumerable<WhiteBalanceTypeProxy> {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 
