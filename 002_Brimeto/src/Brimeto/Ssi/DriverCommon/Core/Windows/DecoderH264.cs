@@ -147,7 +147,7 @@ namespace Brimeto.Ssi.DriverCommon.Core.Windows
             var fileHeader = new BitmapFileHeader()
             {
                 Type = 0x4d42, //will write 'BM' in little endian format
-                Size = Marshal.SizeOf(typeof(BitmapFileHeader)),
+                Size = Marshal.SizeOf(typeof(BitmapFileHeader)) + Marshal.SizeOf(typeof(BitmapInfoHeader)) + width * height * 4,
                 Reserved1 = 0,
                 Reserved2 = 0,
                 OffBits = Marshal.SizeOf(typeof(BitmapFileHeader)) + Marshal.SizeOf(typeof(BitmapInfoHeader))
