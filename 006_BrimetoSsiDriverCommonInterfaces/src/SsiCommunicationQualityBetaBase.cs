@@ -146,13 +146,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces
         /// <param name="eventArgs">The <see cref="Brimeto.Ssi.Interfaces.CommunicationQuality.LinkQualityChangedEventArgs"/> instance containing the event data.</param>
         protected void OnLinkQualityChanged(LinkQualityChangedEventArgs eventArgs)
         {
-            // The field is read twice here, once for the null check and once for the call, so a
-            // concurrent removal of the last handler between the two reads can leave it null at
-            // the call.
-            if (linkQualityChanged != null)
-            {
-                linkQualityChanged(this, eventArgs);
-            }
+            linkQualityChanged?.Invoke(this, eventArgs);
         }
 
         #endregion

@@ -20,15 +20,11 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Search
         public virtual event EventHandler<SearchStateChangedEventArgs> SearchStateChanged;
 
         /// <summary>
-        /// Private, so derived classes raise this event only by assigning SearchState; the handler
-        /// is read twice, so an unsubscribe between check and call on another thread can throw.
+        /// Private, so derived classes raise this event only by assigning SearchState.
         /// </summary>
         private void OnSearchStateChanged(object sender, SearchStateChangedEventArgs e)
         {
-            if (SearchStateChanged != null)
-            {
-                SearchStateChanged(sender,e);
-            }
+            SearchStateChanged?.Invoke(sender,e);
         }
 
         /// <summary>

@@ -47,12 +47,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Joystick
 
 		void OnTurningStateChanged(object o, TurningStateChangedEventArgs e)
 		{
-			// The handler is read twice, so an unsubscribe between the check and the call can make
-			// the call see null.
-			if (TurningStateChanged != null)
-			{
-				TurningStateChanged(o, e);
-			}
+			TurningStateChanged?.Invoke(o, e);
 		}
 
 		public virtual bool IsSupported(JoystickTurnType type)

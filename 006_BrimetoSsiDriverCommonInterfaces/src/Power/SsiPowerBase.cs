@@ -52,10 +52,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Power
 		/// </summary>
 		protected virtual void OnCurrentPowerSourceChanged(ISensor sensor, PowerSourceEventArgs e)
 		{
-			if (CurrentPowerSourceChanged != null)
-			{
-				CurrentPowerSourceChanged(sensor, e);
-			}
+			CurrentPowerSourceChanged?.Invoke(sensor, e);
 		}
 
 		#region ISsiInterface Members

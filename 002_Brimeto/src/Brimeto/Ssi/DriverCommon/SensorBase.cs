@@ -31,8 +31,7 @@ namespace Brimeto.Ssi.DriverCommon
                         // DisconnectRequested is raised before the field changes, so its handlers
                         // still read Connected; moving this below the assignment would let them
                         // see Disconnecting instead.
-                        if (DisconnectRequested != null)
-                            DisconnectRequested.Invoke(this, EventArgs.Empty);
+                        DisconnectRequested?.Invoke(this, EventArgs.Empty);
                     }
 
                     //Involke connected when state switches from "TryingToConnect" to "Connected"
@@ -52,8 +51,7 @@ namespace Brimeto.Ssi.DriverCommon
                         OnDisconnecting();
 
                     //Involke ConnectionStateChanged event
-                    if (ConnectionStateChanged != null)
-                        ConnectionStateChanged.Invoke(this, new ConnectionStateChangedEventArgs(this, this._connectionState));
+                    ConnectionStateChanged?.Invoke(this, new ConnectionStateChangedEventArgs(this, this._connectionState));
                 }
             }
         }
@@ -485,8 +483,7 @@ namespace Brimeto.Ssi.DriverCommon
         {
             // Handlers run on the caller's thread, which may be a driver thread rather than the UI
             // thread.
-            if (ErrorOccurred != null)
-                ErrorOccurred(this, e);
+            ErrorOccurred?.Invoke(this, e);
         }
 
         /// <summary>
