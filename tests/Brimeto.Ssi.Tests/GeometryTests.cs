@@ -74,6 +74,9 @@ namespace Brimeto.Ssi.Tests
                 Assert.True((entrance - new BiVector3D(0.2, -0.1, 0)).Magnitude < 1e-9, entrance.ToString());
             }
             Assert.False(new OpticLens().ExitAngle(new BiVector3D(0.1, 0, 0)).IsValid);
+            var twin = new OpticLens(OpticLens.LensType.Rectilinear, new double[] { 0, 0, 0, 0.5 }, BiVector3D.Zero, 2);
+            Assert.True(rectilinear.Equals(twin) && rectilinear.GetHashCode() == twin.GetHashCode());
+            Assert.False(rectilinear.Equals(new OpticLens(OpticLens.LensType.Rectilinear, new double[] { 0, 0, 0, 0.5 }, BiVector3D.Zero, 1)));
             Assert.Throws<ArgumentOutOfRangeException>(() => new OpticLens(OpticLens.LensType.FTheta, new double[4], new BiVector3D(0, 0, 0.1), 1));
             Assert.Throws<ArgumentOutOfRangeException>(() => new OpticLens(OpticLens.LensType.FTheta, new double[3], BiVector3D.Zero, 1));
         }

@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using Brimeto.Ssi.Connection;
+using Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.TargetAiming;
 using Brimeto.Ssi.Interfaces.Calibration;
 using Brimeto.Ssi.Interfaces.CommunicationQuality;
 using Brimeto.Ssi.Interfaces.Display;
@@ -101,6 +102,8 @@ namespace Brimeto.Ssi.Tests
             parameter.LostTargetFollowTime = 3.5;
             aiming.SetTargetAimingParameter(parameter);
             Assert.Equal(3.5, ((ITargetAimingParameterLostTargetFollowTime)aiming.GetTargetAimingParameter(TargetAimingParameterType.LostTargetFollowTime)).LostTargetFollowTime);
+            aiming.SetTargetAimingParameter(new TargetAimingParameterLostTargetFollowTime(4));
+            Assert.Equal(4, ((ITargetAimingParameterLostTargetFollowTime)aiming.GetTargetAimingParameter(TargetAimingParameterType.LostTargetFollowTime)).LostTargetFollowTime);
             // 004's parameter checks its range; the adapter checks what it is handed.
             Assert.Throws<ArgumentOutOfRangeException>(() => parameter.LostTargetFollowTime = 11);
             Assert.Throws<ArgumentNullException>(() => aiming.SetTargetAimingParameter(null));

@@ -5,6 +5,7 @@ using Brimeto.Ssi.DriverCommon.Interfaces.Vision;
 using Brimeto.Ssi.DriverCommon.Interfaces.Vision.Image;
 using Brimeto.Ssi.DriverCommon.Interfaces.Vision.Panorama;
 using Brimeto.Ssi.DriverCommon.Interfaces.Vision.Property;
+using Brimeto.Ssi.Interfaces.Utilities.Frame;
 using Brimeto.Ssi.Interfaces.Utilities.Types;
 using Brimeto.Ssi.Interfaces.Vision.CaptureParameter;
 using Brimeto.Ssi.Interfaces.Vision.Image;
@@ -60,6 +61,7 @@ namespace Brimeto.Ssi.Tests
             var frame = new CaptureParameterFrame(new[] { FrameType.Full }, 0.5, 2.5);
             Assert.Throws<ArgumentException>(() => frame.CreateFrame(FrameType.Dome));
             Assert.Equal(FrameType.Full, frame.CreateFrame(FrameType.Full).FrameType);
+            Assert.Equal(2.0, ((IFrameFull)frame.CreateFrame(FrameType.Full)).VerticalSpan);
 
             var format = new CaptureParameterImageFormat(new[] { ImageFormatType.Jpeg, ImageFormatType.Raw }, 80);
             Assert.Equal(80, Assert.IsAssignableFrom<IImageFormatJpeg>(format.ImageFormat).Quality);
