@@ -187,7 +187,7 @@ internal class NativeMethods {
     /// This returns true only when the shared counter is above zero and the current thread's slot
     /// is filled. Otherwise it returns false.
     /// </summary>
-    public static bool IsClear {
+    public static bool Pending {
       get {
         bool pending = false;
         if (numExceptionsPending > 0)

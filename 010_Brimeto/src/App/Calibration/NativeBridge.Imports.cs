@@ -11,20 +11,6 @@ namespace App.Calibration
   /// </summary>
   internal partial class NativeBridge
   {
-    public partial class ExceptionDispatcher
-    {
-      /// <summary>
-      /// The same test as IsClear, under the name the other half of the wrappers uses.
-      /// </summary>
-      public static bool IsFaulted
-      {
-        get
-        {
-          return IsClear;
-        }
-      }
-    }
-
     private partial class MeasurementCallbacks
     {
       /// <summary>

@@ -181,7 +181,7 @@ namespace App.Calibration
       public delegate void ArgumentExceptionCallback(string message, string paramName);
     }
     
-    public partial class ExceptionDispatcher
+    public class ExceptionDispatcher
     {
       /// <summary>
       /// The pending slot is per thread. The native call and the check that follows it must run on
@@ -198,7 +198,7 @@ namespace App.Calibration
       /// True when the current thread has a pending exception and the shared count is above zero.
       /// Wrappers throw the pending exception when this is true.
       /// </summary>
-      public static bool IsClear
+      public static bool IsFaulted
       {
         get
         {

@@ -53,20 +53,20 @@ public class IResolutionPresetProxy : IScanResolutionProxy {
   public virtual PresetTypeVector listSupportedPresetTypes() {
     // true hands ownership of the returned native vector to the managed wrapper.
     PresetTypeVector ret = new PresetTypeVector(NativeMethods.CSharp_IResolutionPresetProxy_listSupportedPresetTypes(swigCPtr), true);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public virtual PresetTypeProxy getPresetType() {
     // The native int is cast straight to the enum, with no check that it names a defined member.
     PresetTypeProxy ret = (PresetTypeProxy)NativeMethods.CSharp_IResolutionPresetProxy_getPresetType(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public virtual void setPresetType(PresetTypeProxy presetType) {
     NativeMethods.CSharp_IResolutionPresetProxy_setPresetType(swigCPtr, (int)presetType);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
   /// <summary>

@@ -51,24 +51,24 @@ public class IResolutionSpatialProxy : IScanResolutionProxy {
   /// </summary>
   public virtual double getIntervalInMeter() {
     double ret = NativeMethods.CSharp_IResolutionSpatialProxy_getIntervalInMeter(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public virtual void setIntervalInMeter(double intervalInMeter) {
     NativeMethods.CSharp_IResolutionSpatialProxy_setIntervalInMeter(swigCPtr, intervalInMeter);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public virtual double getResolutionMin() {
     double ret = NativeMethods.CSharp_IResolutionSpatialProxy_getResolutionMin(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public virtual double getResolutionMax() {
     double ret = NativeMethods.CSharp_IResolutionSpatialProxy_getResolutionMax(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 

@@ -53,7 +53,7 @@ public class IResolutionSpeedProxy : IScanResolutionProxy {
   /// </summary>
   public virtual double getVerticalSpeed() {
     double ret = NativeMethods.CSharp_IResolutionSpeedProxy_getVerticalSpeed(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
@@ -63,24 +63,24 @@ public class IResolutionSpeedProxy : IScanResolutionProxy {
   /// </summary>
   public virtual void setVerticalSpeed(double speed) {
     NativeMethods.CSharp_IResolutionSpeedProxy_setVerticalSpeed(swigCPtr, speed);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public virtual double getVerticalSpeedMin() {
     double ret = NativeMethods.CSharp_IResolutionSpeedProxy_getVerticalSpeedMin(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public virtual double getVerticalSpeedMax() {
     double ret = NativeMethods.CSharp_IResolutionSpeedProxy_getVerticalSpeedMax(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public virtual double getFrequency() {
     double ret = NativeMethods.CSharp_IResolutionSpeedProxy_getFrequency(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
@@ -90,18 +90,18 @@ public class IResolutionSpeedProxy : IScanResolutionProxy {
   /// </summary>
   public virtual void setFrequency(double frequency) {
     NativeMethods.CSharp_IResolutionSpeedProxy_setFrequency(swigCPtr, frequency);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public virtual double getFrequencyMin() {
     double ret = NativeMethods.CSharp_IResolutionSpeedProxy_getFrequencyMin(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public virtual double getFrequencyMax() {
     double ret = NativeMethods.CSharp_IResolutionSpeedProxy_getFrequencyMax(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 

@@ -48,7 +48,7 @@ public class IResolutionTimeBasedProxy : IScanResolutionProxy {
 
   public virtual int getTimeLimit() {
     int ret = NativeMethods.CSharp_IResolutionTimeBasedProxy_getTimeLimit(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
@@ -58,18 +58,18 @@ public class IResolutionTimeBasedProxy : IScanResolutionProxy {
   /// </summary>
   public virtual void setTimeLimit(int timeLimit) {
     NativeMethods.CSharp_IResolutionTimeBasedProxy_setTimeLimit(swigCPtr, timeLimit);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public virtual int getTimeLimitMin() {
     int ret = NativeMethods.CSharp_IResolutionTimeBasedProxy_getTimeLimitMin(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public virtual int getTimeLimitMax() {
     int ret = NativeMethods.CSharp_IResolutionTimeBasedProxy_getTimeLimitMax(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 

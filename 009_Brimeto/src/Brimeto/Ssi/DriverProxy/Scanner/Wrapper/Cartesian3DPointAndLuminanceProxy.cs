@@ -63,7 +63,7 @@ public class Cartesian3DPointAndLuminanceProxy : global::Brimeto.Ssi.DriverProxy
   /// The new native point is owned by this wrapper, so Dispose or the finalizer deletes it.
   /// </summary>
   public Cartesian3DPointAndLuminanceProxy(double x, double y, double z, byte luminance) : this(global::App.Scanning.NativeMethods.CSharp_new_Cartesian3DPointAndLuminanceProxy(x, y, z, luminance), true) {
-    if (global::App.Scanning.NativeMethods.PendingException.IsClear) throw global::App.Scanning.NativeMethods.PendingException.TakePendingException();
+    if (global::App.Scanning.NativeMethods.PendingException.Pending) throw global::App.Scanning.NativeMethods.PendingException.TakePendingException();
   }
 
 }

@@ -62,7 +62,7 @@ public class Cartesian3DPointLuminanceRgbProxy : Cartesian3DPointAndLuminancePro
   /// object it creates.
   /// </summary>
   public Cartesian3DPointLuminanceRgbProxy(double x, double y, double z, byte luminance, byte red, byte green, byte blue) : this(global::App.Scanning.NativeMethods.CSharp_new_Cartesian3DPointLuminanceRgbProxy__SWIG_0(x, y, z, luminance, red, green, blue), true) {
-    if (global::App.Scanning.NativeMethods.PendingException.IsClear) throw global::App.Scanning.NativeMethods.PendingException.TakePendingException();
+    if (global::App.Scanning.NativeMethods.PendingException.Pending) throw global::App.Scanning.NativeMethods.PendingException.TakePendingException();
   }
 
   /// <summary>
@@ -70,7 +70,7 @@ public class Cartesian3DPointLuminanceRgbProxy : Cartesian3DPointAndLuminancePro
   /// native constructor returns. A null model passes a zero pointer.
   /// </summary>
   public Cartesian3DPointLuminanceRgbProxy(double x, double y, double z, byte luminance, global::Brimeto.Ssi.DriverProxy.Common.Wrapper.IRGBColorModelProxy rgbColorModel) : this(global::App.Scanning.NativeMethods.CSharp_new_Cartesian3DPointLuminanceRgbProxy__SWIG_1(x, y, z, luminance, global::Brimeto.Ssi.DriverProxy.Common.Wrapper.IRGBColorModelProxy.getCPtr(rgbColorModel)), true) {
-    if (global::App.Scanning.NativeMethods.PendingException.IsClear) throw global::App.Scanning.NativeMethods.PendingException.TakePendingException();
+    if (global::App.Scanning.NativeMethods.PendingException.Pending) throw global::App.Scanning.NativeMethods.PendingException.TakePendingException();
   }
 
 }

@@ -139,12 +139,12 @@ public class FrameTypeVectorScanner : IEnumerable<global::Brimeto.Ssi.DriverProx
   }
 
   public FrameTypeVectorScanner() : this(global::App.Scanning.NativeMethods.CSharp_new_FrameTypeVectorScanner(), true) {
-    if (global::App.Scanning.NativeMethods.PendingException.IsClear) throw global::App.Scanning.NativeMethods.PendingException.TakePendingException();
+    if (global::App.Scanning.NativeMethods.PendingException.Pending) throw global::App.Scanning.NativeMethods.PendingException.TakePendingException();
   }
 
   public uint size() {
     uint ret = global::App.Scanning.NativeMethods.CSharp_FrameTypeVectorScanner_size(swigCPtr);
-    if (global::App.Scanning.NativeMethods.PendingException.IsClear) throw global::App.Scanning.NativeMethods.PendingException.TakePendingException();
+    if (global::App.Scanning.NativeMethods.PendingException.Pending) throw global::App.Scanning.NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
@@ -153,7 +153,7 @@ public class FrameTypeVectorScanner : IEnumerable<global::Brimeto.Ssi.DriverProx
   /// </summary>
   public global::Brimeto.Ssi.DriverProxy.Common.Wrapper.FrameTypeProxy getitem(int index) {
     global::Brimeto.Ssi.DriverProxy.Common.Wrapper.FrameTypeProxy ret = (global::Brimeto.Ssi.DriverProxy.Common.Wrapper.FrameTypeProxy)global::App.Scanning.NativeMethods.CSharp_FrameTypeVectorScanner_getitem(swigCPtr, index);
-    if (global::App.Scanning.NativeMethods.PendingException.IsClear) throw global::App.Scanning.NativeMethods.PendingException.TakePendingException();
+    if (global::App.Scanning.NativeMethods.PendingException.Pending) throw global::App.Scanning.NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 

@@ -129,12 +129,12 @@ public class I3DPointVector : IEnumerable<global::Brimeto.Ssi.DriverProxy.Common
 }
 
   public I3DPointVector() : this(global::App.Scanning.NativeMethods.CSharp_new_I3DPointVector(), true) {
-    if (global::App.Scanning.NativeMethods.PendingException.IsClear) throw global::App.Scanning.NativeMethods.PendingException.TakePendingException();
+    if (global::App.Scanning.NativeMethods.PendingException.Pending) throw global::App.Scanning.NativeMethods.PendingException.TakePendingException();
   }
 
   public uint size() {
     uint ret = global::App.Scanning.NativeMethods.CSharp_I3DPointVector_size(swigCPtr);
-    if (global::App.Scanning.NativeMethods.PendingException.IsClear) throw global::App.Scanning.NativeMethods.PendingException.TakePendingException();
+    if (global::App.Scanning.NativeMethods.PendingException.Pending) throw global::App.Scanning.NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
@@ -146,7 +146,7 @@ public class I3DPointVector : IEnumerable<global::Brimeto.Ssi.DriverProxy.Common
     IntPtr cPtr = global::App.Scanning.NativeMethods.CSharp_I3DPointVector_getitem(swigCPtr, index);
     // A zero native pointer becomes null rather than a wrapper around address zero.
     global::Brimeto.Ssi.DriverProxy.Common.Wrapper.I3DPointProxy ret = (cPtr == IntPtr.Zero) ? null : new global::Brimeto.Ssi.DriverProxy.Common.Wrapper.I3DPointProxy(cPtr, false);
-    if (global::App.Scanning.NativeMethods.PendingException.IsClear) throw global::App.Scanning.NativeMethods.PendingException.TakePendingException();
+    if (global::App.Scanning.NativeMethods.PendingException.Pending) throw global::App.Scanning.NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 	

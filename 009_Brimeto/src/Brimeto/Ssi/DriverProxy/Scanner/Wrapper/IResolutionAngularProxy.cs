@@ -63,7 +63,7 @@ public class IResolutionAngularProxy : IScanResolutionProxy {
   /// </summary>
   public virtual global::Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy getIntervalInRadian() {
     global::Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy ret = new global::Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy(global::App.Scanning.NativeMethods.CSharp_IResolutionAngularProxy_getIntervalInRadian(swigCPtr), true);
-    if (global::App.Scanning.NativeMethods.PendingException.IsClear) throw global::App.Scanning.NativeMethods.PendingException.TakePendingException();
+    if (global::App.Scanning.NativeMethods.PendingException.Pending) throw global::App.Scanning.NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
@@ -73,7 +73,7 @@ public class IResolutionAngularProxy : IScanResolutionProxy {
   /// </summary>
   public virtual void setIntervalInRadian(global::Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy intervalInRadian) {
     global::App.Scanning.NativeMethods.CSharp_IResolutionAngularProxy_setIntervalInRadian(swigCPtr, global::Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy.getCPtr(intervalInRadian));
-    if (global::App.Scanning.NativeMethods.PendingException.IsClear) throw global::App.Scanning.NativeMethods.PendingException.TakePendingException();
+    if (global::App.Scanning.NativeMethods.PendingException.Pending) throw global::App.Scanning.NativeMethods.PendingException.TakePendingException();
   }
 
   /// <summary>
@@ -82,13 +82,13 @@ public class IResolutionAngularProxy : IScanResolutionProxy {
   /// </summary>
   public virtual global::Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy getResolutionMin() {
     global::Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy ret = new global::Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy(global::App.Scanning.NativeMethods.CSharp_IResolutionAngularProxy_getResolutionMin(swigCPtr), true);
-    if (global::App.Scanning.NativeMethods.PendingException.IsClear) throw global::App.Scanning.NativeMethods.PendingException.TakePendingException();
+    if (global::App.Scanning.NativeMethods.PendingException.Pending) throw global::App.Scanning.NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public virtual global::Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy getResolutionMax() {
     global::Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy ret = new global::Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy(global::App.Scanning.NativeMethods.CSharp_IResolutionAngularProxy_getResolutionMax(swigCPtr), true);
-    if (global::App.Scanning.NativeMethods.PendingException.IsClear) throw global::App.Scanning.NativeMethods.PendingException.TakePendingException();
+    if (global::App.Scanning.NativeMethods.PendingException.Pending) throw global::App.Scanning.NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 

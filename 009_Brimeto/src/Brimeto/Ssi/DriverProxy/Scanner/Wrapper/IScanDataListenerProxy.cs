@@ -70,11 +70,11 @@ public class IScanDataListenerProxy : IDisposable {
 
   public virtual void onScanDataUpdate(ScanDataUpdateProxy scanDataUpdate) {
     NativeMethods.CSharp_IScanDataListenerProxy_onScanDataUpdate(swigCPtr, ScanDataUpdateProxy.GetHandleRef(scanDataUpdate));
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public IScanDataListenerProxy() : this(NativeMethods.CSharp_new_IScanDataListenerProxy(), true) {
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     RegisterDelegates();	
   }
 

@@ -59,7 +59,7 @@ public class IScanEstimateProxy : IDisposable {
     // The returned estimate is wrapped with ownership false, so disposing it never deletes the
     // native object.
     Brimeto.Ssi.DriverProxy.Common.Wrapper.TimeEstimateProxy ret = new Brimeto.Ssi.DriverProxy.Common.Wrapper.TimeEstimateProxy(NativeMethods.CSharp_IScanEstimateProxy_getTimeEstimate(swigCPtr), false);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
@@ -68,19 +68,19 @@ public class IScanEstimateProxy : IDisposable {
   /// </summary>
   public virtual int getPointsNumberRemaining() {
     int ret = NativeMethods.CSharp_IScanEstimateProxy_getPointsNumberRemaining(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public virtual int getPointsNumberScanned() {
     int ret = NativeMethods.CSharp_IScanEstimateProxy_getPointsNumberScanned(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public virtual int getPointsNumberPredicted() {
     int ret = NativeMethods.CSharp_IScanEstimateProxy_getPointsNumberPredicted(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 

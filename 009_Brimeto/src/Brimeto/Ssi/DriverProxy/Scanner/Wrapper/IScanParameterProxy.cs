@@ -67,56 +67,56 @@ public class IScanParameterProxy : IDisposable {
     // The wrapper does not own the result, so disposing it never deletes the native resolution. A
     // zero pointer becomes null.
     IScanResolutionProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new IScanResolutionProxy(cPtr, false);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public virtual void setResolution(IScanResolutionProxy resolution) {
     NativeMethods.CSharp_IScanParameterProxy_setResolution(swigCPtr, IScanResolutionProxy.GetCPtr(resolution));
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public virtual Brimeto.Ssi.DriverProxy.Common.Wrapper.IFrameProxy getFrame() {
     global::System.IntPtr cPtr = NativeMethods.CSharp_IScanParameterProxy_getFrame(swigCPtr);
     Brimeto.Ssi.DriverProxy.Common.Wrapper.IFrameProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new Brimeto.Ssi.DriverProxy.Common.Wrapper.IFrameProxy(cPtr, false);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public virtual void setFrame(Brimeto.Ssi.DriverProxy.Common.Wrapper.IFrameProxy frame) {
     NativeMethods.CSharp_IScanParameterProxy_setFrame(swigCPtr, global::Brimeto.Ssi.DriverProxy.Common.Wrapper.IFrameProxy.getCPtr(frame));
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public virtual PointFormatTypeProxy getPointFormatType() {
     // The native value crosses as an int and is cast back. A value that matches no named member
     // still casts without error.
     int ret = NativeMethods.CSharp_IScanParameterProxy_getPointFormatType(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return (PointFormatTypeProxy)ret;
   }
 
   public virtual void setPointFormatType(PointFormatTypeProxy pointFormatType) {
     NativeMethods.CSharp_IScanParameterProxy_setPointFormatType(swigCPtr, (int)pointFormatType);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public virtual string getScanFilePath() {
     string ret = NativeMethods.CSharp_IScanParameterProxy_getScanFilePath(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public virtual void setScanFilePath(string scanFilePath) {
     NativeMethods.CSharp_IScanParameterProxy_setScanFilePath(swigCPtr, scanFilePath);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public virtual ResolutionTypeVector listAllScanResolutionTypes() {
     // Unlike the getters, the returned vector is owned by its wrapper and is freed when that
     // wrapper is disposed or finalized.
     ResolutionTypeVector ret = new ResolutionTypeVector(NativeMethods.CSharp_IScanParameterProxy_listAllScanResolutionTypes(swigCPtr), true);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
@@ -125,26 +125,26 @@ public class IScanParameterProxy : IDisposable {
     // The created resolution is wrapped without ownership, unlike the result of estimateScan.
     // Disposing it does not free the native object.
     IScanResolutionProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new IScanResolutionProxy(cPtr, false);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public virtual FrameTypeVectorScanner listAllFrameTypes() {
     FrameTypeVectorScanner ret = new FrameTypeVectorScanner(NativeMethods.CSharp_IScanParameterProxy_listAllFrameTypes(swigCPtr), true);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public virtual Brimeto.Ssi.DriverProxy.Common.Wrapper.IFrameProxy createScanFrame(Brimeto.Ssi.DriverProxy.Common.Wrapper.FrameTypeProxy scanFrameType) {
     global::System.IntPtr cPtr = NativeMethods.CSharp_IScanParameterProxy_createScanFrame(swigCPtr, (int)scanFrameType);
     Brimeto.Ssi.DriverProxy.Common.Wrapper.IFrameProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new Brimeto.Ssi.DriverProxy.Common.Wrapper.IFrameProxy(cPtr, false);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public virtual PointFormatTypeVector listAllPointFormatTypes() {
     PointFormatTypeVector ret = new PointFormatTypeVector(NativeMethods.CSharp_IScanParameterProxy_listAllPointFormatTypes(swigCPtr), true);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
@@ -152,21 +152,21 @@ public class IScanParameterProxy : IDisposable {
     global::System.IntPtr cPtr = NativeMethods.CSharp_IScanParameterProxy_estimateScan(swigCPtr);
     // Owning wrapper: the native estimate is deleted when this wrapper is disposed or finalized.
     IScanEstimateProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new IScanEstimateProxy(cPtr, true);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public virtual IScanResolutionProxy getDefaultResolution() {
     global::System.IntPtr cPtr = NativeMethods.CSharp_IScanParameterProxy_getDefaultResolution(swigCPtr);
     IScanResolutionProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new IScanResolutionProxy(cPtr, false);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public virtual Brimeto.Ssi.DriverProxy.Common.Wrapper.IFrameProxy getDefaultFrame() {
     global::System.IntPtr cPtr = NativeMethods.CSharp_IScanParameterProxy_getDefaultFrame(swigCPtr);
     Brimeto.Ssi.DriverProxy.Common.Wrapper.IFrameProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new Brimeto.Ssi.DriverProxy.Common.Wrapper.IFrameProxy(cPtr, false);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 

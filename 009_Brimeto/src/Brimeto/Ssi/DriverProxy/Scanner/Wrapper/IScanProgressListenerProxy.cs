@@ -62,7 +62,7 @@ public class IScanProgressListenerProxy : IDisposable {
   
   public virtual void onScanProgress(ScanProgressUpdateProxy scanProgressUpdate) {
     NativeMethods.CSharp_IScanProgressListenerProxy_onScanProgress(swigCPtr, ScanProgressUpdateProxy.GetHandleRef(scanProgressUpdate));
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
   /// <summary>
@@ -70,7 +70,7 @@ public class IScanProgressListenerProxy : IDisposable {
   /// progress calls reach onScanProgress.
   /// </summary>
   public IScanProgressListenerProxy() : this(NativeMethods.CSharp_new_IScanProgressListenerProxy(), true) {
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     SwigDirectorConnect();
   }
   

@@ -66,7 +66,7 @@ public class IScanResolutionProxy : IDisposable {
 
   public virtual ResolutionTypeProxy getResolutionType() {
     int ret = (int)NativeMethods.CSharp_IScanResolutionProxy_getResolutionType(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return (ResolutionTypeProxy)ret;
   }
 
@@ -74,7 +74,7 @@ public class IScanResolutionProxy : IDisposable {
     IntPtr cPtr = NativeMethods.CSharp_IScanResolutionProxy_clone(swigCPtr);
     // The clone is a new native object, so this wrapper owns it and deletes it on Dispose.
     IScanResolutionProxy ret = (cPtr == IntPtr.Zero) ? null : new IScanResolutionProxy(cPtr, true);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
@@ -85,35 +85,35 @@ public class IScanResolutionProxy : IDisposable {
   public static IResolutionAngularProxy getResolutionAngular(IScanResolutionProxy iObj) {
     IntPtr cPtr = NativeMethods.CSharp_IScanResolutionProxy_getResolutionAngular(IScanResolutionProxy.GetCPtr(iObj));
     IResolutionAngularProxy ret = (cPtr == IntPtr.Zero) ? null : new IResolutionAngularProxy(cPtr, false);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public static IResolutionPresetProxy getResolutionPreset(IScanResolutionProxy iObj) {
     IntPtr cPtr = NativeMethods.CSharp_IScanResolutionProxy_getResolutionPreset(IScanResolutionProxy.GetCPtr(iObj));
     IResolutionPresetProxy ret = (cPtr == IntPtr.Zero) ? null : new IResolutionPresetProxy(cPtr, false);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public static IResolutionSpatialProxy getResolutionSpatial(IScanResolutionProxy iObj) {
     IntPtr cPtr = NativeMethods.CSharp_IScanResolutionProxy_getResolutionSpatial(IScanResolutionProxy.GetCPtr(iObj));
     IResolutionSpatialProxy ret = (cPtr == IntPtr.Zero) ? null : new IResolutionSpatialProxy(cPtr, false);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public static IResolutionTimeBasedProxy getResolutionTimeBased(IScanResolutionProxy iObj) {
     IntPtr cPtr = NativeMethods.CSharp_IScanResolutionProxy_getResolutionTimeBased(IScanResolutionProxy.GetCPtr(iObj));
     IResolutionTimeBasedProxy ret = (cPtr == IntPtr.Zero) ? null : new IResolutionTimeBasedProxy(cPtr, false);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public static IResolutionSpeedProxy getResolutionSpeed(IScanResolutionProxy iObj) {
     IntPtr cPtr = NativeMethods.CSharp_IScanResolutionProxy_getResolutionSpeed(IScanResolutionProxy.GetCPtr(iObj));
     IResolutionSpeedProxy ret = (cPtr == IntPtr.Zero) ? null : new IResolutionSpeedProxy(cPtr, false);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 

@@ -57,11 +57,11 @@ public class IScanStateListenerProxy : IDisposable {
 
   public virtual void onScanStateChange(ScanStateUpdateProxy scanStateUpdate) {
     NativeMethods.CSharp_IScanStateListenerProxy_onScanStateChange(swigCPtr, ScanStateUpdateProxy.GetHandleRef(scanStateUpdate));
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public IScanStateListenerProxy() : this(NativeMethods.CSharp_new_IScanStateListenerProxy(), true) {
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     // Connecting must follow construction so swigCPtr already holds the native address used as the
     // registry key.
     SwigDirectorConnect();

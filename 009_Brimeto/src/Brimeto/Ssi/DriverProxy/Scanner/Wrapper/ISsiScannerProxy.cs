@@ -64,58 +64,58 @@ public class ISsiScannerProxy : ISsiInterfaceProxy {
 
   public virtual void addScanDataListener(IScanDataListenerProxy listener) {
     NativeMethods.CSharp_ISsiScannerProxy_addScanDataListener(swigCPtr, IScanDataListenerProxy.GetCPtr(listener));
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public virtual void removeScanDataListener(IScanDataListenerProxy listener) {
     NativeMethods.CSharp_ISsiScannerProxy_removeScanDataListener(swigCPtr, IScanDataListenerProxy.GetCPtr(listener));
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public virtual void addScanProgressListener(IScanProgressListenerProxy listener) {
     NativeMethods.CSharp_ISsiScannerProxy_addScanProgressListener(swigCPtr, IScanProgressListenerProxy.GetCPtr(listener));
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public virtual void removeScanProgressListener(IScanProgressListenerProxy listener) {
     NativeMethods.CSharp_ISsiScannerProxy_removeScanProgressListener(swigCPtr, IScanProgressListenerProxy.GetCPtr(listener));
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public virtual void addScanStateListener(IScanStateListenerProxy listener) {
     NativeMethods.CSharp_ISsiScannerProxy_addScanStateListener(swigCPtr, IScanStateListenerProxy.GetCPtr(listener));
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public virtual void removeScanStateListener(IScanStateListenerProxy listener) {
     NativeMethods.CSharp_ISsiScannerProxy_removeScanStateListener(swigCPtr, IScanStateListenerProxy.GetCPtr(listener));
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public virtual ScanStateProxy getScanningState() {
     ScanStateProxy ret = (ScanStateProxy)NativeMethods.CSharp_ISsiScannerProxy_getScanningState(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public virtual void startScan(IScanParameterProxy scanParameter) {
     NativeMethods.CSharp_ISsiScannerProxy_startScan(swigCPtr, IScanParameterProxy.GetCPtr(scanParameter));
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public virtual void stopScan() {
     NativeMethods.CSharp_ISsiScannerProxy_stopScan(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public virtual void suspendScan() {
     NativeMethods.CSharp_ISsiScannerProxy_suspendScan(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public virtual void resumeScan() {
     NativeMethods.CSharp_ISsiScannerProxy_resumeScan(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public virtual IScanParameterProxy createScanParameter() {
@@ -123,7 +123,7 @@ public class ISsiScannerProxy : ISsiInterfaceProxy {
     // The returned parameter object owns its native memory and deletes it when disposed. A zero
     // pointer yields null.
     IScanParameterProxy ret = (cPtr == IntPtr.Zero) ? null : new IScanParameterProxy(cPtr, true);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
@@ -132,7 +132,7 @@ public class ISsiScannerProxy : ISsiInterfaceProxy {
     // Non-owning: the scanner view borrows the object behind iObj, so disposing it never deletes
     // native memory. It is null when the native cast gives zero.
     ISsiScannerProxy ret = (cPtr == IntPtr.Zero) ? null : new ISsiScannerProxy(cPtr, false);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 

@@ -125,13 +125,13 @@ public class PointFormatTypeVector : IEnumerable<PointFormatTypeProxy> {
 
   public uint size() {
     uint ret = NativeMethods.CSharp_PointFormatTypeVector_size(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public PointFormatTypeProxy getitem(int index) {
     PointFormatTypeProxy ret = (PointFormatTypeProxy)NativeMethods.CSharp_PointFormatTypeVector_getitem(swigCPtr, index);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
@@ -139,7 +139,7 @@ public class PointFormatTypeVector : IEnumerable<PointFormatTypeProxy> {
   /// Creates an empty native vector that this object owns and frees.
   /// </summary>
   public PointFormatTypeVector() : this(NativeMethods.CSharp_new_PointFormatTypeVector(), true) {
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
 }

@@ -125,13 +125,13 @@ public class PresetTypeVector : IEnumerable<PresetTypeProxy> {
 
   public uint size() {
     uint ret = NativeMethods.CSharp_PresetTypeVector_size(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public PresetTypeProxy getitem(int index) {
     PresetTypeProxy ret = (PresetTypeProxy)NativeMethods.CSharp_PresetTypeVector_getitem(swigCPtr, index);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
@@ -139,7 +139,7 @@ public class PresetTypeVector : IEnumerable<PresetTypeProxy> {
   /// Creates an empty native vector that this object owns and frees.
   /// </summary>
   public PresetTypeVector() : this(NativeMethods.CSharp_new_PresetTypeVector(), true) {
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
 }

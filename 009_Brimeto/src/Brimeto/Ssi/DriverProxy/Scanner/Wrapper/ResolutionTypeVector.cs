@@ -125,13 +125,13 @@ public class ResolutionTypeVector : IEnumerable<ResolutionTypeProxy> {
 
   public uint size() {
     uint ret = NativeMethods.CSharp_ResolutionTypeVector_size(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public ResolutionTypeProxy getitem(int index) {
     ResolutionTypeProxy ret = (ResolutionTypeProxy)NativeMethods.CSharp_ResolutionTypeVector_getitem(swigCPtr, index);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
@@ -139,7 +139,7 @@ public class ResolutionTypeVector : IEnumerable<ResolutionTypeProxy> {
   /// Creates an empty native vector that this object owns and frees.
   /// </summary>
   public ResolutionTypeVector() : this(NativeMethods.CSharp_new_ResolutionTypeVector(), true) {
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
 }

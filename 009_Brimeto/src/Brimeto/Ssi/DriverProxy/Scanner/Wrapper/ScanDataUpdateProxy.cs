@@ -54,19 +54,19 @@ public class ScanDataUpdateProxy : IDisposable {
   }
 
   public ScanDataUpdateProxy(I3DPointVector pointSet, PointFormatTypeProxy pointFormateType) : this(NativeMethods.CSharp_new_ScanDataUpdateProxy(I3DPointVector.GetCPtr(pointSet), (int)pointFormateType), true) {
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public I3DPointVector getPointSet() {
     // The returned vector is marked owning, so it frees its own native copy when disposed.
     I3DPointVector ret = new I3DPointVector(NativeMethods.CSharp_ScanDataUpdateProxy_getPointSet(swigCPtr), true);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public PointFormatTypeProxy getPointFormatType() {
     PointFormatTypeProxy ret = (PointFormatTypeProxy)NativeMethods.CSharp_ScanDataUpdateProxy_getPointFormatType(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 

@@ -51,20 +51,20 @@ public class ScanProgressUpdateProxy : IDisposable {
   /// Created wrappers own their native object and free it on Dispose or finalization.
   /// </summary>
   public ScanProgressUpdateProxy(IScanEstimateProxy scanEstimate, double precentageDone) : this(NativeMethods.CSharp_new_ScanProgressUpdateProxy(IScanEstimateProxy.GetCPtr(scanEstimate), precentageDone), true) {
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public IScanEstimateProxy getEstimate() {
     // The estimate wrapper is created non-owning: it borrows native memory held by this update and
     // must not be used after this wrapper is disposed.
     IScanEstimateProxy ret = new IScanEstimateProxy(NativeMethods.CSharp_ScanProgressUpdateProxy_getEstimate(swigCPtr), false);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 
   public double getPrecentageDone() {
     double ret = NativeMethods.CSharp_ScanProgressUpdateProxy_getPrecentageDone(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 

@@ -55,12 +55,12 @@ public class ScanStateUpdateProxy : IDisposable {
   /// The state enum crosses to native code as its int value.
   /// </summary>
   public ScanStateUpdateProxy(ScanStateProxy scanSate) : this(NativeMethods.CSharp_new_ScanStateUpdateProxy((int)scanSate), true) {
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
   }
 
   public ScanStateProxy getScanState() {
     ScanStateProxy ret = (ScanStateProxy)NativeMethods.CSharp_ScanStateUpdateProxy_getScanState(swigCPtr);
-    if (NativeMethods.PendingException.IsClear) throw NativeMethods.PendingException.TakePendingException();
+    if (NativeMethods.PendingException.Pending) throw NativeMethods.PendingException.TakePendingException();
     return ret;
   }
 

@@ -227,35 +227,35 @@ public class SearchParameterVector : IDisposable, System.Collections.IEnumerable
 
 	  public void Clear() {
 	    NativeBridge.SearchParameterVector_Clear(swigCPtr);
-	// IsClear being true is the signal that a native error is pending. The pending error is taken
+	// IsFaulted being true is the signal that a native error is pending. The pending error is taken
 	// and rethrown as a managed exception.
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	  }
 
 	  public void Add(ISearchParameterProxy x) {
 	    NativeBridge.SearchParameterVector_Add(swigCPtr, ISearchParameterProxy.ToHandleRef(x));
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	  }
 
 	  private uint size() {
 	    uint ret = NativeBridge.SearchParameterVector_size(swigCPtr);
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	    return ret;
 	  }
 
 	  private uint capacity() {
 	    uint ret = NativeBridge.SearchParameterVector_capacity(swigCPtr);
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	    return ret;
 	  }
 
 	  private void reserve(uint n) {
 	    NativeBridge.SearchParameterVector_reserve(swigCPtr, n);
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	  }
 
 	  public SearchParameterVector() : this(NativeBridge.new_SearchParameterVector__SWIG_0(), true) {
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	  }
 
 	  /// <summary>
@@ -263,11 +263,11 @@ public class SearchParameterVector : IDisposable, System.Collections.IEnumerable
 	  /// argument passes a zero handle.
 	  /// </summary>
 	  public SearchParameterVector(SearchParameterVector other) : this(NativeBridge.new_SearchParameterVector__SWIG_1(SearchParameterVector.GetHandleRef(other)), true) {
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	  }
 
 	  public SearchParameterVector(int capacity) : this(NativeBridge.new_SearchParameterVector__SWIG_2(capacity), true) {
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	  }
 
 	  private ISearchParameterProxy getRangeElement(int index) {
@@ -275,25 +275,25 @@ public class SearchParameterVector : IDisposable, System.Collections.IEnumerable
 	    // The native vector keeps ownership of the element. The returned wrapper never frees it
 	    // and is only valid while the element stays in the vector.
 	    ISearchParameterProxy ret = (cPtr == IntPtr.Zero) ? null : new ISearchParameterProxy(cPtr, false);
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	    return ret;
 	  }
 
 	  private ISearchParameterProxy getitem(int index) {
 	    IntPtr cPtr = NativeBridge.SearchParameterVector_getitem(swigCPtr, index);
 	    ISearchParameterProxy ret = (cPtr == IntPtr.Zero) ? null : new ISearchParameterProxy(cPtr, false);
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	    return ret;
 	  }
 
 	  private void setitem(int index, ISearchParameterProxy val) {
 	    NativeBridge.SearchParameterVector_setitem(swigCPtr, index, ISearchParameterProxy.ToHandleRef(val));
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	  }
 
 	  public void AddRange(SearchParameterVector values) {
 	    NativeBridge.SearchParameterVector_AddRange(swigCPtr, SearchParameterVector.GetHandleRef(values));
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	  }
 
 	  public SearchParameterVector GetRange(int index, int count) {
@@ -301,74 +301,74 @@ public class SearchParameterVector : IDisposable, System.Collections.IEnumerable
 	    // The range comes back as a new native vector, and this wrapper owns it and frees it on
 	    // Dispose.
 	    SearchParameterVector ret = (cPtr == IntPtr.Zero) ? null : new SearchParameterVector(cPtr, true);
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	    return ret;
 	  }
 
 	  public void Insert(int index, ISearchParameterProxy x) {
 	    NativeBridge.SearchParameterVector_Insert(swigCPtr, index, ISearchParameterProxy.ToHandleRef(x));
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	  }
 
 	  public void InsertRange(int index, SearchParameterVector values) {
 	    NativeBridge.SearchParameterVector_InsertRange(swigCPtr, index, SearchParameterVector.GetHandleRef(values));
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	  }
 
 	  public void RemoveAt(int index) {
 	    NativeBridge.SearchParameterVector_RemoveAt(swigCPtr, index);
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	  }
 
 	  public void RemoveRange(int index, int count) {
 	    NativeBridge.SearchParameterVector_RemoveRange(swigCPtr, index, count);
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	  }
 
 	  public static SearchParameterVector Repeat(ISearchParameterProxy value, int count) {
 	    IntPtr cPtr = NativeBridge.SearchParameterVector_Repeat(ISearchParameterProxy.ToHandleRef(value), count);
 	    // The returned vector is newly allocated and owned by the caller.
 	    SearchParameterVector ret = (cPtr == IntPtr.Zero) ? null : new SearchParameterVector(cPtr, true);
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	    return ret;
 	  }
 
 	  public void Reverse() {
 	    NativeBridge.SearchParameterVector_Reverse__SWIG_0(swigCPtr);
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	  }
 
 	  public void Reverse(int index, int count) {
 	    NativeBridge.SearchParameterVector_Reverse__SWIG_1(swigCPtr, index, count);
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	  }
 
 	  public void SetRange(int index, SearchParameterVector values) {
 	    NativeBridge.SearchParameterVector_SetRange(swigCPtr, index, SearchParameterVector.GetHandleRef(values));
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	  }
 
 	  public bool Contains(ISearchParameterProxy value) {
 	    bool ret = NativeBridge.SearchParameterVector_Contains(swigCPtr, ISearchParameterProxy.ToHandleRef(value));
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	    return ret;
 	  }
 
 	  public int IndexOf(ISearchParameterProxy value) {
 	    int ret = NativeBridge.SearchParameterVector_IndexOf(swigCPtr, ISearchParameterProxy.ToHandleRef(value));
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	    return ret;
 	  }
 
 	  public int LastIndexOf(ISearchParameterProxy value) {
 	    int ret = NativeBridge.SearchParameterVector_LastIndexOf(swigCPtr, ISearchParameterProxy.ToHandleRef(value));
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	    return ret;
 	  }
 
 	  public bool Remove(ISearchParameterProxy value) {
 	    bool ret = NativeBridge.SearchParameterVector_Remove(swigCPtr, ISearchParameterProxy.ToHandleRef(value));
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	    return ret;
 	  }
 	}

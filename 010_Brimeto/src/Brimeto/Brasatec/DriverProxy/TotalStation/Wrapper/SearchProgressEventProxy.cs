@@ -59,12 +59,12 @@ public class SearchProgressEventProxy : IDisposable
 	  }
 
 	  public SearchProgressEventProxy(byte percentage) : this(NativeBridge.new_SearchProgressEventProxy(percentage), true) {
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	  }
 
 	  public byte getSearchProgress() {
 	    byte ret = NativeBridge.SearchProgressEventProxy_getSearchProgress(swigCPtr);
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	    return ret;
 	  }
 

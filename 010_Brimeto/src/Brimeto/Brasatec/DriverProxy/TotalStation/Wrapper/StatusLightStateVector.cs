@@ -140,18 +140,18 @@ public class StatusLightStateVector : IDisposable, IEnumerable<StatusLightStateP
   }
 
   public StatusLightStateVector() : this(NativeBridge.new_StatusLightStateVector__SWIG_0(), true) {
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public uint Size() {
     uint ret = NativeBridge.StatusLightStateVector_size(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public StatusLightStateProxy getitem(int index) {
     int ret = NativeBridge.StatusLightStateVector_getitem(swigCPtr, index);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     // The native item arrives as an int and is cast straight to the enum without a range check
     // here.
     return (StatusLightStateProxy)ret;

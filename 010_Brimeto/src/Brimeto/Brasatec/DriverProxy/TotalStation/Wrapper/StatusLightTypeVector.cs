@@ -140,18 +140,18 @@ public class StatusLightTypeVector : IDisposable, IEnumerable<StatusLightTypePro
   }
 
   public StatusLightTypeVector() : this(NativeBridge.new_StatusLightTypeVector__SWIG_0(), true) {
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public uint Size() {
     uint ret = NativeBridge.StatusLightTypeVector_size(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public StatusLightTypeProxy getitem(int index) {
     int ret = NativeBridge.StatusLightTypeVector_getitem(swigCPtr, index);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     // The native item arrives as an int and is cast straight to the enum without a range check
     // here.
     return (StatusLightTypeProxy)ret;

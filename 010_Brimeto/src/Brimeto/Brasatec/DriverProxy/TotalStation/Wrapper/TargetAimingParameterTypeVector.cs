@@ -140,18 +140,18 @@ public class TargetAimingParameterTypeVector : IDisposable, IEnumerable<TargetAi
   }
 
   public TargetAimingParameterTypeVector() : this(NativeBridge.new_TargetAimingParameterTypeVector__SWIG_0(), true) {
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public uint Size() {
     uint ret = NativeBridge.TargetAimingParameterTypeVector_size(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public TargetAimingParameterTypeProxy getitem(int index) {
     int ret = NativeBridge.TargetAimingParameterTypeVector_getitem(swigCPtr, index);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     // The native item arrives as an int and is cast straight to the enum without a range check
     // here.
     return (TargetAimingParameterTypeProxy)ret;

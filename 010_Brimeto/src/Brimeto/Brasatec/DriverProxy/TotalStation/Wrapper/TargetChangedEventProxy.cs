@@ -54,14 +54,14 @@ public class TargetChangedEventProxy : IDisposable {
   }
 
   public TargetChangedEventProxy(ITargetProxy target) : this(NativeBridge.new_TargetChangedEventProxy(ITargetProxy.GetHandleRef(target)), true) {
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public ITargetProxy getTarget() {
     // Passing false means this wrapper never frees the returned target, so its lifetime stays with
     // the native side.
     ITargetProxy ret = new ITargetProxy(NativeBridge.TargetChangedEventProxy_getTarget(swigCPtr), false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

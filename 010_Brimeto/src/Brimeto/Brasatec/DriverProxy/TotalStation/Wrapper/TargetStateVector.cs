@@ -139,18 +139,18 @@ public class TargetStateVector : IDisposable, IEnumerable<TargetStateProxy>, IEn
   }
 
   public TargetStateVector() : this(NativeBridge.new_TargetStateVector__SWIG_0(), true) {
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public uint Size() {
     uint ret = NativeBridge.TargetStateVector_size(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public TargetStateProxy getitem(int index) {
     int ret = NativeBridge.TargetStateVector_getitem(swigCPtr, index);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     // The native item arrives as an int and is cast straight to the enum without a range check
     // here.
     return (TargetStateProxy)ret;

@@ -120,18 +120,18 @@ public class Brimeto360CheckIdModeVector : IDisposable, IEnumerable<Brimeto360Ch
   }
 
   public Brimeto360CheckIdModeVector() : this(NativeBridge.new_Brimeto360CheckIdModeVector(), true) {
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public uint size() {
     uint ret = NativeBridge.Brimeto360CheckIdModeVector_size(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public Brimeto360CheckIdModeProxy getitem(int index) {
     Brimeto360CheckIdModeProxy ret = (Brimeto360CheckIdModeProxy)NativeBridge.Brimeto360CheckIdModeVector_getitem(swigCPtr, index);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

@@ -120,18 +120,18 @@ public class BrimetoMultiTrackCheckIdModeVector : IDisposable, IEnumerable<Brime
   }
 
   public BrimetoMultiTrackCheckIdModeVector() : this(NativeBridge.new_BrimetoMultiTrackCheckIdModeVector(), true) {
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public uint size() {
     uint ret = NativeBridge.BrimetoMultiTrackCheckIdModeVector_size(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public BrimetoMultiTrackCheckIdModeProxy getitem(int index) {
     BrimetoMultiTrackCheckIdModeProxy ret = (BrimetoMultiTrackCheckIdModeProxy)NativeBridge.BrimetoMultiTrackCheckIdModeVector_getitem(swigCPtr, index);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

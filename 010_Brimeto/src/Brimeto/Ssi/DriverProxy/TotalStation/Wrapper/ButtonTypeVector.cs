@@ -111,18 +111,18 @@ public class ButtonTypeVector : global::System.Collections.IEnumerable, global::
 
   public uint size() {
     uint ret = global::App.Calibration.NativeBridge.acz(swigCPtr);
-    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public ButtonTypeProxy getitem(int index) {
     ButtonTypeProxy ret = (ButtonTypeProxy)global::App.Calibration.NativeBridge.ada(swigCPtr, index);
-    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public ButtonTypeVector() : this(global::App.Calibration.NativeBridge.adb(), true) {
-    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
 }

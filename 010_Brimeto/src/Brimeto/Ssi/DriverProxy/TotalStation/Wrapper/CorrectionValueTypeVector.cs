@@ -111,18 +111,18 @@ public class CorrectionValueTypeVector : global::System.Collections.IEnumerable,
 
   public uint size() {
     uint ret = global::App.Calibration.NativeBridge.acr(swigCPtr);
-    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public CorrectionValueTypeProxy getitem(int index) {
     CorrectionValueTypeProxy ret = (CorrectionValueTypeProxy)global::App.Calibration.NativeBridge.acs(swigCPtr, index);
-    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public CorrectionValueTypeVector() : this(global::App.Calibration.NativeBridge.act(), true) {
-    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
 }

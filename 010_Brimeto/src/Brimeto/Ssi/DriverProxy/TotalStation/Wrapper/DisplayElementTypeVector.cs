@@ -111,18 +111,18 @@ public class DisplayElementTypeVector : global::System.Collections.IEnumerable, 
 
   public uint size() {
     uint ret = global::App.Calibration.NativeBridge.acv(swigCPtr);
-    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public DisplayElementTypeProxy getitem(int index) {
     DisplayElementTypeProxy ret = (DisplayElementTypeProxy)global::App.Calibration.NativeBridge.acw(swigCPtr, index);
-    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public DisplayElementTypeVector() : this(global::App.Calibration.NativeBridge.acx(), true) {
-    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
 }

@@ -248,44 +248,44 @@ public class DisplayElementVector : IDisposable, System.Collections.IEnumerable,
 
   public void Clear() {
     NativeBridge.DisplayElementVector_Clear(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public void Add(IDisplayElementProxy x) {
     NativeBridge.DisplayElementVector_Add(swigCPtr, IDisplayElementProxy.GetHandleRef(x));
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   private uint size() {
     uint ret = NativeBridge.DisplayElementVector_size(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   private uint capacity() {
     uint ret = NativeBridge.DisplayElementVector_capacity(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   private void reserve(uint n) {
     NativeBridge.DisplayElementVector_reserve(swigCPtr, n);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public DisplayElementVector() : this(NativeBridge.new_DisplayElementVector__SWIG_0(), true) {
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   /// <summary>
   /// A null other is passed as a zero handle to the native copy constructor.
   /// </summary>
   public DisplayElementVector(DisplayElementVector other) : this(NativeBridge.new_DisplayElementVector__SWIG_1(DisplayElementVector.GetHandle(other)), true) {
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public DisplayElementVector(int capacity) : this(NativeBridge.new_DisplayElementVector__SWIG_2(capacity), true) {
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   private IDisplayElementProxy getitemcopy(int index) {
@@ -293,7 +293,7 @@ public class DisplayElementVector : IDisposable, System.Collections.IEnumerable,
     // The proxy is built with ownership false; the native element stays owned by the vector, and a
     // zero pointer comes back as null.
     IDisplayElementProxy ret = (cPtr == IntPtr.Zero) ? null : new IDisplayElementProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -302,92 +302,92 @@ public class DisplayElementVector : IDisposable, System.Collections.IEnumerable,
     // Same non-owning wrapping as getitemcopy; disposing the returned proxy does not free the
     // vector's element.
     IDisplayElementProxy ret = (cPtr == IntPtr.Zero) ? null : new IDisplayElementProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   private void setitem(int index, IDisplayElementProxy val) {
     NativeBridge.DisplayElementVector_setitem(swigCPtr, index, IDisplayElementProxy.GetHandleRef(val));
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public void AddRange(DisplayElementVector values) {
     NativeBridge.DisplayElementVector_AddRange(swigCPtr, DisplayElementVector.GetHandle(values));
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public DisplayElementVector GetRange(int index, int count) {
     IntPtr cPtr = NativeBridge.DisplayElementVector_GetRange(swigCPtr, index, count);
     // The range is a new native vector, so the wrapper owns it and frees it on Dispose.
     DisplayElementVector ret = (cPtr == IntPtr.Zero) ? null : new DisplayElementVector(cPtr, true);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public void Insert(int index, IDisplayElementProxy x) {
     NativeBridge.DisplayElementVector_Insert(swigCPtr, index, IDisplayElementProxy.GetHandleRef(x));
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public void InsertRange(int index, DisplayElementVector values) {
     NativeBridge.DisplayElementVector_InsertRange(swigCPtr, index, DisplayElementVector.GetHandle(values));
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public void RemoveAt(int index) {
     NativeBridge.DisplayElementVector_RemoveAt(swigCPtr, index);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public void RemoveRange(int index, int count) {
     NativeBridge.DisplayElementVector_RemoveRange(swigCPtr, index, count);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public static DisplayElementVector Repeat(IDisplayElementProxy value, int count) {
     IntPtr cPtr = NativeBridge.DisplayElementVector_Repeat(IDisplayElementProxy.GetHandleRef(value), count);
     // The native side builds a new vector of count entries, which this wrapper owns.
     DisplayElementVector ret = (cPtr == IntPtr.Zero) ? null : new DisplayElementVector(cPtr, true);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public void Reverse() {
     NativeBridge.DisplayElementVector_Reverse__SWIG_0(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public void Reverse(int index, int count) {
     NativeBridge.DisplayElementVector_Reverse__SWIG_1(swigCPtr, index, count);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public void SetRange(int index, DisplayElementVector values) {
     NativeBridge.DisplayElementVector_SetRange(swigCPtr, index, DisplayElementVector.GetHandle(values));
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public bool Contains(IDisplayElementProxy value) {
     bool ret = NativeBridge.DisplayElementVector_Contains(swigCPtr, IDisplayElementProxy.GetHandleRef(value));
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public int IndexOf(IDisplayElementProxy value) {
     int ret = NativeBridge.DisplayElementVector_IndexOf(swigCPtr, IDisplayElementProxy.GetHandleRef(value));
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public int LastIndexOf(IDisplayElementProxy value) {
     int ret = NativeBridge.DisplayElementVector_LastIndexOf(swigCPtr, IDisplayElementProxy.GetHandleRef(value));
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public bool Remove(IDisplayElementProxy value) {
     bool ret = NativeBridge.DisplayElementVector_Remove(swigCPtr, IDisplayElementProxy.GetHandleRef(value));
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

@@ -136,7 +136,7 @@ public class GreenHighPowerLaserModeVector : IDisposable, IEnumerable<GreenHighP
 
   public uint GetSize() {
     uint ret = NativeBridge.GreenHighPowerLaserModeVector_size(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -144,12 +144,12 @@ public class GreenHighPowerLaserModeVector : IDisposable, IEnumerable<GreenHighP
     // The native result is cast directly to the proxy type; an object of another type throws
     // InvalidCastException here.
     GreenHighPowerLaserModeProxy ret = (GreenHighPowerLaserModeProxy)NativeBridge.GreenHighPowerLaserModeVector_getitem(swigCPtr, index);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public GreenHighPowerLaserModeVector() : this(NativeBridge.new_GreenHighPowerLaserModeVector__SWIG_0(), true) {
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
 }

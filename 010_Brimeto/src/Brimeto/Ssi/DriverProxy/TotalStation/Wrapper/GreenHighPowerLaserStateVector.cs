@@ -56,13 +56,13 @@ public class GreenHighPowerLaserStateVector : IDisposable, IEnumerable<GreenHigh
 
   public uint size() {
     uint ret = NativeBridge.GreenHighPowerLaserStateVector_size(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public GreenHighPowerLaserStateProxy getitem(int index) {
     int ret = NativeBridge.GreenHighPowerLaserStateVector_getitem(swigCPtr, index);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return (GreenHighPowerLaserStateProxy)ret;
   }
 
@@ -170,7 +170,7 @@ public class GreenHighPowerLaserStateVector : IDisposable, IEnumerable<GreenHigh
   /// Creates a new empty native vector that this wrapper owns and deletes on Dispose.
   /// </summary>
   public GreenHighPowerLaserStateVector() : this(NativeBridge.new_GreenHighPowerLaserStateVector(), true) {
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
 }

@@ -56,13 +56,13 @@ public class IAngleAccuracyObservationProxy : ITSObservationProxy {
 
   public virtual double getHorizontalAngleAccuracy() {
     double ret = NativeBridge.IAngleAccuracyObservationProxy_getHorizontalAngleAccuracy(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public virtual double getVerticalAngleAccuracy() {
     double ret = NativeBridge.IAngleAccuracyObservationProxy_getVerticalAngleAccuracy(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

@@ -55,7 +55,7 @@ public class IAngleObservationProxy : ITSObservationProxy {
     // Passing false means the returned angles wrapper never frees its native object; the native
     // side controls its lifetime.
     Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy ret = new Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy(NativeBridge.IAngleObservationProxy_getAngles(swigCPtr), false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

@@ -56,13 +56,13 @@ public class IAnglePrecisionObservationProxy : ITSObservationProxy {
 
   public virtual double getHorizontalAnglePrecision() {
     double ret = NativeBridge.IAnglePrecisionObservationProxy_getHorizontalAnglePrecision(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public virtual double getVerticalAnglePrecision() {
     double ret = NativeBridge.IAnglePrecisionObservationProxy_getVerticalAnglePrecision(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

@@ -56,7 +56,7 @@ public class IAutolockAutomaticCalibrationProxy : global::Brimeto.Ssi.DriverProx
   public static IAutolockAutomaticCalibrationProxy getAutolockAutomaticCalibration(global::Brimeto.Ssi.DriverProxy.Common.Wrapper.ICalibrationContainerProxy iObj) {
     IntPtr cPtr = NativeBridge.IAutolockAutomaticCalibrationProxy_getAutolockAutomaticCalibration(global::Brimeto.Ssi.DriverProxy.Common.Wrapper.ICalibrationContainerProxy.getCPtr(iObj));
     IAutolockAutomaticCalibrationProxy ret = (cPtr == IntPtr.Zero) ? null : new IAutolockAutomaticCalibrationProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

@@ -64,25 +64,25 @@ public class IBrimetoMultiTrackTargetProxy : IPrismIdTargetProxy {
     int ret = NativeBridge.IBrimetoMultiTrackTargetProxy_getCheckIdMode(swigCPtr);
     // The native call reports failure through the dispatcher; the result is discarded and the
     // pending exception is rethrown here.
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return (BrimetoMultiTrackCheckIdModeProxy)ret;
   }
 
   public virtual void setCheckIdMode(BrimetoMultiTrackCheckIdModeProxy idMode) {
     NativeBridge.IBrimetoMultiTrackTargetProxy_setCheckIdMode(swigCPtr, (int)idMode);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public virtual BrimetoMultiTrackCheckIdModeVector listSupportedCheckIdModes() {
     // The returned vector owns its native memory and frees it on its own disposal.
     BrimetoMultiTrackCheckIdModeVector ret = new BrimetoMultiTrackCheckIdModeVector(NativeBridge.IBrimetoMultiTrackTargetProxy_listSupportedCheckIdModes(swigCPtr), true);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public virtual bool isCheckIdModeSupported(BrimetoMultiTrackCheckIdModeProxy checkIdMode) {
     bool ret = NativeBridge.IBrimetoMultiTrackTargetProxy_isCheckIdModeSupported(swigCPtr, (int)checkIdMode);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

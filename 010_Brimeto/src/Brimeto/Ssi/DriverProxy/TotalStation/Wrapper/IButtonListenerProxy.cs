@@ -51,17 +51,17 @@ public class IButtonListenerProxy : IDisposable {
 
   virtual public void onButtonDown(ButtonTypeProxy type) {
     NativeBridge.IButtonListenerProxy_onButtonDown(swigCPtr, (int)type);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   virtual public void onButtonLongPressed(ButtonTypeProxy type) {
     NativeBridge.IButtonListenerProxy_onButtonLongPressed(swigCPtr, (int)type);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   virtual public void onButtonUp(ButtonTypeProxy type) {
     NativeBridge.IButtonListenerProxy_onButtonUp(swigCPtr, (int)type);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   /// <summary>
@@ -69,7 +69,7 @@ public class IButtonListenerProxy : IDisposable {
   /// since the caches are keyed by it.
   /// </summary>
   public IButtonListenerProxy() : this(NativeBridge.new_IButtonListenerProxy(), true) {
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     SwigDirectorConnect();
   }
 

@@ -65,7 +65,7 @@ public class ICollimationErrorCalibrationProxy : Brimeto.Ssi.DriverProxy.Common.
     // The proxy is created with ownership false, so disposing it never deletes the native object,
     // which stays owned elsewhere.
     ICollimationErrorCalibrationProxy ret = (cPtr == IntPtr.Zero) ? null : new ICollimationErrorCalibrationProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

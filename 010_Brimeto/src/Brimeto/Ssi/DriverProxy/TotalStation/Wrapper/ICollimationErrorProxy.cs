@@ -62,7 +62,7 @@ public class ICollimationErrorProxy : IInstrumentErrorProxy {
   /// </summary>
   public virtual double getHorizontalAngle() {
     double ret = NativeBridge.ICollimationErrorProxy_getHorizontalAngle(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -71,7 +71,7 @@ public class ICollimationErrorProxy : IInstrumentErrorProxy {
   /// </summary>
   public virtual double getVerticalAngle() {
     double ret = NativeBridge.ICollimationErrorProxy_getVerticalAngle(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

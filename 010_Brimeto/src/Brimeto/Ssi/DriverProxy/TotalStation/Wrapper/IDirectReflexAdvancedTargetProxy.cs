@@ -58,7 +58,7 @@ public class IDirectReflexAdvancedTargetProxy : IDirectReflexTargetProxy {
 
   public virtual bool isUsingWeakSignal() {
     bool ret = NativeBridge.IDirectReflexAdvancedTargetProxy_isUsingWeakSignal(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -67,7 +67,7 @@ public class IDirectReflexAdvancedTargetProxy : IDirectReflexTargetProxy {
   /// </summary>
   public virtual void useWeakSignal(bool weakSignal) {
     NativeBridge.IDirectReflexAdvancedTargetProxy_useWeakSignal(swigCPtr, weakSignal);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   /// <summary>
@@ -76,13 +76,13 @@ public class IDirectReflexAdvancedTargetProxy : IDirectReflexTargetProxy {
   /// </summary>
   public virtual double getDRSearchRangeMinLimit() {
     double ret = NativeBridge.IDirectReflexAdvancedTargetProxy_getDRSearchRangeMinLimit(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public virtual double getDRSearchRangeMaxLimit() {
     double ret = NativeBridge.IDirectReflexAdvancedTargetProxy_getDRSearchRangeMaxLimit(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -92,7 +92,7 @@ public class IDirectReflexAdvancedTargetProxy : IDirectReflexTargetProxy {
   /// </summary>
   public virtual double getDRSearchRangeMin() {
     double ret = NativeBridge.IDirectReflexAdvancedTargetProxy_getDRSearchRangeMin(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -102,12 +102,12 @@ public class IDirectReflexAdvancedTargetProxy : IDirectReflexTargetProxy {
   /// </summary>
   public virtual void setDRSearchRangeMin(double rangeMin) {
     NativeBridge.IDirectReflexAdvancedTargetProxy_setDRSearchRangeMin(swigCPtr, rangeMin);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public virtual double getDRSearchRangeMax() {
     double ret = NativeBridge.IDirectReflexAdvancedTargetProxy_getDRSearchRangeMax(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -116,7 +116,7 @@ public class IDirectReflexAdvancedTargetProxy : IDirectReflexTargetProxy {
   /// </summary>
   public virtual void setDRSearchRangeMax(double rangeMax) {
     NativeBridge.IDirectReflexAdvancedTargetProxy_setDRSearchRangeMax(swigCPtr, rangeMax);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
 }

@@ -60,7 +60,7 @@ public class IDirectReflexHighPowerLaserTargetProxy : IDirectReflexTargetProxy {
   /// </summary>
   public virtual double getLaserOffset() {
     double ret = NativeBridge.IDirectReflexHighPowerLaserTargetProxy_getLaserOffset(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

@@ -66,12 +66,12 @@ public class IDirectReflexTargetProxy : ITargetProxy {
   /// </summary>
   public virtual void setLaserPointerActive(bool activeState) {
     NativeBridge.IDirectReflexTargetProxy_setLaserPointerActive(swigCPtr, activeState);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public virtual bool getLaserPointerActive() {
     bool ret = NativeBridge.IDirectReflexTargetProxy_getLaserPointerActive(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

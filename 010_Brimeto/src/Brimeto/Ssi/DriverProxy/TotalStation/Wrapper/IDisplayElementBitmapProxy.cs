@@ -58,13 +58,13 @@ public class IDisplayElementBitmapProxy : IDisplayElementProxy {
 
   public virtual int getMaxBitmapWidth() {
     int ret = NativeBridge.IDisplayElementBitmapProxy_getMaxBitmapWidth(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public virtual int getMaxBitmapHeight() {
     int ret = NativeBridge.IDisplayElementBitmapProxy_getMaxBitmapHeight(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -74,7 +74,7 @@ public class IDisplayElementBitmapProxy : IDisplayElementProxy {
   /// </summary>
   public virtual int getStreamLength() {
     int ret = NativeBridge.IDisplayElementBitmapProxy_getStreamLength(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -90,7 +90,7 @@ public class IDisplayElementBitmapProxy : IDisplayElementProxy {
     finally {
       pinned.Free();
     }
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   /// <summary>
@@ -99,7 +99,7 @@ public class IDisplayElementBitmapProxy : IDisplayElementProxy {
   /// </summary>
   public virtual PointProxy getStartPoint() {
     PointProxy ret = new PointProxy(NativeBridge.IDisplayElementBitmapProxy_getStartPoint(swigCPtr), true);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -108,7 +108,7 @@ public class IDisplayElementBitmapProxy : IDisplayElementProxy {
   /// </summary>
   public virtual void setStartPoint(PointProxy point) {
     NativeBridge.IDisplayElementBitmapProxy_setStartPoint(swigCPtr, PointProxy.GetHandle(point));
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
 }

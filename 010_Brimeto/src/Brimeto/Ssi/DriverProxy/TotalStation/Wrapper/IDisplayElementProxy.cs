@@ -62,7 +62,7 @@ public class IDisplayElementProxy : IDisposable {
   /// </summary>
   public virtual RectangleProxy getBounds() {
     RectangleProxy ret = new RectangleProxy(NativeBridge.IDisplayElementProxy_getBounds(swigCPtr), true);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -72,7 +72,7 @@ public class IDisplayElementProxy : IDisposable {
   /// </summary>
   public virtual DisplayElementTypeProxy getDisplayElementType() {
     int ret = NativeBridge.IDisplayElementProxy_getDisplayElementType(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return (DisplayElementTypeProxy)ret;
   }
 
@@ -85,7 +85,7 @@ public class IDisplayElementProxy : IDisposable {
     // The proxy is created as non-owning, so disposing it never deletes the element that iObj
     // still refers to.
     IDisplayElementTextProxy ret = (cPtr == IntPtr.Zero) ? null : new IDisplayElementTextProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -96,7 +96,7 @@ public class IDisplayElementProxy : IDisposable {
     IntPtr cPtr = NativeBridge.IDisplayElementProxy_getDisplayElementBitmap(IDisplayElementProxy.GetHandleRef(iObj));
     // The proxy is non-owning, so the native bitmap stays alive as long as iObj owns it.
     IDisplayElementBitmapProxy ret = (cPtr == IntPtr.Zero) ? null : new IDisplayElementBitmapProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

@@ -61,18 +61,18 @@ public class IDisplayElementTextProxy : IDisplayElementProxy {
   /// </summary>
   public virtual PointProxy getStartPoint() {
     PointProxy ret = new PointProxy(NativeBridge.IDisplayElementTextProxy_getStartPoint(swigCPtr), true);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public virtual void setStartPoint(PointProxy point) {
     NativeBridge.IDisplayElementTextProxy_setStartPoint(swigCPtr, PointProxy.GetHandle(point));
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public virtual string getText() {
     string ret = NativeBridge.IDisplayElementTextProxy_getText(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -81,7 +81,7 @@ public class IDisplayElementTextProxy : IDisplayElementProxy {
   /// </summary>
   public virtual void setText(string text) {
     NativeBridge.IDisplayElementTextProxy_setText(swigCPtr, text);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
 }

@@ -61,7 +61,7 @@ public class IDistanceAccuracyObservationProxy : ITSObservationProxy {
   /// </summary>
   public virtual double getSlopeDistanceAccuracy() {
     double ret = NativeBridge.IDistanceAccuracyObservationProxy_getSlopeDistanceAccuracy(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

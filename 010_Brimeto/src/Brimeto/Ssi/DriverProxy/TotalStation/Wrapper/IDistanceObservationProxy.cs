@@ -61,7 +61,7 @@ public class IDistanceObservationProxy : ITSObservationProxy {
   /// </summary>
   public virtual double getSlopeDistance() {
     double ret = NativeBridge.IDistanceObservationProxy_getSlopeDistance(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

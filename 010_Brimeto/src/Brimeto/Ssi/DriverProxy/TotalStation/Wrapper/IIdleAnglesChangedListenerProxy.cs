@@ -95,11 +95,11 @@ public partial class IIdleAnglesChangedListenerProxy : global::System.IDisposabl
     global::App.Calibration.NativeBridge.IdleAnglesChangedListenerProxyOnIdleAnglesChanged(swigCPtr, IdleAnglesChangedEventProxy.GetCPtr(idleAnglesChangedEvent));
     // Whatever the native side left pending is rethrown here as a managed exception, on the
     // calling thread.
-    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
   }
     
   public IIdleAnglesChangedListenerProxy() : this(global::App.Calibration.NativeBridge.NewIdleAnglesChangedListenerProxy(), true) {
-    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
     // Connect only after the pending-exception check, so a failed native construction never
     // registers callbacks.
     SwigDirectorConnect();

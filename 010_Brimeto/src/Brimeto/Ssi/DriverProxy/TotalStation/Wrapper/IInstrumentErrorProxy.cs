@@ -67,42 +67,42 @@ public class IInstrumentErrorProxy : global::System.IDisposable {
     ICollimationErrorProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new ICollimationErrorProxy(cPtr, false);
     // The pending-exception check comes after wrapping, so a native failure surfaces as an
     // exception and the wrapper is dropped.
-    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
   
   public static IGreenHighPowerLaserCollimationErrorProxy getGreenHighPowerLaserCollimationError(IInstrumentErrorProxy iObj) {
     global::System.IntPtr cPtr = global::App.Calibration.NativeBridge.InstrumentErrorProxyGetGreenHighPowerLaserCollimationError(IInstrumentErrorProxy.GetCPtr(iObj));
     IGreenHighPowerLaserCollimationErrorProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new IGreenHighPowerLaserCollimationErrorProxy(cPtr, false);
-    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
   
   public static IOpticalCollimationErrorProxy getOpticalCollimationError(IInstrumentErrorProxy iObj) {
     global::System.IntPtr cPtr = global::App.Calibration.NativeBridge.InstrumentErrorProxyGetOpticalCollimationError(IInstrumentErrorProxy.GetCPtr(iObj));
     IOpticalCollimationErrorProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new IOpticalCollimationErrorProxy(cPtr, false);
-    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
   
   public static ITiltOffsetProxy getTiltOffset(IInstrumentErrorProxy iObj) {
     global::System.IntPtr cPtr = global::App.Calibration.NativeBridge.InstrumentErrorProxyGetTiltOffset(IInstrumentErrorProxy.GetCPtr(iObj));
     ITiltOffsetProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new ITiltOffsetProxy(cPtr, false);
-    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
   
   public static ITrackerCollimationErrorProxy getTrackerCollimationError(IInstrumentErrorProxy iObj) {
     global::System.IntPtr cPtr = global::App.Calibration.NativeBridge.InstrumentErrorProxyGetTrackerCollimationError(IInstrumentErrorProxy.GetCPtr(iObj));
     ITrackerCollimationErrorProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new ITrackerCollimationErrorProxy(cPtr, false);
-    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
   
   public static ITrunnionAxisErrorProxy getTrunnionAxisError(IInstrumentErrorProxy iObj) {
     global::System.IntPtr cPtr = global::App.Calibration.NativeBridge.InstrumentErrorProxyGetTrunnionAxisError(IInstrumentErrorProxy.GetCPtr(iObj));
     ITrunnionAxisErrorProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new ITrunnionAxisErrorProxy(cPtr, false);
-    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
   
@@ -111,7 +111,7 @@ public class IInstrumentErrorProxy : global::System.IDisposable {
   /// here.
   /// </summary>
   public IInstrumentErrorProxy() : this(global::App.Calibration.NativeBridge.NewInstrumentErrorProxy(), true) {
-    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 }
 

@@ -72,7 +72,7 @@ public class IJoystickTurnPresetDirectionProxy : IJoystickTurnProxy {
     // Casts the native int directly to the enum; a value with no defined member still passes
     // through unchecked.
     DirectionPresetProxy ret = (DirectionPresetProxy)global::App.Calibration.NativeBridge.JoystickTurnPresetDirectionProxyGetDirectionPreset(swigCPtr);
-    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -88,7 +88,7 @@ public class IJoystickTurnPresetDirectionProxy : IJoystickTurnProxy {
   public virtual void setDirectionPreset(DirectionPresetProxy directionPreset) {
     // The enum is passed as its underlying int value.
     global::App.Calibration.NativeBridge.JoystickTurnPresetDirectionProxySetDirectionPreset(swigCPtr, (int)directionPreset);
-    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
 /// <summary>
@@ -100,7 +100,7 @@ public class IJoystickTurnPresetDirectionProxy : IJoystickTurnProxy {
 
   public virtual double getSpeed() {
     double ret = global::App.Calibration.NativeBridge.JoystickTurnPresetDirectionProxyGetSpeed(swigCPtr);
-    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -116,7 +116,7 @@ public class IJoystickTurnPresetDirectionProxy : IJoystickTurnProxy {
     // The value is passed as given. Any range rule, such as positive and at most
     // getMaximumSpeed(), is enforced on the native side and reported through the exception check.
     global::App.Calibration.NativeBridge.JoystickTurnPresetDirectionProxySetSpeed(swigCPtr, speed);
-    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
 /// <summary>
@@ -129,7 +129,7 @@ public class IJoystickTurnPresetDirectionProxy : IJoystickTurnProxy {
   public virtual double getMaximumSpeed() {
     // Read this before setSpeed to stay within the limit that setSpeed documents.
     double ret = global::App.Calibration.NativeBridge.JoystickTurnPresetDirectionProxyGetMaximumSpeed(swigCPtr);
-    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (global::App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) throw global::App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

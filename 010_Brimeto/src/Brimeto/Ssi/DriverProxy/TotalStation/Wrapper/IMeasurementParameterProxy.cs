@@ -59,7 +59,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
 	
 	  public virtual MeasurementParameterTypeProxy getMeasurementParameterType() {
 	    int ret = NativeBridge.IMeasurementParameterProxy_getMeasurementParameterType(swigCPtr);
-	    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	    return (MeasurementParameterTypeProxy)ret;
 	  }
 	
@@ -68,14 +68,14 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
 	    // The view is created with ownership false, so disposing it never deletes native memory. A
 	    // zero pointer gives null.
 	    IMeasurementParameterDistancePrecisionProxy ret = (cPtr == IntPtr.Zero) ? null : new IMeasurementParameterDistancePrecisionProxy(cPtr, false);
-	    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	    return ret;
 	  }
 	
 	  public static IMeasurementParameterModeProxy getMeasurementParameterMode(IMeasurementParameterProxy iObj) {
 	    IntPtr cPtr = NativeBridge.IMeasurementParameterProxy_getMeasurementParameterMode(IMeasurementParameterProxy.GetCPtr(iObj));
 	    IMeasurementParameterModeProxy ret = (cPtr == IntPtr.Zero) ? null : new IMeasurementParameterModeProxy(cPtr, false);
-	    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	    return ret;
 	  }
 	

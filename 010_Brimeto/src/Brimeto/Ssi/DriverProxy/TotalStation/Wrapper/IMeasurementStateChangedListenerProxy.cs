@@ -57,7 +57,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
 	
 	  public virtual void measurementStateChanged(MeasurementStateChangedEventProxy arg0) {
 	    NativeBridge.IMeasurementStateChangedListenerProxy_measurementStateChanged(swigCPtr, MeasurementStateChangedEventProxy.GetHandle(arg0));
-	    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	  }
 	
 	  public delegate void SwigDelegateIMeasurementStateChangedListenerProxy_0(IntPtr jarg1, IntPtr jarg2);
@@ -69,7 +69,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
 	  private static SwigDelegateIMeasurementStateChangedListenerProxy_0 mySwigDelegate0 = new SwigDelegateIMeasurementStateChangedListenerProxy_0(SwigDirectorMethodIMeasurementStateChangedListenerProxy_0);
 	
 	  public IMeasurementStateChangedListenerProxy() : this(NativeBridge.new_IMeasurementStateChangedListenerProxy(), true) {
-	    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	    SwigDirectorConnect();
 	  }
 	

@@ -61,13 +61,13 @@ public class IPrism360DegreeTargetProxy : IPrismWithSizeTargetProxy {
   /// </summary>
   public virtual Prism360DegreeTargetLockModeProxy getTargetLockMode() {
     int ret = NativeBridge.IPrism360DegreeTargetProxy_getTargetLockMode(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return (Prism360DegreeTargetLockModeProxy)ret;
   }
 
   public virtual void setTargetLockMode(Prism360DegreeTargetLockModeProxy targetlockMode) {
     NativeBridge.IPrism360DegreeTargetProxy_setTargetLockMode(swigCPtr, (int)targetlockMode);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   /// <summary>
@@ -76,7 +76,7 @@ public class IPrism360DegreeTargetProxy : IPrismWithSizeTargetProxy {
   /// </summary>
   public virtual Prism360DegreeTargetLockModeVector listSupportedTargetLockModes() {
     Prism360DegreeTargetLockModeVector ret = new Prism360DegreeTargetLockModeVector(NativeBridge.IPrism360DegreeTargetProxy_listSupportedTargetLockModes(swigCPtr), true);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -86,7 +86,7 @@ public class IPrism360DegreeTargetProxy : IPrismWithSizeTargetProxy {
   /// </summary>
   public virtual bool isTargetLockModeSupported(Prism360DegreeTargetLockModeProxy targetLockMode) {
     bool ret = NativeBridge.IPrism360DegreeTargetProxy_isTargetLockModeSupported(swigCPtr, (int)targetLockMode);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

@@ -69,11 +69,11 @@ public class ISearchObservationsListenerProxy : IDisposable {
   private static SwigDelegateISearchObservationsListenerProxy_0 swigDelegate0 = new SwigDelegateISearchObservationsListenerProxy_0(SwigDirectorObservationSearch);
   public virtual void observationSearch(SearchObservationsEventProxy arg0) {
     NativeBridge.ISearchObservationsListenerProxy_observationSearch(swigCPtr, SearchObservationsEventProxy.GetHandleRef(arg0));
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public ISearchObservationsListenerProxy() : this(NativeBridge.new_ISearchObservationsListenerProxy(), true) {
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     // Connects only after the native object exists, so the handle used as the table key is final.
     SwigDirectorConnect();
   }

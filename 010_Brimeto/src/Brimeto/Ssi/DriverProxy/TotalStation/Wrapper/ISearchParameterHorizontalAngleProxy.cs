@@ -66,13 +66,13 @@ public class ISearchParameterHorizontalAngleProxy : ISearchParameterProxy {
 
   public virtual double getHorizontalAngle() {
     double ret = NativeBridge.ISearchParameterHorizontalAngleProxy_getHorizontalAngle(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public virtual void setHorizontalAngle(double horizontalAngle) {
     NativeBridge.ISearchParameterHorizontalAngleProxy_setHorizontalAngle(swigCPtr, horizontalAngle);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   /// <summary>
@@ -81,13 +81,13 @@ public class ISearchParameterHorizontalAngleProxy : ISearchParameterProxy {
   /// </summary>
   public virtual double getHorizontalAngleMinimum() {
     double ret = NativeBridge.ISearchParameterHorizontalAngleProxy_getHorizontalAngleMinimum(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public virtual double getHorizontalAngleMaximum() {
     double ret = NativeBridge.ISearchParameterHorizontalAngleProxy_getHorizontalAngleMaximum(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

@@ -62,13 +62,13 @@ public class ISearchParameterModeProxy : ISearchParameterProxy {
 
   public virtual SearchModeProxy getSearchMode() {
     int ret = NativeBridge.ISearchParameterModeProxy_getSearchMode(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return (SearchModeProxy)ret;
   }
 
   public virtual void setSearchMode(SearchModeProxy searchMode) {
     NativeBridge.ISearchParameterModeProxy_setSearchMode(swigCPtr, (int)searchMode);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
 }

@@ -68,7 +68,7 @@ public class ISearchParameterProxy : IDisposable {
 
   public virtual SearchParameterTypeProxy getSearchParameterType() {
     int ret = NativeBridge.ISearchParameterProxy_getSearchParameterType(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return (SearchParameterTypeProxy)ret;
   }
 
@@ -79,28 +79,28 @@ public class ISearchParameterProxy : IDisposable {
   public static ISearchParameterRelativeAnglesProxy getSearchParameterRelativeAngles(ISearchParameterProxy iObj) {
     IntPtr cPtr = NativeBridge.ISearchParameterProxy_getSearchParameterRelativeAngles(ISearchParameterProxy.ToHandleRef(iObj));
     ISearchParameterRelativeAnglesProxy ret = (cPtr == IntPtr.Zero) ? null : new ISearchParameterRelativeAnglesProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public static ISearchParameterAbsoluteAnglesProxy getSearchParameterAbsoluteAngles(ISearchParameterProxy iObj) {
     IntPtr cPtr = NativeBridge.ISearchParameterProxy_getSearchParameterAbsoluteAngles(ISearchParameterProxy.ToHandleRef(iObj));
     ISearchParameterAbsoluteAnglesProxy ret = (cPtr == IntPtr.Zero) ? null : new ISearchParameterAbsoluteAnglesProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public static ISearchParameterHorizontalAngleProxy getSearchParameterHorizontalAngle(ISearchParameterProxy iObj) {
     IntPtr cPtr = NativeBridge.ISearchParameterProxy_getSearchParameterHorizontalAngle(ISearchParameterProxy.ToHandleRef(iObj));
     ISearchParameterHorizontalAngleProxy ret = (cPtr == IntPtr.Zero) ? null : new ISearchParameterHorizontalAngleProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public static ISearchParameterTargetModeProxy getSearchParameterTargetMode(ISearchParameterProxy iObj) {
     IntPtr cPtr = NativeBridge.ISearchParameterProxy_getSearchParameterTargetMode(ISearchParameterProxy.ToHandleRef(iObj));
     ISearchParameterTargetModeProxy ret = (cPtr == IntPtr.Zero) ? null : new ISearchParameterTargetModeProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -111,14 +111,14 @@ public class ISearchParameterProxy : IDisposable {
   public static ISearchParameterModeProxy getSearchParameterMode(ISearchParameterProxy iObj) {
     IntPtr cPtr = NativeBridge.ISearchParameterProxy_getSearchParameterMode(ISearchParameterProxy.ToHandleRef(iObj));
     ISearchParameterModeProxy ret = (cPtr == IntPtr.Zero) ? null : new ISearchParameterModeProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public static ISearchParameterViewProxy getSearchParameterView(ISearchParameterProxy iObj) {
     IntPtr cPtr = NativeBridge.ISearchParameterProxy_getSearchParameterView(ISearchParameterProxy.ToHandleRef(iObj));
     ISearchParameterViewProxy ret = (cPtr == IntPtr.Zero) ? null : new ISearchParameterViewProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

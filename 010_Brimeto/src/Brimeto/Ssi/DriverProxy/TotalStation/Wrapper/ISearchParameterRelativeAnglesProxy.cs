@@ -63,7 +63,7 @@ public class ISearchParameterRelativeAnglesProxy : ISearchParameterProxy {
   /// </summary>
   public virtual double getHorizontalAngle() {
     double ret = NativeBridge.ISearchParameterRelativeAnglesProxy_getHorizontalAngle(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -73,18 +73,18 @@ public class ISearchParameterRelativeAnglesProxy : ISearchParameterProxy {
   /// </summary>
   public virtual void setHorizontalAngle(double horizontalAngle) {
     NativeBridge.ISearchParameterRelativeAnglesProxy_setHorizontalAngle(swigCPtr, horizontalAngle);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public virtual double getVerticalAngle() {
     double ret = NativeBridge.ISearchParameterRelativeAnglesProxy_getVerticalAngle(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public virtual void setVerticalAngle(double verticalAngle) {
     NativeBridge.ISearchParameterRelativeAnglesProxy_setVerticalAngle(swigCPtr, verticalAngle);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   /// <summary>
@@ -92,25 +92,25 @@ public class ISearchParameterRelativeAnglesProxy : ISearchParameterProxy {
   /// </summary>
   public virtual double getVerticalAngleMinimum() {
     double ret = NativeBridge.ISearchParameterRelativeAnglesProxy_getVerticalAngleMinimum(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public virtual double getVerticalAngleMaximum() {
     double ret = NativeBridge.ISearchParameterRelativeAnglesProxy_getVerticalAngleMaximum(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public virtual double getHorizontalAngleMinimum() {
     double ret = NativeBridge.ISearchParameterRelativeAnglesProxy_getHorizontalAngleMinimum(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public virtual double getHorizontalAngleMaximum() {
     double ret = NativeBridge.ISearchParameterRelativeAnglesProxy_getHorizontalAngleMaximum(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

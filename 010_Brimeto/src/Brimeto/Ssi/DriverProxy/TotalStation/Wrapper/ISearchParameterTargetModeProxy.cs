@@ -56,7 +56,7 @@ public class ISearchParameterTargetModeProxy : ISearchParameterProxy {
 
   public virtual TargetModeProxy getTargetMode() {
     int ret = NativeBridge.ISearchParameterTargetModeProxy_getTargetMode(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return (TargetModeProxy)ret;
   }
 
@@ -66,7 +66,7 @@ public class ISearchParameterTargetModeProxy : ISearchParameterProxy {
   /// </summary>
   public virtual void setTargetMode(TargetModeProxy targetMode) {
     NativeBridge.ISearchParameterTargetModeProxy_setTargetMode(swigCPtr, (int)targetMode);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
 }

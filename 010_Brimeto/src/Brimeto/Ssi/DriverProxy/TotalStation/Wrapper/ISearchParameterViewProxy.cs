@@ -55,7 +55,7 @@ public class ISearchParameterViewProxy : ISearchParameterProxy {
 
   public virtual SearchViewProxy getSearchView() {
     int ret = NativeBridge.ISearchParameterViewProxy_getSearchView(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return (SearchViewProxy)ret;
   }
 
@@ -64,7 +64,7 @@ public class ISearchParameterViewProxy : ISearchParameterProxy {
   /// </summary>
   public virtual void setSearchView(SearchViewProxy searchView) {
     NativeBridge.ISearchParameterViewProxy_setSearchView(swigCPtr, (int)searchView);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
 }

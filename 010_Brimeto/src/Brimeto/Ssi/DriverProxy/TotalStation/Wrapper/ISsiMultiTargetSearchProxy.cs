@@ -78,32 +78,32 @@ public class ISsiMultiTargetSearchProxy : Brimeto.Ssi.DriverProxy.Common.Wrapper
 
   public virtual void addSearchStateChangedListener(ISearchStateChangedListenerProxy listener) {
     NativeBridge.ISsiMultiTargetSearchProxy_addSearchStateChangedListener(swigCPtr, ISearchStateChangedListenerProxy.GetCPtr(listener));
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public virtual void removeSearchStateChangedListener(ISearchStateChangedListenerProxy listener) {
     NativeBridge.ISsiMultiTargetSearchProxy_removeSearchStateChangedListener(swigCPtr, ISearchStateChangedListenerProxy.GetCPtr(listener));
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public virtual void addSearchObservationsListener(ISearchObservationsListenerProxy listener) {
     NativeBridge.ISsiMultiTargetSearchProxy_addSearchObservationsListener(swigCPtr, ISearchObservationsListenerProxy.GetHandleRef(listener));
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public virtual void removeSearchObservationsListener(ISearchObservationsListenerProxy listener) {
     NativeBridge.ISsiMultiTargetSearchProxy_removeSearchObservationsListener(swigCPtr, ISearchObservationsListenerProxy.GetHandleRef(listener));
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public virtual void addSearchProgressListener(ISearchProgressListenerProxy listener) {
     NativeBridge.ISsiMultiTargetSearchProxy_addSearchProgressListener(swigCPtr, ISearchProgressListenerProxy.GetCPtr(listener));
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public virtual void removeSearchProgressListener(ISearchProgressListenerProxy listener) {
     NativeBridge.ISsiMultiTargetSearchProxy_removeSearchProgressListener(swigCPtr, ISearchProgressListenerProxy.GetCPtr(listener));
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   /// <summary>
@@ -112,7 +112,7 @@ public class ISsiMultiTargetSearchProxy : Brimeto.Ssi.DriverProxy.Common.Wrapper
   /// </summary>
   public virtual SearchStateProxy getSearchState() {
     SearchStateProxy ret = (SearchStateProxy)NativeBridge.ISsiMultiTargetSearchProxy_getSearchState(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -120,13 +120,13 @@ public class ISsiMultiTargetSearchProxy : Brimeto.Ssi.DriverProxy.Common.Wrapper
     // The vector is created with ownership true, so disposing it frees the native copy of the
     // list.
     SearchParameterTypeVector ret = new SearchParameterTypeVector(NativeBridge.ISsiMultiTargetSearchProxy_listSupportedSearchParameterTypes(swigCPtr), true);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public virtual bool isSearchParameterSupported(SearchParameterTypeProxy type) {
     bool ret = NativeBridge.ISsiMultiTargetSearchProxy_isSearchParameterSupported(swigCPtr, (int)type);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -137,18 +137,18 @@ public class ISsiMultiTargetSearchProxy : Brimeto.Ssi.DriverProxy.Common.Wrapper
   public virtual ISearchParameterProxy createParameter(SearchParameterTypeProxy parameterType) {
     IntPtr cPtr = NativeBridge.ISsiMultiTargetSearchProxy_createParameter(swigCPtr, (int)parameterType);
     ISearchParameterProxy ret = (cPtr == IntPtr.Zero) ? null : new ISearchParameterProxy(cPtr, true);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public virtual void search(SearchParameterVector parameter) {
     NativeBridge.ISsiMultiTargetSearchProxy_search(swigCPtr, SearchParameterVector.GetHandleRef(parameter));
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public virtual void cancelSearch() {
     NativeBridge.ISsiMultiTargetSearchProxy_cancelSearch(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   /// <summary>
@@ -159,7 +159,7 @@ public class ISsiMultiTargetSearchProxy : Brimeto.Ssi.DriverProxy.Common.Wrapper
   public static ISsiMultiTargetSearchProxy getSsiMultiTargetSearch(Brimeto.Ssi.DriverProxy.Common.Wrapper.ISsiInterfaceProxy iObj) {
     IntPtr cPtr = NativeBridge.ISsiMultiTargetSearchProxy_getSsiMultiTargetSearch(Brimeto.Ssi.DriverProxy.Common.Wrapper.ISsiInterfaceProxy.getCPtr(iObj));
     ISsiMultiTargetSearchProxy ret = (cPtr == IntPtr.Zero) ? null : new ISsiMultiTargetSearchProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

@@ -64,13 +64,13 @@ public class ISsiPpmCorrectionParameterProxy : Brimeto.Ssi.DriverProxy.Common.Wr
 
   public virtual double getCarrierWaveLength() {
     double ret = NativeBridge.ISsiPpmCorrectionParameterProxy_getCarrierWaveLength(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public virtual double getRefractiveIndex() {
     double ret = NativeBridge.ISsiPpmCorrectionParameterProxy_getRefractiveIndex(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -81,7 +81,7 @@ public class ISsiPpmCorrectionParameterProxy : Brimeto.Ssi.DriverProxy.Common.Wr
   public static ISsiPpmCorrectionParameterProxy getSsiPpmCorrectionParameter(Brimeto.Ssi.DriverProxy.Common.Wrapper.ISsiInterfaceProxy iObj) {
     IntPtr cPtr = NativeBridge.ISsiPpmCorrectionParameterProxy_getSsiPpmCorrectionParameter(Brimeto.Ssi.DriverProxy.Common.Wrapper.ISsiInterfaceProxy.getCPtr(iObj));
     ISsiPpmCorrectionParameterProxy ret = (cPtr == IntPtr.Zero) ? null : new ISsiPpmCorrectionParameterProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

@@ -58,7 +58,7 @@ public class ISsiPressureProxy : Brimeto.Ssi.DriverProxy.Common.Wrapper.ISsiInte
 
   public virtual double getPressure() {
     double ret = NativeBridge.ISsiPressureProxy_getPressure(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -69,7 +69,7 @@ public class ISsiPressureProxy : Brimeto.Ssi.DriverProxy.Common.Wrapper.ISsiInte
   public static ISsiPressureProxy getSsiPressure(Brimeto.Ssi.DriverProxy.Common.Wrapper.ISsiInterfaceProxy iObj) {
     IntPtr cPtr = NativeBridge.ISsiPressureProxy_getSsiPressure(Brimeto.Ssi.DriverProxy.Common.Wrapper.ISsiInterfaceProxy.getCPtr(iObj));
     ISsiPressureProxy ret = (cPtr == IntPtr.Zero) ? null : new ISsiPressureProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

@@ -58,7 +58,7 @@ public class ISsiRadioConfigurationTSProxy : Brimeto.Ssi.DriverProxy.Common.Wrap
 
   public virtual RadioModeVector listSupportedRadioModes() {
     RadioModeVector ret = new RadioModeVector(NativeBridge.ISsiRadioConfigurationTSProxy_listSupportedRadioModes(swigCPtr), true);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -67,7 +67,7 @@ public class ISsiRadioConfigurationTSProxy : Brimeto.Ssi.DriverProxy.Common.Wrap
   /// </summary>
   public virtual bool isSupported(RadioModeProxy mode) {
     bool ret = NativeBridge.ISsiRadioConfigurationTSProxy_isSupported(swigCPtr, (int)mode);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -78,7 +78,7 @@ public class ISsiRadioConfigurationTSProxy : Brimeto.Ssi.DriverProxy.Common.Wrap
   public virtual IRadioConfigurationTSProxy createRadioConfiguration(RadioModeProxy mode) {
     IntPtr cPtr = NativeBridge.ISsiRadioConfigurationTSProxy_createRadioConfiguration(swigCPtr, (int)mode);
     IRadioConfigurationTSProxy ret = (cPtr == IntPtr.Zero) ? null : new IRadioConfigurationTSProxy(cPtr, true);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -88,13 +88,13 @@ public class ISsiRadioConfigurationTSProxy : Brimeto.Ssi.DriverProxy.Common.Wrap
   /// </summary>
   public virtual IRadioConfigurationTSProxy getRadioConfiguration() {
     IRadioConfigurationTSProxy ret = new IRadioConfigurationTSProxy(NativeBridge.ISsiRadioConfigurationTSProxy_getRadioConfiguration(swigCPtr), false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public virtual void setRadioConfiguration(IRadioConfigurationTSProxy radioConfiguration) {
     NativeBridge.ISsiRadioConfigurationTSProxy_setRadioConfiguration(swigCPtr, IRadioConfigurationTSProxy.GetHandle(radioConfiguration));
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   /// <summary>
@@ -104,7 +104,7 @@ public class ISsiRadioConfigurationTSProxy : Brimeto.Ssi.DriverProxy.Common.Wrap
   public static ISsiRadioConfigurationTSProxy getSsiRadioConfiguration(Brimeto.Ssi.DriverProxy.Common.Wrapper.ISsiInterfaceProxy iObj) {
     IntPtr cPtr = NativeBridge.ISsiRadioConfigurationTSProxy_getSsiRadioConfiguration(Brimeto.Ssi.DriverProxy.Common.Wrapper.ISsiInterfaceProxy.getCPtr(iObj));
     ISsiRadioConfigurationTSProxy ret = (cPtr == IntPtr.Zero) ? null : new ISsiRadioConfigurationTSProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

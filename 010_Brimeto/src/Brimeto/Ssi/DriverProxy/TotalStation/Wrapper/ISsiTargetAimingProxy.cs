@@ -35,7 +35,7 @@ public class ISsiTargetAimingProxy : global::Brimeto.Ssi.DriverProxy.Common.Wrap
 
   public virtual TargetAimingParameterTypeVector listSupportedParameterTypes() {
     TargetAimingParameterTypeVector ret = new TargetAimingParameterTypeVector(NativeBridge.ISsiTargetAimingProxy_listSupportedParameterTypes(swigCPtr), true);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -45,19 +45,19 @@ public class ISsiTargetAimingProxy : global::Brimeto.Ssi.DriverProxy.Common.Wrap
   public virtual ITargetAimingParameterProxy getTargetAimingParameter(TargetAimingParameterTypeProxy parameterType) {
     IntPtr cPtr = NativeBridge.ISsiTargetAimingProxy_getTargetAimingParameter(swigCPtr, (int)parameterType);
     ITargetAimingParameterProxy ret = (cPtr == IntPtr.Zero) ? null : new ITargetAimingParameterProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public virtual void setTargetAimingParameter(ITargetAimingParameterProxy parameter) {
     NativeBridge.ISsiTargetAimingProxy_setTargetAimingParameter(swigCPtr, ITargetAimingParameterProxy.GetHandle(parameter));
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public static ISsiTargetAimingProxy getTargetAiming(global::Brimeto.Ssi.DriverProxy.Common.Wrapper.ISsiInterfaceProxy iObj) {
     IntPtr cPtr = NativeBridge.ISsiTargetAimingProxy_getTargetAiming(global::Brimeto.Ssi.DriverProxy.Common.Wrapper.ISsiInterfaceProxy.getCPtr(iObj));
     ISsiTargetAimingProxy ret = (cPtr == IntPtr.Zero) ? null : new ISsiTargetAimingProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

@@ -70,24 +70,24 @@ public class ISsiTargetsProxy : global::Brimeto.Ssi.DriverProxy.Common.Wrapper.I
 
   public virtual void addTargetChangedListener(ITargetChangedListenerProxy listener) {
     NativeBridge.ISsiTargetsProxy_addTargetChangedListener(swigCPtr, ITargetChangedListenerProxy.GetHandle(listener));
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public virtual void removeTargetChangedListener(ITargetChangedListenerProxy listener) {
     NativeBridge.ISsiTargetsProxy_removeTargetChangedListener(swigCPtr, ITargetChangedListenerProxy.GetHandle(listener));
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public virtual TargetTypeVector listSupportedTargetTypes() {
     // The vector is created as owner, so the native list is freed when the vector is disposed.
     TargetTypeVector ret = new TargetTypeVector(NativeBridge.ISsiTargetsProxy_listSupportedTargetTypes(swigCPtr), true);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public virtual bool isTargetSupported(TargetTypeProxy targetType) {
     bool ret = NativeBridge.ISsiTargetsProxy_isTargetSupported(swigCPtr, (int)targetType);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -96,7 +96,7 @@ public class ISsiTargetsProxy : global::Brimeto.Ssi.DriverProxy.Common.Wrapper.I
     // yields null.
     IntPtr cPtr = NativeBridge.ISsiTargetsProxy_createTarget(swigCPtr, (int)targetType);
     ITargetProxy ret = (cPtr == IntPtr.Zero) ? null : new ITargetProxy(cPtr, true);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -104,13 +104,13 @@ public class ISsiTargetsProxy : global::Brimeto.Ssi.DriverProxy.Common.Wrapper.I
     // The current target is wrapped as non-owning, because the driver keeps it. It is never null
     // here, even for a zero pointer.
     ITargetProxy ret = new ITargetProxy(NativeBridge.ISsiTargetsProxy_getCurrentTarget(swigCPtr), false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public virtual void setTarget(ITargetProxy target) {
     NativeBridge.ISsiTargetsProxy_setTarget(swigCPtr, ITargetProxy.GetHandleRef(target));
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public static ISsiTargetsProxy getSsiTargets(global::Brimeto.Ssi.DriverProxy.Common.Wrapper.ISsiInterfaceProxy iObj) {
@@ -118,7 +118,7 @@ public class ISsiTargetsProxy : global::Brimeto.Ssi.DriverProxy.Common.Wrapper.I
     // This is a non-owning view of the same driver object. It is null when the native side returns
     // zero.
     ISsiTargetsProxy ret = (cPtr == IntPtr.Zero) ? null : new ISsiTargetsProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

@@ -59,7 +59,7 @@ public class ISsiTemperatureProxy : global::Brimeto.Ssi.DriverProxy.Common.Wrapp
 
   public virtual double getTemperature() {
     double ret = NativeBridge.ISsiTemperatureProxy_getTemperature(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -68,7 +68,7 @@ public class ISsiTemperatureProxy : global::Brimeto.Ssi.DriverProxy.Common.Wrapp
     // The wrapper does not own the pointer, so disposing it leaves the driver object alive. The
     // result is null when the interface is unavailable.
     ISsiTemperatureProxy ret = (cPtr == IntPtr.Zero) ? null : new ISsiTemperatureProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

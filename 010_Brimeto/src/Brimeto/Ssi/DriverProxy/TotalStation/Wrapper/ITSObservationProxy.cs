@@ -63,7 +63,7 @@ public class ITSObservationProxy : IDisposable {
 
   public virtual TSObservationTypeProxy getObservationType() {
     int ret = NativeBridge.ITSObservationProxy_getObservationType(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return (TSObservationTypeProxy)ret;
   }
 
@@ -72,7 +72,7 @@ public class ITSObservationProxy : IDisposable {
   /// </summary>
   public virtual ITSObservationProxy clone() {
     ITSObservationProxy ret = new ITSObservationProxy(NativeBridge.ITSObservationProxy_clone(swigCPtr), true);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -84,49 +84,49 @@ public class ITSObservationProxy : IDisposable {
     // A null iObj yields a zero handle that is still handed to the native side.
     IntPtr cPtr = NativeBridge.ITSObservationProxy_getAngleAccuracyObservation(ITSObservationProxy.GetCPtr(iObj));
     IAngleAccuracyObservationProxy ret = (cPtr == IntPtr.Zero) ? null : new IAngleAccuracyObservationProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public static IAngleObservationProxy getAngleObservation(ITSObservationProxy iObj) {
     IntPtr cPtr = NativeBridge.ITSObservationProxy_getAngleObservation(ITSObservationProxy.GetCPtr(iObj));
     IAngleObservationProxy ret = (cPtr == IntPtr.Zero) ? null : new IAngleObservationProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public static IAnglePrecisionObservationProxy getAnglePrecisionObservation(ITSObservationProxy iObj) {
     IntPtr cPtr = NativeBridge.ITSObservationProxy_getAnglePrecisionObservation(ITSObservationProxy.GetCPtr(iObj));
     IAnglePrecisionObservationProxy ret = (cPtr == IntPtr.Zero) ? null : new IAnglePrecisionObservationProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public static IDistanceAccuracyObservationProxy getDistanceAccuracyObservation(ITSObservationProxy iObj) {
     IntPtr cPtr = NativeBridge.ITSObservationProxy_getDistanceAccuracyObservation(ITSObservationProxy.GetCPtr(iObj));
     IDistanceAccuracyObservationProxy ret = (cPtr == IntPtr.Zero) ? null : new IDistanceAccuracyObservationProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public static IDistanceObservationProxy getDistanceObservation(ITSObservationProxy iObj) {
     IntPtr cPtr = NativeBridge.ITSObservationProxy_getDistanceObservation(ITSObservationProxy.GetCPtr(iObj));
     IDistanceObservationProxy ret = (cPtr == IntPtr.Zero) ? null : new IDistanceObservationProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public static IDistancePrecisionObservationProxy getDistancePrecisionObservation(ITSObservationProxy iObj) {
     IntPtr cPtr = NativeBridge.ITSObservationProxy_getDistancePrecisionObservation(ITSObservationProxy.GetCPtr(iObj));
     IDistancePrecisionObservationProxy ret = (cPtr == IntPtr.Zero) ? null : new IDistancePrecisionObservationProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public static ITiltObservationProxy getTiltObservation(ITSObservationProxy iObj) {
     IntPtr cPtr = NativeBridge.ITSObservationProxy_getTiltObservation(ITSObservationProxy.GetCPtr(iObj));
     ITiltObservationProxy ret = (cPtr == IntPtr.Zero) ? null : new ITiltObservationProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -136,7 +136,7 @@ public class ITSObservationProxy : IDisposable {
   public static ITimeObservationProxy getTimeObservation(ITSObservationProxy iObj) {
     IntPtr cPtr = NativeBridge.ITSObservationProxy_getTimeObservation(ITSObservationProxy.GetCPtr(iObj));
     ITimeObservationProxy ret = (cPtr == IntPtr.Zero) ? null : new ITimeObservationProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

@@ -78,11 +78,11 @@ public class ITiltStateChangedListenerProxy : IDisposable {
     HandleRef swigTmp2 = TiltStateChangedEventProxy.GetCPtr(tiltStateChangedEvent);
 
     NativeBridge.ITiltStateChangedListenerProxy_tiltStateChanged(swigTmp1, swigTmp2);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public ITiltStateChangedListenerProxy() : this(NativeBridge.new_ITiltStateChangedListenerProxy(), true) {
-	if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+	if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
 	// Runs after the native object exists, because the map key and the connect call both need its
 	// pointer.
 	SwigDirectorConnect();

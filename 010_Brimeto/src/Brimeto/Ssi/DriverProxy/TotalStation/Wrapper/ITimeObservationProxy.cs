@@ -60,7 +60,7 @@ public class ITimeObservationProxy : ITSObservationProxy {
   /// </summary>
   public virtual double getTimeUtc() {
     double ret = NativeBridge.ITimeObservationProxy_getTimeUtc(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

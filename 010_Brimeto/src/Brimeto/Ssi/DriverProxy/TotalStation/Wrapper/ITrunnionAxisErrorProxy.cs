@@ -59,7 +59,7 @@ public class ITrunnionAxisErrorProxy : IInstrumentErrorProxy {
   /// </summary>
   public virtual double getAngle() {
     double ret = NativeBridge.ITrunnionAxisErrorProxy_getAngle(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

@@ -60,33 +60,33 @@ public class ITurnToFeatureDualSpeedProxy : ITurnToFeatureProxy {
   public 
     virtual double getVerticalAngleSpeed() {
     double ret = NativeBridge.ITurnToFeatureDualSpeedProxy_getVerticalAngleSpeed(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public 
     virtual void setVerticalAngleSpeed(double verticalAngleSpeed) {
     NativeBridge.ITurnToFeatureDualSpeedProxy_setVerticalAngleSpeed(swigCPtr, verticalAngleSpeed);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public 
     virtual double getHorizontalAngleSpeed() {
     double ret = NativeBridge.ITurnToFeatureDualSpeedProxy_getHorizontalAngleSpeed(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public 
     virtual void setHorizontalAngleSpeed(double horizontalAngleSpeed) {
     NativeBridge.ITurnToFeatureDualSpeedProxy_setHorizontalAngleSpeed(swigCPtr, horizontalAngleSpeed);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public 
     virtual double getMaximumSpeed() {
     double ret = NativeBridge.ITurnToFeatureDualSpeedProxy_getMaximumSpeed(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

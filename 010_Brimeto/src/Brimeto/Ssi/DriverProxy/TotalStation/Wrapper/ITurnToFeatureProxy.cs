@@ -58,7 +58,7 @@ public class ITurnToFeatureProxy : IDisposable {
   public 
     virtual TurnToFeatureTypeProxy getType() {
     TurnToFeatureTypeProxy ret = (TurnToFeatureTypeProxy)NativeBridge.ITurnToFeatureProxy_getType(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -69,7 +69,7 @@ public class ITurnToFeatureProxy : IDisposable {
 	// The wrapper does not own the native object, so disposing it never deletes the feature; iObj
 	// must stay alive as long as the wrapper is in use.
 	ITurnToFeatureSpeedProxy ret = (cPtr == IntPtr.Zero) ? null : new ITurnToFeatureSpeedProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -78,7 +78,7 @@ public class ITurnToFeatureProxy : IDisposable {
 	// Same rule as above: a non-owning dual-speed view that is null when the feature has no
 	// dual-speed form.
 	ITurnToFeatureDualSpeedProxy ret = (cPtr == IntPtr.Zero) ? null : new ITurnToFeatureDualSpeedProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -87,7 +87,7 @@ public class ITurnToFeatureProxy : IDisposable {
 	// Same rule as above: a non-owning servo-focus view that is null when the feature has no
 	// servo-focus form.
 	ITurnToFeatureServoFocusProxy ret = (cPtr == IntPtr.Zero) ? null : new ITurnToFeatureServoFocusProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

@@ -59,7 +59,7 @@ public class ITurnToFeatureServoFocusProxy : ITurnToFeatureProxy {
 
   public virtual double getSlopeDistance() {
     double ret = NativeBridge.ITurnToFeatureServoFocusProxy_getSlopeDistance(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -68,7 +68,7 @@ public class ITurnToFeatureServoFocusProxy : ITurnToFeatureProxy {
   /// </summary>
   public virtual void setSlopeDistance(double slopeDistance) {
     NativeBridge.ITurnToFeatureServoFocusProxy_setSlopeDistance(swigCPtr, slopeDistance);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
 }

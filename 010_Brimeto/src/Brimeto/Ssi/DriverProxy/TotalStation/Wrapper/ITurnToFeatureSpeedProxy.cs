@@ -56,13 +56,13 @@ public class ITurnToFeatureSpeedProxy : ITurnToFeatureProxy {
 
   public virtual double getSpeed() {
     double ret = NativeBridge.ITurnToFeatureSpeedProxy_getSpeed(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public virtual void setSpeed(double speed) {
     NativeBridge.ITurnToFeatureSpeedProxy_setSpeed(swigCPtr, speed);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   /// <summary>
@@ -70,7 +70,7 @@ public class ITurnToFeatureSpeedProxy : ITurnToFeatureProxy {
   /// </summary>
   public virtual double getMaximumSpeed() {
     double ret = NativeBridge.ITurnToFeatureSpeedProxy_getMaximumSpeed(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

@@ -56,7 +56,7 @@ public class ITurnToParameterAngleProxy : ITurnToParameterProxy {
   /// </summary>
   public override TurnToParameterTypeProxy getTurnToParameterType() {
     int ret = NativeBridge.ITurnToParameterAngleProxy_getTurnToParameterType(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return (TurnToParameterTypeProxy)ret;
   }
 
@@ -64,7 +64,7 @@ public class ITurnToParameterAngleProxy : ITurnToParameterProxy {
     // The wrapper is created with ownership (true), so disposing the returned object frees the
     // native copy behind it. Callers should dispose it.
     global::Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy ret = new global::Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy(NativeBridge.ITurnToParameterAngleProxy_getAngles(swigCPtr), true);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -72,7 +72,7 @@ public class ITurnToParameterAngleProxy : ITurnToParameterProxy {
     // A null argument becomes a zero handle through getCPtr and is passed on to the native side as
     // is.
     NativeBridge.ITurnToParameterAngleProxy_setAngles(swigCPtr, global::Brimeto.Ssi.DriverProxy.Common.Wrapper.SphericalAnglesProxy.getCPtr(angles));
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
 }

@@ -61,13 +61,13 @@ public class ITurnToParameterHorizontalAngleProxy : ITurnToParameterProxy {
   /// </summary>
   public override TurnToParameterTypeProxy getTurnToParameterType() {
     int ret = NativeBridge.ITurnToParameterHorizontalAngleProxy_getTurnToParameterType(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return (TurnToParameterTypeProxy)ret;
   }
 
   public virtual double getHorizontalAngle() {
     double ret = NativeBridge.ITurnToParameterHorizontalAngleProxy_getHorizontalAngle(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -76,7 +76,7 @@ public class ITurnToParameterHorizontalAngleProxy : ITurnToParameterProxy {
   /// </summary>
   public virtual void setHorizontalAngle(double horizontalAngle) {
     NativeBridge.ITurnToParameterHorizontalAngleProxy_setHorizontalAngle(swigCPtr, horizontalAngle);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
 }

@@ -66,7 +66,7 @@ public class ITurnToParameterProxy : IDisposable {
 
   public virtual TurnToParameterTypeProxy getTurnToParameterType() {
     int ret = NativeBridge.ITurnToParameterProxy_getTurnToParameterType(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return (TurnToParameterTypeProxy)ret;
   }
 
@@ -75,21 +75,21 @@ public class ITurnToParameterProxy : IDisposable {
     // A zero pointer means the native cast failed, and the method returns null. A non-null result
     // is borrowed (false): it must not outlive iObj, and disposing it frees nothing.
     ITurnToParameterHorizontalAngleProxy ret = (cPtr == IntPtr.Zero) ? null : new ITurnToParameterHorizontalAngleProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public static ITurnToParameterVerticalAngleProxy getTurnToParameterVerticalAngle(ITurnToParameterProxy iObj) {
     IntPtr cPtr = NativeBridge.ITurnToParameterProxy_getTurnToParameterVerticalAngle(ITurnToParameterProxy.GetCPtr(iObj));
     ITurnToParameterVerticalAngleProxy ret = (cPtr == IntPtr.Zero) ? null : new ITurnToParameterVerticalAngleProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public static ITurnToParameterAngleProxy getTurnToParameterAngle(ITurnToParameterProxy iObj) {
     IntPtr cPtr = NativeBridge.ITurnToParameterProxy_getTurnToParameterAngle(ITurnToParameterProxy.GetCPtr(iObj));
     ITurnToParameterAngleProxy ret = (cPtr == IntPtr.Zero) ? null : new ITurnToParameterAngleProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

@@ -66,11 +66,11 @@ public class ITurningStateChangedListenerProxy : IDisposable {
     NativeBridge.ITurningStateChangedListenerProxy_onTurningStateChanged(swigCPtr, TurningStateChangedEventProxy.GetHandle(turningStateChangedEvent));
     // An exception raised in native code is parked in the dispatcher and rethrown here after the
     // call returns.
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public ITurningStateChangedListenerProxy() : this(NativeBridge.new_ITurningStateChangedListenerProxy(), true) {
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     SetupCallbacks();
   }
 	// Start of C# callback delegates.

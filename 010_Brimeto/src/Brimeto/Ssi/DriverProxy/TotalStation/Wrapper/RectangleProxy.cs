@@ -73,21 +73,21 @@ public class RectangleProxy : global::System.IDisposable {
   /// Rectangles built through the public constructors own their native object.
   /// </summary>
   public RectangleProxy() : this(NativeBridge.new_RectangleProxy__SWIG_0(), true) {
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public RectangleProxy(int x, int y, int width, int height) : this(NativeBridge.new_RectangleProxy__SWIG_1(x, y, width, height), true) {
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public int X {
     set {
       NativeBridge.RectangleProxy_X_set(swigCPtr, value);
-      if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+      if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     } 
     get {
       int ret = NativeBridge.RectangleProxy_X_get(swigCPtr);
-      if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+      if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
       return ret;
     } 
   }
@@ -95,11 +95,11 @@ public class RectangleProxy : global::System.IDisposable {
   public int Y {
     set {
       NativeBridge.RectangleProxy_Y_set(swigCPtr, value);
-      if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+      if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     } 
     get {
       int ret = NativeBridge.RectangleProxy_Y_get(swigCPtr);
-      if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+      if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
       return ret;
     } 
   }
@@ -107,11 +107,11 @@ public class RectangleProxy : global::System.IDisposable {
   public int Width {
     set {
       NativeBridge.RectangleProxy_Width_set(swigCPtr, value);
-      if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+      if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     } 
     get {
       int ret = NativeBridge.RectangleProxy_Width_get(swigCPtr);
-      if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+      if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
       return ret;
     } 
   }
@@ -119,11 +119,11 @@ public class RectangleProxy : global::System.IDisposable {
   public int Height {
     set {
       NativeBridge.RectangleProxy_Height_set(swigCPtr, value);
-      if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+      if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     } 
     get {
       int ret = NativeBridge.RectangleProxy_Height_get(swigCPtr);
-      if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+      if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
       return ret;
     } 
   }

@@ -54,7 +54,7 @@ public class SearchObservationsEventProxy : global::System.IDisposable {
   /// pointer.
   /// </summary>
   public SearchObservationsEventProxy(TSObservationContainerProxy observation) : this(NativeBridge.new_SearchObservationsEventProxy(TSObservationContainerProxy.GetHandle(observation)), true) {
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   /// <summary>
@@ -63,7 +63,7 @@ public class SearchObservationsEventProxy : global::System.IDisposable {
   /// </summary>
   public TSObservationContainerProxy getObservation() {
     TSObservationContainerProxy ret = new TSObservationContainerProxy(NativeBridge.SearchObservationsEventProxy_getObservation(swigCPtr), false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

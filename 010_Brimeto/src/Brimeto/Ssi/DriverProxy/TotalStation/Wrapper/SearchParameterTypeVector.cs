@@ -131,18 +131,18 @@ public class SearchParameterTypeVector : IDisposable, global::System.Collections
   }
 
   public SearchParameterTypeVector() : this(NativeBridge.new_SearchParameterTypeVectorProxy(), true) {
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public uint Size() {
     uint ret = NativeBridge.SearchParameterTypeVectorProxy_size(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public SearchParameterTypeProxy getitem(int index) {
     int ret = NativeBridge.SearchParameterTypeVectorProxy_getitem(swigCPtr, index);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return (SearchParameterTypeProxy)ret;
   }
 

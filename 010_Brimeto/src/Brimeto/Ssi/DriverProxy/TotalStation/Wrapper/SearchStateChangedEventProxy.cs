@@ -84,7 +84,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
         /// </summary>
         public SearchStateChangedEventProxy(SearchStateProxy searchState) : 
                 this(App.Calibration.NativeBridge.new_SearchStateChangedEventProxy(((int)(searchState))), true) {
-            if (!App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) {
+            if (!App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) {
                 return;
             }
             else {
@@ -98,7 +98,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
         /// </summary>
         public SearchStateProxy getSearchState() {
             int ret = App.Calibration.NativeBridge.SearchStateChangedEventProxy_getSearchState(swigCPtr);
-            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) {
+            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) {
                 throw App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
             }
             return ((SearchStateProxy)(ret));

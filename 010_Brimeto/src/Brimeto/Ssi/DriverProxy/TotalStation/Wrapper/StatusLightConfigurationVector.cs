@@ -289,7 +289,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
         
         public void Clear() {
             App.Calibration.NativeBridge.StatusLightConfigurationVector_Clear(swigCPtr);
-            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) {
+            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) {
                 throw App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
             }
         }
@@ -299,14 +299,14 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
         /// </summary>
         public void Add(IStatusLightConfigurationProxy x) {
             App.Calibration.NativeBridge.StatusLightConfigurationVector_Add(swigCPtr, IStatusLightConfigurationProxy.GetHandleRef(x));
-            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) {
+            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) {
                 throw App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
             }
         }
         
         private uint size() {
             uint ret = App.Calibration.NativeBridge.StatusLightConfigurationVector_size(swigCPtr);
-            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) {
+            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) {
                 throw App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
             }
             return ret;
@@ -314,7 +314,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
         
         private uint capacity() {
             uint ret = App.Calibration.NativeBridge.StatusLightConfigurationVector_capacity(swigCPtr);
-            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) {
+            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) {
                 throw App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
             }
             return ret;
@@ -322,7 +322,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
         
         private void reserve(uint n) {
             App.Calibration.NativeBridge.StatusLightConfigurationVector_reserve(swigCPtr, n);
-            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) {
+            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) {
                 throw App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
             }
         }
@@ -332,7 +332,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
         /// </summary>
         public StatusLightConfigurationVector() : 
                 this(App.Calibration.NativeBridge.new_StatusLightConfigurationVector(), true) {
-            if (!App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) {
+            if (!App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) {
                 return;
             }
             else {
@@ -346,7 +346,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
         /// </summary>
         public StatusLightConfigurationVector(StatusLightConfigurationVector other) : 
                 this(App.Calibration.NativeBridge.new_StatusLightConfigurationVector_Copy(StatusLightConfigurationVector.GetHandleRef(other)), true) {
-            if (!App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) {
+            if (!App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) {
                 return;
             }
             else {
@@ -359,7 +359,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
         /// </summary>
         public StatusLightConfigurationVector(int capacity) : 
                 this(App.Calibration.NativeBridge.new_StatusLightConfigurationVector_Capacity(capacity), true) {
-            if (!App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) {
+            if (!App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) {
                 return;
             }
             else {
@@ -387,7 +387,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
             else {
                 ret1 = new IStatusLightConfigurationProxy(ret, false);
             }
-            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) {
+            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) {
                 throw App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
             }
             return ret1;
@@ -413,7 +413,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
             else {
                 ret1 = new IStatusLightConfigurationProxy(ret, false);
             }
-            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) {
+            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) {
                 throw App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
             }
             return ret1;
@@ -424,7 +424,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
         /// </summary>
         private void setitem(int index, IStatusLightConfigurationProxy val) {
             App.Calibration.NativeBridge.StatusLightConfigurationVector_setitem(swigCPtr, index, IStatusLightConfigurationProxy.GetHandleRef(val));
-            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) {
+            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) {
                 throw App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
             }
         }
@@ -434,7 +434,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
         /// </summary>
         public void AddRange(StatusLightConfigurationVector values) {
             App.Calibration.NativeBridge.StatusLightConfigurationVector_AddRange(swigCPtr, StatusLightConfigurationVector.GetHandleRef(values));
-            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) {
+            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) {
                 throw App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
             }
         }
@@ -452,7 +452,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
             else {
                 ret = new StatusLightConfigurationVector(cPtr, true);
             }
-            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) {
+            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) {
                 throw App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
             }
             return ret;
@@ -460,28 +460,28 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
         
         public void Insert(int index, IStatusLightConfigurationProxy x) {
             App.Calibration.NativeBridge.StatusLightConfigurationVector_Insert(swigCPtr, index, IStatusLightConfigurationProxy.GetHandleRef(x));
-            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) {
+            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) {
                 throw App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
             }
         }
         
         public void InsertRange(int index, StatusLightConfigurationVector values) {
             App.Calibration.NativeBridge.StatusLightConfigurationVector_InsertRange(swigCPtr, index, StatusLightConfigurationVector.GetHandleRef(values));
-            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) {
+            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) {
                 throw App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
             }
         }
         
         public void RemoveAt(int index) {
             App.Calibration.NativeBridge.StatusLightConfigurationVector_RemoveAt(swigCPtr, index);
-            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) {
+            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) {
                 throw App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
             }
         }
         
         public void RemoveRange(int index, int count) {
             App.Calibration.NativeBridge.StatusLightConfigurationVector_RemoveRange(swigCPtr, index, count);
-            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) {
+            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) {
                 throw App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
             }
         }
@@ -500,7 +500,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
             else {
                 ret = new StatusLightConfigurationVector(cPtr, true);
             }
-            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) {
+            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) {
                 throw App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
             }
             return ret;
@@ -508,7 +508,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
         
         public void Reverse() {
             App.Calibration.NativeBridge.StatusLightConfigurationVector_Reverse(swigCPtr);
-            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) {
+            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) {
                 throw App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
             }
         }
@@ -518,7 +518,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
         /// </summary>
         public void Reverse(int index, int count) {
             App.Calibration.NativeBridge.StatusLightConfigurationVector_ReverseRange(swigCPtr, index, count);
-            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) {
+            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) {
                 throw App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
             }
         }
@@ -529,7 +529,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
         /// </summary>
         public void SetRange(int index, StatusLightConfigurationVector values) {
             App.Calibration.NativeBridge.StatusLightConfigurationVector_SetRange(swigCPtr, index, StatusLightConfigurationVector.GetHandleRef(values));
-            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) {
+            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) {
                 throw App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
             }
         }
@@ -539,7 +539,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
         /// </summary>
         public bool Contains(IStatusLightConfigurationProxy value) {
             bool ret = App.Calibration.NativeBridge.StatusLightConfigurationVector_Contains(swigCPtr, IStatusLightConfigurationProxy.GetHandleRef(value));
-            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) {
+            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) {
                 throw App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
             }
             return ret;
@@ -547,7 +547,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
         
         public int IndexOf(IStatusLightConfigurationProxy value) {
             int ret = App.Calibration.NativeBridge.StatusLightConfigurationVector_IndexOf(swigCPtr, IStatusLightConfigurationProxy.GetHandleRef(value));
-            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) {
+            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) {
                 throw App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
             }
             return ret;
@@ -555,7 +555,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
         
         public int LastIndexOf(IStatusLightConfigurationProxy value) {
             int ret = App.Calibration.NativeBridge.StatusLightConfigurationVector_LastIndexOf(swigCPtr, IStatusLightConfigurationProxy.GetHandleRef(value));
-            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) {
+            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) {
                 throw App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
             }
             return ret;
@@ -566,7 +566,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
         /// </summary>
         public bool Remove(IStatusLightConfigurationProxy value) {
             bool ret = App.Calibration.NativeBridge.StatusLightConfigurationVector_Remove(swigCPtr, IStatusLightConfigurationProxy.GetHandleRef(value));
-            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsClear) {
+            if (App.Calibration.NativeBridge.ExceptionDispatcher.IsFaulted) {
                 throw App.Calibration.NativeBridge.ExceptionDispatcher.TakePendingException();
             }
             return ret;

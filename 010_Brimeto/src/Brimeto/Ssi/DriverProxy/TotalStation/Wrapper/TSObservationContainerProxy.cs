@@ -96,7 +96,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper
     {
       // Each native call is followed by this check, so errors reported through callbacks are
       // thrown here.
-      if (NativeBridge.ExceptionDispatcher.IsClear)
+      if (NativeBridge.ExceptionDispatcher.IsFaulted)
       {
         throw NativeBridge.ExceptionDispatcher.TakePendingException();
       }
@@ -104,7 +104,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper
     
     public TSObservationContainerProxy() : this(NativeBridge.new_TSObservationContainerProxy__SWIG_1(), true)
     {
-      if (NativeBridge.ExceptionDispatcher.IsClear)
+      if (NativeBridge.ExceptionDispatcher.IsFaulted)
       {
         throw NativeBridge.ExceptionDispatcher.TakePendingException();
       }
@@ -114,7 +114,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper
     {
       // true means the returned vector wrapper owns and will delete the native result.
       IObservationVector ret = new IObservationVector(NativeBridge.TSObservationContainerProxy_getObservations(this.m_pWrapMe), true);
-      if (NativeBridge.ExceptionDispatcher.IsClear)
+      if (NativeBridge.ExceptionDispatcher.IsFaulted)
       {
         throw NativeBridge.ExceptionDispatcher.TakePendingException();
       }
@@ -123,7 +123,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper
     
     public TSObservationContainerProxy(TSObservationContainerProxy copyMe) : this(NativeBridge.new_TSObservationContainerProxy__SWIG_2(TSObservationContainerProxy.GetHandle(copyMe)), true)
     {
-      if (NativeBridge.ExceptionDispatcher.IsClear)
+      if (NativeBridge.ExceptionDispatcher.IsFaulted)
       {
         throw NativeBridge.ExceptionDispatcher.TakePendingException();
       }

@@ -56,7 +56,7 @@ public class IBoolServiceInfo : IServiceInfoProxy {
 
   virtual public bool getValue() {
     bool ret = NativeBridge.IBoolServiceInfo_getValue(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

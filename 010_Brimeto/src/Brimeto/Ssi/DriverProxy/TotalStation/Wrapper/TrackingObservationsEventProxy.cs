@@ -56,29 +56,29 @@ public class TrackingObservationsEventProxy : IDisposable {
   }
 
   public TrackingObservationsEventProxy(TSObservationContainerProxy observationContainer, InvalidTrackingObservationsExceptionProxy exception) : this(NativeBridge.new_TrackingObservationsEventProxy__SWIG_0(TSObservationContainerProxy.GetHandle(observationContainer), InvalidTrackingObservationsExceptionProxy.GetHandle(exception)), true) {
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public TrackingObservationsEventProxy(TSObservationContainerProxy observationContainer) : this(NativeBridge.new_TrackingObservationsEventProxy__SWIG_1(TSObservationContainerProxy.GetHandle(observationContainer)), true) {
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public TSObservationContainerProxy getObservationContainer() {
     TSObservationContainerProxy ret = new TSObservationContainerProxy(NativeBridge.TrackingObservationsEventProxy_getObservationContainer(swigCPtr), false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public TSObservationContainerProxy getObservationContainerNoThrow() {
     TSObservationContainerProxy ret = new TSObservationContainerProxy(NativeBridge.TrackingObservationsEventProxy_getObservationContainerNoThrow(swigCPtr), false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public InvalidTrackingObservationsExceptionProxy getException() {
     IntPtr cPtr = NativeBridge.TrackingObservationsEventProxy_getException(swigCPtr);
     InvalidTrackingObservationsExceptionProxy ret = (cPtr == IntPtr.Zero) ? null : new InvalidTrackingObservationsExceptionProxy(cPtr, false);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

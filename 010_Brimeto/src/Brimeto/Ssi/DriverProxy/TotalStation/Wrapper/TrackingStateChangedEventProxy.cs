@@ -55,12 +55,12 @@ public class TrackingStateChangedEventProxy : IDisposable {
   }
 
   public TrackingStateChangedEventProxy(TrackingStateProxy trackingState) : this(NativeBridge.new_TrackingStateChangedEventProxy((int)trackingState), true) {
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public TrackingStateProxy getTrackingState() {
     TrackingStateProxy ret = (TrackingStateProxy)NativeBridge.TrackingStateChangedEventProxy_getTrackingState(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 

@@ -172,7 +172,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper
     public uint size()
     {
       uint ret = NativeBridge.TurnToFeatureTypeVector_size(this.m_pWrapMe);
-      if (NativeBridge.ExceptionDispatcher.IsClear)
+      if (NativeBridge.ExceptionDispatcher.IsFaulted)
       {
         throw NativeBridge.ExceptionDispatcher.TakePendingException();
       }
@@ -184,7 +184,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper
       // The index goes straight to native code, and out-of-range values are reported through the
       // exception callbacks.
       int ret = NativeBridge.TurnToFeatureTypeVector_getitem(this.m_pWrapMe, index);
-      if (NativeBridge.ExceptionDispatcher.IsClear)
+      if (NativeBridge.ExceptionDispatcher.IsFaulted)
       {
         throw NativeBridge.ExceptionDispatcher.TakePendingException();
       }
@@ -193,7 +193,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper
     
     public TurnToFeatureTypeVector() : this(NativeBridge.new_TurnToFeatureTypeVector(), true)
     {
-      if (NativeBridge.ExceptionDispatcher.IsClear)
+      if (NativeBridge.ExceptionDispatcher.IsFaulted)
       {
         throw NativeBridge.ExceptionDispatcher.TakePendingException();
       }

@@ -48,11 +48,11 @@ public class TurnToFeatureVector : IDisposable
   /// </summary>
   public void Add(ITurnToFeatureProxy x) {
     NativeBridge.TurnToFeatureVector_Add(swigCPtr, ITurnToFeatureProxy.getCPtr(x));
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public TurnToFeatureVector() : this(NativeBridge.new_TurnToFeatureVector(), true) {
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
 }

@@ -88,7 +88,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper
     /// </summary>
     public TurningStateChangedEventProxy(TurningStateProxy turningState) : this(NativeBridge.new_TurningStateChangedEventProxy((int)turningState), true)
     {
-      if (NativeBridge.ExceptionDispatcher.IsClear)
+      if (NativeBridge.ExceptionDispatcher.IsFaulted)
       {
         throw NativeBridge.ExceptionDispatcher.TakePendingException();
       }
@@ -99,7 +99,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper
       // The pending-exception check must run before ret is used, because ret is not meaningful
       // after a native error.
       int ret = NativeBridge.TurningStateChangedEventProxy_getTurningState(this.m_pWrapMe);
-      if (NativeBridge.ExceptionDispatcher.IsClear)
+      if (NativeBridge.ExceptionDispatcher.IsFaulted)
       {
         throw NativeBridge.ExceptionDispatcher.TakePendingException();
       }

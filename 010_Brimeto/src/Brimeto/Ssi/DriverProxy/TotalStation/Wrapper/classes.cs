@@ -172,7 +172,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
         
         public virtual Brimeto360CheckIdModeProxy getCheckIdMode() {
             int ret = NativeBridge.IBrimeto360TargetProxy_getCheckIdMode(swigCPtr);
-            if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+            if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
             // The native int is cast without any range check, so a value with no named
             // Brimeto360CheckIdModeProxy member is passed through unchanged.
             return (Brimeto360CheckIdModeProxy)ret;
@@ -182,14 +182,14 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
             // The enum is sent as its underlying int. Any value the native side does not support
             // is left for it to handle.
             NativeBridge.IBrimeto360TargetProxy_setCheckIdMode(swigCPtr, (int)idMode);
-            if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+            if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
         }
         
         public virtual Brimeto360CheckIdModeVector listSupportedCheckIdModes() {
             // The returned vector wrapper is created as the owner of its native memory, so
             // disposing or finalising it frees the list.
             Brimeto360CheckIdModeVector ret = new Brimeto360CheckIdModeVector(NativeBridge.IBrimeto360TargetProxy_listSupportedCheckIdModes(swigCPtr), true);
-            if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+            if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
             return ret;
         }
         
@@ -199,7 +199,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
         /// </summary>
         public virtual bool isCheckIdModeSupported(Brimeto360CheckIdModeProxy checkIdMode) {
             bool ret = NativeBridge.IBrimeto360TargetProxy_isCheckIdModeSupported(swigCPtr, (int)checkIdMode);
-            if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+            if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
             return ret;
         }
     }

@@ -62,13 +62,13 @@ public class IPrismWithSizeTargetProxy : IPrismAdvancedTargetProxy {
 
   public virtual double getTargetSize() {
     double ret = NativeBridge.IPrismWithSizeTarget_getTargetSize(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public virtual void setTargetSize(double targetSize) {
     NativeBridge.IPrismWithSizeTarget_setTargetSize(swigCPtr, targetSize);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
 }

@@ -72,12 +72,12 @@ public class IRadioConfigurationTSProxy : IDisposable {
   /// </summary>
   public virtual void SetChannel(int nChannel) {
     NativeBridge.IRadioConfigurationTS_SetChannel(swigCPtr, nChannel);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public virtual int GetChannel() {
     int ret = NativeBridge.IRadioConfigurationTS_GetChannel(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -86,36 +86,36 @@ public class IRadioConfigurationTSProxy : IDisposable {
   /// </summary>
   public virtual int GetChannelMin() {
     int ret = NativeBridge.IRadioConfigurationTS_GetChannelMin(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public virtual int GetChannelMax() {
     int ret = NativeBridge.IRadioConfigurationTS_GetChannelMax(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public virtual void SetNetworkId(int nNetworkId) {
     NativeBridge.IRadioConfigurationTS_SetNetworkId(swigCPtr, nNetworkId);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
   }
 
   public virtual int GetNetworkId() {
     int ret = NativeBridge.IRadioConfigurationTS_GetNetworkId(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public virtual int GetNetworkIdMin() {
     int ret = NativeBridge.IRadioConfigurationTS_GetNetworkIdMin(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
   public virtual int GetNetworkIdMax() {
     int ret = NativeBridge.IRadioConfigurationTS_GetNetworkIdMax(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
@@ -125,7 +125,7 @@ public class IRadioConfigurationTSProxy : IDisposable {
   /// </summary>
   public virtual RadioModeProxy GetRadioMode() {
     RadioModeProxy ret = (RadioModeProxy)NativeBridge.IRadioConfigurationTS_GetRadioMode(swigCPtr);
-    if (NativeBridge.ExceptionDispatcher.IsClear) throw NativeBridge.ExceptionDispatcher.TakePendingException();
+    if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();
     return ret;
   }
 
