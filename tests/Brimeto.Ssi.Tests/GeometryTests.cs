@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Brimeto.Ssi.Tests
 {
-    // Job 10: part 005's matrices and vectors, 3-D rotations and the lens model.
+    // Part 005's matrices and vectors, 3-D rotations and the lens model.
     public class GeometryTests
     {
         private static readonly Vector3D X = new Vector3D(1, 0, 0);

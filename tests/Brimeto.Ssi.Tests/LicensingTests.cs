@@ -14,7 +14,7 @@ namespace Brimeto.Ssi.Tests
     {
     }
 
-    // Job 4: part 007's DriverManager gives the application its licence, the host serial and the licence
+    // Part 007's DriverManager gives the application its licence, the host serial and the licence
     // location. No licence key exists here, so every licence refuses.
     [Collection("Host serial")]
     public class LicensingTests

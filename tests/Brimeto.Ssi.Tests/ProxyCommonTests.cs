@@ -16,7 +16,7 @@ using Xunit;
 
 namespace Brimeto.Ssi.Tests
 {
-    // Jobs 12-21 and 27 through a total-station driver (010), its device and 008's features over the native
+    // 008's driver proxy through a total-station driver (010), its device and 008's features over the native
     // stand-in, behind the licence check (a licence of the test's own). Events come through the thread pool,
     // unordered. The instrument is shared.
     [Collection("Native instrument")]

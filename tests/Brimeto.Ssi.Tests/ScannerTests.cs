@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Brimeto.Ssi.Tests
 {
-    // Jobs 47-48: the device's scanner over the stand-in, which scans a sphere of 10 m round the instrument at 100
+    // The device's scanner over the stand-in, which scans a sphere of 10 m round the instrument at 100
     // points a second (a speed resolution sets its own rate), a row of the grid per event.
     [Collection("Native instrument")]
     public class ScannerTests

@@ -16,7 +16,7 @@ using Xunit;
 
 namespace Brimeto.Ssi.Tests
 {
-    // Job 9 (003 scan resolutions and estimate) and the rules of the 003/004 feature bases that drivers build on.
+    // 003's scan resolutions and estimate and the rules of the 003/004 feature bases that drivers build on.
     public class ScannerTotalStationBaseTests
     {
         private class Spatial : ResolutionSpatial { public Spatial() : base(0.001, 0.1) { } }

@@ -17,8 +17,9 @@ using Xunit;
 
 namespace Brimeto.Ssi.Tests
 {
-    // Jobs 28, 30, 33-35, 42, 44 through 010's total-station device and its feature adapters over the native
-    // stand-in, behind the licence check (a licence of the test's own). The instrument is shared.
+    // Face, tracking, targets, target aiming, corrections, display and communication quality through 010's
+    // total-station device and its feature adapters over the native stand-in, behind the licence check (a licence
+    // of the test's own). The instrument is shared.
     [Collection("Native instrument")]
     public class TotalStationFeatureTests
     {
@@ -117,9 +118,9 @@ namespace Brimeto.Ssi.Tests
                 corrections.GetError<IGreenHighPowerLaserCollimationError>(), corrections.GetError<ITrunnionAxisError>(), corrections.GetError<ITiltOffset>() }, Assert.NotNull);
         }
 
-        // Job 46: each routine, run with every step confirmed as it comes, completes its steps; its result step holds
-        // what it found, which the instrument keeps as the correction value of its kind (the compensator's tilt
-        // offset has no result of its own).
+        // Each total-station calibration routine, run with every step confirmed as it comes, completes its steps; its
+        // result step holds what it found, which the instrument keeps as the correction value of its kind (the
+        // compensator's tilt offset has no result of its own).
         public static TheoryData<CalibrationType, int, CalibrationResultType, Func<ISsiCorrectionValues, IInstrumentError>> Routines =>
             new TheoryData<CalibrationType, int, CalibrationResultType, Func<ISsiCorrectionValues, IInstrumentError>>
             {

@@ -12,8 +12,9 @@ using Xunit;
 
 namespace Brimeto.Ssi.Tests
 {
-    // Jobs 25, 26, 29, 31, 32 and 43 through 010's total-station device over the native stand-in, behind the licence
-    // check (a licence of the test's own). Events come through the thread pool. The instrument is shared.
+    // Servo, joystick, measurement, search, multi-target search and status light through 010's total-station device
+    // over the native stand-in, behind the licence check (a licence of the test's own). Events come through the
+    // thread pool. The instrument is shared.
     [Collection("Native instrument")]
     public class TotalStationMotionTests
     {

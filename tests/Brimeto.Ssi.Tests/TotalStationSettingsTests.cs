@@ -13,7 +13,7 @@ using Xunit;
 
 namespace Brimeto.Ssi.Tests
 {
-    // Jobs 22-24, 36-41 and 45 through 010's device over the native stand-in, behind the licence check (a licence of
+    // Settings, readings and lights through 010's device over the native stand-in, behind the licence check (a licence of
     // the test's own). The instrument is shared.
     [Collection("Native instrument")]
     public class TotalStationSettingsTests

@@ -17,7 +17,7 @@ using Xunit;
 
 namespace Brimeto.Ssi.Tests
 {
-    // Jobs 11 and 49-52: 002's H.264 decoder, and 011's vision feature through 010's total-station device over the
+    // 002's H.264 decoder, and 011's vision feature through 010's total-station device over the
     // native stand-in, behind the licence check (a licence of the test's own). The instrument is shared.
     [Collection("Native instrument")]
     public class VisionTests
