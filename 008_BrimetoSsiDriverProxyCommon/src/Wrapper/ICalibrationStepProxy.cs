@@ -25,7 +25,7 @@ public class ICalibrationStepProxy : IDisposable {
   public static HandleRef getCPtr(ICalibrationStepProxy obj) {
     // A null wrapper maps to a zero handle, which is what the native side receives for a null
     // argument.
-    return (obj == null) ? new HandleRef((object)null, IntPtr.Zero) : obj.pd;
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.pd;
   }
 
   ~ICalibrationStepProxy() {
@@ -43,9 +43,9 @@ public class ICalibrationStepProxy : IDisposable {
         }
         // The handle is zeroed even when not owned, so later calls on this wrapper pass a zero
         // pointer to the native side.
-        pd = new HandleRef((object)null, IntPtr.Zero);
+        pd = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize((object)this);
+      GC.SuppressFinalize(this);
     }
   }
 

@@ -19,7 +19,7 @@ public class ICalibrationStepResultProxy : ICalibrationStepProxy {
   }
 
   public static HandleRef getCPtr(ICalibrationStepResultProxy obj) {
-    return (obj == null) ? new HandleRef((object)null, IntPtr.Zero) : obj.pd;
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.pd;
   }
 
   ~ICalibrationStepResultProxy() {
@@ -35,9 +35,9 @@ public class ICalibrationStepResultProxy : ICalibrationStepProxy {
           swigCMemOwn = false;
           BrimetoSsiCommonPINVOKE.delete_ICalibrationStepResultProxy(pd);
         }
-        pd = new HandleRef((object)null, IntPtr.Zero);
+        pd = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize((object)this);
+      GC.SuppressFinalize(this);
       base.Dispose();
     }
   }

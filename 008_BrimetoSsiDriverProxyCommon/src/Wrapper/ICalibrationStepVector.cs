@@ -19,7 +19,7 @@ public class ICalibrationStepVector : IEnumerable<ICalibrationStepProxy>, IEnume
   }
 
   public static HandleRef getCPtr(ICalibrationStepVector obj) {
-    return (obj == null) ? new HandleRef((object)null, IntPtr.Zero) : obj.pd;
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.pd;
   }
 
   ~ICalibrationStepVector() {
@@ -33,9 +33,9 @@ public class ICalibrationStepVector : IEnumerable<ICalibrationStepProxy>, IEnume
           swigCMemOwn = false;
           BrimetoSsiCommonPINVOKE.delete_ICalibrationStepVector(pd);
         }
-        pd = new HandleRef((object)null, IntPtr.Zero);
+        pd = new HandleRef(null, IntPtr.Zero);
       }
-      GC.SuppressFinalize((object)this);
+      GC.SuppressFinalize(this);
     }
   }
 

@@ -13,7 +13,7 @@ public class ICalibrationRequirementVerticalAngleProxy : Brimeto.Ssi.DriverProxy
   /// to the same native object.
   /// </summary>
   internal ICalibrationRequirementVerticalAngleProxy(global::System.IntPtr cPtr, bool cMemoryOwn) : base(global::App.Calibration.NativeBridge.ICalibrationRequirementVerticalAngleProxy_SWIGUpcast(cPtr), cMemoryOwn) {
-      swigCPtr = new global::System.Runtime.InteropServices.HandleRef((object)this, cPtr);
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(this, cPtr);
   }
 
   /// <summary>

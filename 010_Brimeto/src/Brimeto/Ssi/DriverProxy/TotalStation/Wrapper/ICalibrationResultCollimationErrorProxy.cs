@@ -12,7 +12,7 @@ public class ICalibrationResultCollimationErrorProxy : Brimeto.Ssi.DriverProxy.C
   /// this type.
   /// </summary>
   internal ICalibrationResultCollimationErrorProxy(global::System.IntPtr cPtr, bool cMemoryOwn) : base(global::App.Calibration.NativeBridge.ICalibrationResultCollimationErrorProxy_SWIGUpcast(cPtr), cMemoryOwn) {
-      swigCPtr = new global::System.Runtime.InteropServices.HandleRef((object)this, cPtr);
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(this, cPtr);
   }
 
   /// <summary>

@@ -13,7 +13,7 @@ public class ICalibrationResultGHPLCollimationErrorProxy : Brimeto.Ssi.DriverPro
   /// this type.
   /// </summary>
   internal ICalibrationResultGHPLCollimationErrorProxy(global::System.IntPtr cPtr, bool cMemoryOwn) : base(global::App.Calibration.NativeBridge.ICalibrationResultGHPLCollimationErrorProxy_SWIGUpcast(cPtr), cMemoryOwn) {
-      swigCPtr = new global::System.Runtime.InteropServices.HandleRef((object)this, cPtr);
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(this, cPtr);
   }
 
   /// <summary>

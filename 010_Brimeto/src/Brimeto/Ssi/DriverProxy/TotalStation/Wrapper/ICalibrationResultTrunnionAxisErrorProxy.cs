@@ -12,7 +12,7 @@ public class ICalibrationResultTrunnionAxisErrorProxy : Brimeto.Ssi.DriverProxy.
   /// this type.
   /// </summary>
   internal ICalibrationResultTrunnionAxisErrorProxy(global::System.IntPtr cPtr, bool cMemoryOwn) : base(global::App.Calibration.NativeBridge.ICalibrationResultTrunnionAxisErrorProxy_SWIGUpcast(cPtr), cMemoryOwn) {
-      swigCPtr = new global::System.Runtime.InteropServices.HandleRef((object)this, cPtr);
+      swigCPtr = new global::System.Runtime.InteropServices.HandleRef(this, cPtr);
   }
 
   /// <summary>

@@ -141,7 +141,7 @@ public class ITurningStateChangedListenerProxy : IDisposable {
 			// The indexer throws KeyNotFoundException when the native side calls back for a
 			// listener that was never registered or was already disposed.
 			gch = swigCBWeakRefs[self];
-			((ITurningStateChangedListenerProxy)gch.Target)?.onTurningStateChanged((TurningStateChangedEventProxy)new TurningStateChangedEventProxy(turningStateChangedEvent, false));
+			((ITurningStateChangedListenerProxy)gch.Target)?.onTurningStateChanged(new TurningStateChangedEventProxy(turningStateChangedEvent, false));
 		}
 		return;
 	}
