@@ -1,5 +1,0 @@
-namespace App.Calibration
-{
-
-
-}

@@ -1,4 +1,0 @@
-namespace App.Calibration
-{
-
-}
