@@ -44,10 +44,10 @@ public class CalibrationProgressProxy : IDisposable {
     /// </summary>
     public override bool Equals(System.Object obj) {
         bool ret = false;
-        CalibrationProgressProxy thisValue = obj as CalibrationProgressProxy;
+        CalibrationProgressProxy other = obj as CalibrationProgressProxy;
 
-        if (thisValue != null) {
-                ret = (this.swigCPtr.Handle.ToInt64() == thisValue.swigCPtr.Handle.ToInt64());
+        if (other != null) {
+                ret = (this.swigCPtr.Handle.ToInt64() == other.swigCPtr.Handle.ToInt64());
         }
         return ret;
     }

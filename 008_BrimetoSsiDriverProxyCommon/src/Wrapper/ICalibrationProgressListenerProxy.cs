@@ -75,7 +75,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
     /// </summary>
     private static SwigDelegateICalibrationProgressListenerProxy_0 SwigDirectorMethodonCalibrationProgressUpdate = new SwigDelegateICalibrationProgressListenerProxy_0(SwigDirectorICalibrationProgressListenerProxyonCalibrationProgressUpdate);
 		private static System.Type[] SwigMethodTypesICalibrationProgressListenerProxy = new System.Type[] { typeof(CalibrationProgressProxy) };
-    private static System.Collections.Generic.Dictionary<System.IntPtr, System.Runtime.InteropServices.GCHandle> swigDelegate = new System.Collections.Generic.Dictionary<System.IntPtr, System.Runtime.InteropServices.GCHandle>();
+    private static System.Collections.Generic.Dictionary<System.IntPtr, System.Runtime.InteropServices.GCHandle> swigDirectorInstances = new System.Collections.Generic.Dictionary<System.IntPtr, System.Runtime.InteropServices.GCHandle>();
 		/// <summary>
 		/// Creates an owned native listener and wires its callback to this instance; the pending
 		/// exception is checked before connecting, so a failed construction never registers a
@@ -94,17 +94,17 @@ namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
       swigSelfRelease = gch;
       if (hasMethodOnCalibrationProgressUpdate)
       {
-        lock(swigDelegate)
+        lock(swigDirectorInstances)
         {
-          swigDelegate.Add(swigCPtr.Handle, gch);
+          swigDirectorInstances.Add(swigCPtr.Handle, gch);
         }
       }
 			BrimetoSsiCommonPINVOKE.ICalibrationProgressListenerProxy_director_connect(swigCPtr, hasMethodOnCalibrationProgressUpdate ? SwigDirectorMethodonCalibrationProgressUpdate : null);
     }
 
 		private void SwigDirectorDisconnect() {
-			lock(swigDelegate) {
-				swigDelegate.Remove(swigCPtr.Handle);
+			lock(swigDirectorInstances) {
+				swigDirectorInstances.Remove(swigCPtr.Handle);
       }
 		}
 
@@ -115,8 +115,8 @@ namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
     /// </summary>
     private static void SwigDirectorICalibrationProgressListenerProxyonCalibrationProgressUpdate(System.IntPtr jself, System.IntPtr jarg1) {
       System.Runtime.InteropServices.GCHandle gch = new System.Runtime.InteropServices.GCHandle();
-      lock(swigDelegate) {
-        gch = swigDelegate[jself];
+      lock(swigDirectorInstances) {
+        gch = swigDirectorInstances[jself];
         ((ICalibrationProgressListenerProxy)gch.Target)?.onCalibrationProgressUpdate(new CalibrationProgressProxy(jarg1, false));
       }
     }

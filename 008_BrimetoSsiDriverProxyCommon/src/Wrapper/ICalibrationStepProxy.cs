@@ -8,7 +8,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
 /// rethrows any exception the native side left pending.
 /// </summary>
 public class ICalibrationStepProxy : IDisposable {
-  private HandleRef pd;
+  private HandleRef swigCPtr;
   /// <summary>
   /// True only when this wrapper must delete the native object; cleared before deletion so a second
   /// Dispose or the finalizer never deletes twice.
@@ -19,13 +19,13 @@ public class ICalibrationStepProxy : IDisposable {
     swigCMemOwn = cMemoryOwn;
     // HandleRef keeps this wrapper reachable for the duration of each native call, so the
     // finalizer cannot run mid-call.
-    pd = new HandleRef(this, cPtr);
+    swigCPtr = new HandleRef(this, cPtr);
   }
 
   public static HandleRef getCPtr(ICalibrationStepProxy obj) {
     // A null wrapper maps to a zero handle, which is what the native side receives for a null
     // argument.
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.pd;
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 
   ~ICalibrationStepProxy() {
@@ -36,14 +36,14 @@ public class ICalibrationStepProxy : IDisposable {
     // Dispose can run from user code and the finalizer; the lock and the zeroed handle make
     // repeated calls do nothing.
     lock (this) {
-      if (pd.Handle != IntPtr.Zero) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          BrimetoSsiCommonPINVOKE.delete_ICalibrationStepProxy(pd);
+          BrimetoSsiCommonPINVOKE.delete_ICalibrationStepProxy(swigCPtr);
         }
         // The handle is zeroed even when not owned, so later calls on this wrapper pass a zero
         // pointer to the native side.
-        pd = new HandleRef(null, IntPtr.Zero);
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
       GC.SuppressFinalize(this);
     }
@@ -54,39 +54,39 @@ public class ICalibrationStepProxy : IDisposable {
     if (other == null) return false;
     // Equality is by native address: two wrappers for the same native step compare equal even if
     // only one owns it.
-    return other.pd.Handle.ToInt64() == pd.Handle.ToInt64();
+    return other.swigCPtr.Handle.ToInt64() == swigCPtr.Handle.ToInt64();
   }
 
   public override int GetHashCode() {
     // On 64-bit the cast keeps only the low 32 bits, so distinct addresses can share a hash code;
     // Equals still separates them.
-    return (int)pd.Handle.ToInt64();
+    return (int)swigCPtr.Handle.ToInt64();
   }
 
   public virtual void addCalibrationStateChangedListener(ICalibrationStateChangedListenerProxy listener) {
-    BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_addCalibrationStateChangedListener(pd, ICalibrationStateChangedListenerProxy.getCPtr(listener));
+    BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_addCalibrationStateChangedListener(swigCPtr, ICalibrationStateChangedListenerProxy.getCPtr(listener));
     // Native errors are stored, not thrown across the boundary; each wrapper must check after the
     // call or the error surfaces on a later, unrelated call.
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public virtual void removeCalibrationStateChangedListener(ICalibrationStateChangedListenerProxy listener) {
-    BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_removeCalibrationStateChangedListener(pd, ICalibrationStateChangedListenerProxy.getCPtr(listener));
+    BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_removeCalibrationStateChangedListener(swigCPtr, ICalibrationStateChangedListenerProxy.getCPtr(listener));
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public virtual void addCalibrationProgressListener(ICalibrationProgressListenerProxy listener) {
-    BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_addCalibrationProgressListener(pd, ICalibrationProgressListenerProxy.getCPtr(listener));
+    BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_addCalibrationProgressListener(swigCPtr, ICalibrationProgressListenerProxy.getCPtr(listener));
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public virtual void removeCalibrationProgressListener(ICalibrationProgressListenerProxy listener) {
-    BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_removeCalibrationProgressListener(pd, ICalibrationProgressListenerProxy.getCPtr(listener));
+    BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_removeCalibrationProgressListener(swigCPtr, ICalibrationProgressListenerProxy.getCPtr(listener));
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public virtual CalibrationStateProxy getState() {
-    int ret = BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_getState(pd);
+    int ret = BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_getState(swigCPtr);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     // The native int is cast without range checking, so an unknown native value yields an
     // undefined enum member rather than an error.
@@ -94,55 +94,55 @@ public class ICalibrationStepProxy : IDisposable {
   }
 
   public virtual void setState(CalibrationStateProxy state) {
-    BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_setState(pd, (int)state);
+    BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_setState(swigCPtr, (int)state);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public virtual CalibrationStepTypeProxy getType() {
-    int ret = BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_getType(pd);
+    int ret = BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_getType(swigCPtr);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return (CalibrationStepTypeProxy)ret;
   }
 
   public virtual void runAction(ICalibrationParameterVector parameters) {
-    BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_runAction(pd, ICalibrationParameterVector.getCPtr(parameters));
+    BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_runAction(swigCPtr, ICalibrationParameterVector.getCPtr(parameters));
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public virtual void prepare() {
-    BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_prepare(pd);
+    BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_prepare(swigCPtr);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public virtual void reset() {
-    BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_reset(pd);
+    BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_reset(swigCPtr);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public virtual void confirm() {
-    BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_confirm(pd);
+    BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_confirm(swigCPtr);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public virtual void cancel() {
-    BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_cancel(pd);
+    BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_cancel(swigCPtr);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public virtual bool isConfirmed() {
-    bool ret = BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_isConfirmed(pd);
+    bool ret = BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_isConfirmed(swigCPtr);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public virtual bool isCanceled() {
-    bool ret = BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_isCanceled(pd);
+    bool ret = BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_isCanceled(swigCPtr);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public virtual bool isProgressUpdateSupported() {
-    bool ret = BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_isProgressUpdateSupported(pd);
+    bool ret = BrimetoSsiCommonPINVOKE.ICalibrationStepProxy_isProgressUpdateSupported(swigCPtr);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -8,18 +8,18 @@ namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
 /// pointer to the same object.
 /// </summary>
 public class ICalibrationStepResultProxy : ICalibrationStepProxy {
-  private HandleRef pd;
+  private HandleRef swigCPtr;
 
   /// <summary>
   /// The native pointer is upcast before reaching the base, because the base-class address may
   /// differ from the derived one.
   /// </summary>
   public ICalibrationStepResultProxy(IntPtr cPtr, bool cMemoryOwn) : base(BrimetoSsiCommonPINVOKE.ICalibrationStepResultProxy_SWIGUpcast(cPtr), cMemoryOwn) {
-    pd = new HandleRef(this, cPtr);
+    swigCPtr = new HandleRef(this, cPtr);
   }
 
   public static HandleRef getCPtr(ICalibrationStepResultProxy obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.pd;
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 
   ~ICalibrationStepResultProxy() {
@@ -28,14 +28,14 @@ public class ICalibrationStepResultProxy : ICalibrationStepProxy {
 
   public override void Dispose() {
     lock (this) {
-      if (pd.Handle != IntPtr.Zero) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
         // Ownership is shared with the base: clearing the flag here stops base.Dispose from
         // deleting the object a second time.
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          BrimetoSsiCommonPINVOKE.delete_ICalibrationStepResultProxy(pd);
+          BrimetoSsiCommonPINVOKE.delete_ICalibrationStepResultProxy(swigCPtr);
         }
-        pd = new HandleRef(null, IntPtr.Zero);
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
       GC.SuppressFinalize(this);
       base.Dispose();
@@ -45,15 +45,15 @@ public class ICalibrationStepResultProxy : ICalibrationStepProxy {
   public override bool Equals(object obj) {
     ICalibrationStepResultProxy other = obj as ICalibrationStepResultProxy;
     if (other == null) return false;
-    return other.pd.Handle.ToInt64() == pd.Handle.ToInt64();
+    return other.swigCPtr.Handle.ToInt64() == swigCPtr.Handle.ToInt64();
   }
 
   public override int GetHashCode() {
-    return (int)pd.Handle.ToInt64();
+    return (int)swigCPtr.Handle.ToInt64();
   }
 
   public virtual bool hasCalibrationResult(CalibrationResultTypeProxy type) {
-    bool ret = BrimetoSsiCommonPINVOKE.ICalibrationStepResultProxy_hasCalibrationResult(pd, (int)type);
+    bool ret = BrimetoSsiCommonPINVOKE.ICalibrationStepResultProxy_hasCalibrationResult(swigCPtr, (int)type);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -61,14 +61,14 @@ public class ICalibrationStepResultProxy : ICalibrationStepProxy {
   public virtual ICalibrationResultProxy getCalibrationResult(CalibrationResultTypeProxy type) {
     // The result is a non-owning wrapper built even when the pointer is zero; use
     // hasCalibrationResult first to know whether it refers to anything.
-    ICalibrationResultProxy ret = new ICalibrationResultProxy(BrimetoSsiCommonPINVOKE.ICalibrationStepResultProxy_getCalibrationResult(pd, (int)type), false);
+    ICalibrationResultProxy ret = new ICalibrationResultProxy(BrimetoSsiCommonPINVOKE.ICalibrationStepResultProxy_getCalibrationResult(swigCPtr, (int)type), false);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public virtual ICalibrationResultVector getCalibrationResults() {
     // The vector is returned owned, so disposing or finalizing it frees the native copy.
-    ICalibrationResultVector ret = new ICalibrationResultVector(BrimetoSsiCommonPINVOKE.ICalibrationStepResultProxy_getCalibrationResults(pd), true);
+    ICalibrationResultVector ret = new ICalibrationResultVector(BrimetoSsiCommonPINVOKE.ICalibrationStepResultProxy_getCalibrationResults(swigCPtr), true);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -10,16 +10,16 @@ namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
 /// wrappers tied to the vector's lifetime.
 /// </summary>
 public class ICalibrationStepVector : IEnumerable<ICalibrationStepProxy>, IEnumerable {
-  private HandleRef pd;
+  private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 
   public ICalibrationStepVector(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;
-    pd = new HandleRef(this, cPtr);
+    swigCPtr = new HandleRef(this, cPtr);
   }
 
   public static HandleRef getCPtr(ICalibrationStepVector obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.pd;
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 
   ~ICalibrationStepVector() {
@@ -28,12 +28,12 @@ public class ICalibrationStepVector : IEnumerable<ICalibrationStepProxy>, IEnume
 
   public virtual void Dispose() {
     lock (this) {
-      if (pd.Handle != IntPtr.Zero) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          BrimetoSsiCommonPINVOKE.delete_ICalibrationStepVector(pd);
+          BrimetoSsiCommonPINVOKE.delete_ICalibrationStepVector(swigCPtr);
         }
-        pd = new HandleRef(null, IntPtr.Zero);
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
       GC.SuppressFinalize(this);
     }
@@ -123,13 +123,13 @@ public class ICalibrationStepVector : IEnumerable<ICalibrationStepProxy>, IEnume
    }
 
   public uint size() {
-    uint ret = BrimetoSsiCommonPINVOKE.ICalibrationStepVector_size(pd);
+    uint ret = BrimetoSsiCommonPINVOKE.ICalibrationStepVector_size(swigCPtr);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public ICalibrationStepProxy getitem(int index) {
-    System.IntPtr cPtr = BrimetoSsiCommonPINVOKE.ICalibrationStepVector_getitem(pd, index);
+    System.IntPtr cPtr = BrimetoSsiCommonPINVOKE.ICalibrationStepVector_getitem(swigCPtr, index);
     // Each access creates a new non-owning wrapper; disposing it never frees the element in the
     // vector.
     ICalibrationStepProxy ret = (cPtr == System.IntPtr.Zero) ? null : new ICalibrationStepProxy(cPtr, false);

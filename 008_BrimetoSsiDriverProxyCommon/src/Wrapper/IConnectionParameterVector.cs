@@ -16,7 +16,7 @@ public class IConnectionParameterVector : IDisposable, System.Collections.IEnume
   /// Native handle; IntPtr.Zero once disposed. HandleRef keeps this wrapper reachable for the
   /// duration of each native call so the finalizer cannot free the vector mid-call.
   /// </summary>
-  private HandleRef pq;
+  private HandleRef swigCPtr;
   /// <summary>
   /// True only when this wrapper must delete the native vector; wrappers built with false (borrowed
   /// pointers) never free it.
@@ -25,13 +25,13 @@ public class IConnectionParameterVector : IDisposable, System.Collections.IEnume
 
   public IConnectionParameterVector(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;
-    pq = new HandleRef(this, cPtr);
+    swigCPtr = new HandleRef(this, cPtr);
   }
 
   public static HandleRef getCPtr(IConnectionParameterVector obj) {
     // A null wrapper maps to a zero handle, so native calls receive a null pointer rather than a
     // managed NullReferenceException.
-    if (obj != null) return obj.pq; else return new HandleRef(null, IntPtr.Zero);
+    if (obj != null) return obj.swigCPtr; else return new HandleRef(null, IntPtr.Zero);
   }
 
   ~IConnectionParameterVector() {
@@ -43,15 +43,15 @@ public class IConnectionParameterVector : IDisposable, System.Collections.IEnume
   public virtual void Dispose() {
     // Locking makes a concurrent Dispose and finalizer run the delete at most once.
     lock(this) {
-      if(pq.Handle != IntPtr.Zero) {
+      if(swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           // Ownership is cleared before the delete, so a repeated call cannot free the same native
           // vector twice.
           swigCMemOwn = false;
-          BrimetoSsiCommonPINVOKE.delete_IConnectionParameterVector(pq);
+          BrimetoSsiCommonPINVOKE.delete_IConnectionParameterVector(swigCPtr);
         }
         // The handle is zeroed even for non-owning wrappers, so any later Dispose is a no-op.
-        pq = new HandleRef(null, IntPtr.Zero);
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
       GC.SuppressFinalize(this);
     }
@@ -240,29 +240,29 @@ public class IConnectionParameterVector : IDisposable, System.Collections.IEnume
   }
 
   public void Clear() {
-    BrimetoSsiCommonPINVOKE.IConnectionParameterVector_Clear(pq);
+    BrimetoSsiCommonPINVOKE.IConnectionParameterVector_Clear(swigCPtr);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void Add(IConnectionParameterProxy x) {
-    BrimetoSsiCommonPINVOKE.IConnectionParameterVector_Add(pq, IConnectionParameterProxy.getCPtr(x));
+    BrimetoSsiCommonPINVOKE.IConnectionParameterVector_Add(swigCPtr, IConnectionParameterProxy.getCPtr(x));
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   private uint size()  {
-    uint ret = BrimetoSsiCommonPINVOKE.IConnectionParameterVector_size(pq);
+    uint ret = BrimetoSsiCommonPINVOKE.IConnectionParameterVector_size(swigCPtr);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   private uint capacity()  {
-    uint ret = BrimetoSsiCommonPINVOKE.IConnectionParameterVector_capacity(pq);
+    uint ret = BrimetoSsiCommonPINVOKE.IConnectionParameterVector_capacity(swigCPtr);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   private void reserve(uint n)  {
-    BrimetoSsiCommonPINVOKE.IConnectionParameterVector_reserve(pq, n);
+    BrimetoSsiCommonPINVOKE.IConnectionParameterVector_reserve(swigCPtr, n);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
@@ -279,7 +279,7 @@ public class IConnectionParameterVector : IDisposable, System.Collections.IEnume
   }
 
   private IConnectionParameterProxy getitemcopy(int index)  {
-    IntPtr cPtr = BrimetoSsiCommonPINVOKE.IConnectionParameterVector_getitemcopy(pq, index);
+    IntPtr cPtr = BrimetoSsiCommonPINVOKE.IConnectionParameterVector_getitemcopy(swigCPtr, index);
     // The false flag means the returned proxy never frees the native element; a zero pointer
     // becomes null.
     IConnectionParameterProxy ret = (cPtr == IntPtr.Zero) ? null : new IConnectionParameterProxy(cPtr, false);
@@ -288,7 +288,7 @@ public class IConnectionParameterVector : IDisposable, System.Collections.IEnume
   }
 
   private IConnectionParameterProxy getitem(int index)  {
-    IntPtr cPtr = BrimetoSsiCommonPINVOKE.IConnectionParameterVector_getitem(pq, index);
+    IntPtr cPtr = BrimetoSsiCommonPINVOKE.IConnectionParameterVector_getitem(swigCPtr, index);
     // The result is a non-owning view into the vector's storage, not a copy, so it is only valid
     // while the element stays in place and the vector is alive.
     IConnectionParameterProxy ret = (cPtr == IntPtr.Zero) ? null : new IConnectionParameterProxy(cPtr, false);
@@ -297,17 +297,17 @@ public class IConnectionParameterVector : IDisposable, System.Collections.IEnume
   }
 
   private void setitem(int index, IConnectionParameterProxy val)  {
-    BrimetoSsiCommonPINVOKE.IConnectionParameterVector_setitem(pq, index, IConnectionParameterProxy.getCPtr(val));
+    BrimetoSsiCommonPINVOKE.IConnectionParameterVector_setitem(swigCPtr, index, IConnectionParameterProxy.getCPtr(val));
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void AddRange(IConnectionParameterVector values) {
-    BrimetoSsiCommonPINVOKE.IConnectionParameterVector_AddRange(pq, IConnectionParameterVector.getCPtr(values));
+    BrimetoSsiCommonPINVOKE.IConnectionParameterVector_AddRange(swigCPtr, IConnectionParameterVector.getCPtr(values));
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public IConnectionParameterVector GetRange(int index, int count) {
-    IntPtr cPtr = BrimetoSsiCommonPINVOKE.IConnectionParameterVector_GetRange(pq, index, count);
+    IntPtr cPtr = BrimetoSsiCommonPINVOKE.IConnectionParameterVector_GetRange(swigCPtr, index, count);
     // The range is a new native vector, so this wrapper owns it and frees it on Dispose.
     IConnectionParameterVector ret = (cPtr == IntPtr.Zero) ? null : new IConnectionParameterVector(cPtr, true);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
@@ -315,22 +315,22 @@ public class IConnectionParameterVector : IDisposable, System.Collections.IEnume
   }
 
   public void Insert(int index, IConnectionParameterProxy x) {
-    BrimetoSsiCommonPINVOKE.IConnectionParameterVector_Insert(pq, index, IConnectionParameterProxy.getCPtr(x));
+    BrimetoSsiCommonPINVOKE.IConnectionParameterVector_Insert(swigCPtr, index, IConnectionParameterProxy.getCPtr(x));
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void InsertRange(int index, IConnectionParameterVector values) {
-    BrimetoSsiCommonPINVOKE.IConnectionParameterVector_InsertRange(pq, index, IConnectionParameterVector.getCPtr(values));
+    BrimetoSsiCommonPINVOKE.IConnectionParameterVector_InsertRange(swigCPtr, index, IConnectionParameterVector.getCPtr(values));
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void RemoveAt(int index) {
-    BrimetoSsiCommonPINVOKE.IConnectionParameterVector_RemoveAt(pq, index);
+    BrimetoSsiCommonPINVOKE.IConnectionParameterVector_RemoveAt(swigCPtr, index);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void RemoveRange(int index, int count) {
-    BrimetoSsiCommonPINVOKE.IConnectionParameterVector_RemoveRange(pq, index, count);
+    BrimetoSsiCommonPINVOKE.IConnectionParameterVector_RemoveRange(swigCPtr, index, count);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
@@ -344,43 +344,43 @@ public class IConnectionParameterVector : IDisposable, System.Collections.IEnume
   }
 
   public void Reverse() {
-    BrimetoSsiCommonPINVOKE.IConnectionParameterVector_Reverse__SWIG_0(pq);
+    BrimetoSsiCommonPINVOKE.IConnectionParameterVector_Reverse__SWIG_0(swigCPtr);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void Reverse(int index, int count) {
-    BrimetoSsiCommonPINVOKE.IConnectionParameterVector_Reverse__SWIG_1(pq, index, count);
+    BrimetoSsiCommonPINVOKE.IConnectionParameterVector_Reverse__SWIG_1(swigCPtr, index, count);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void SetRange(int index, IConnectionParameterVector values) {
-    BrimetoSsiCommonPINVOKE.IConnectionParameterVector_SetRange(pq, index, IConnectionParameterVector.getCPtr(values));
+    BrimetoSsiCommonPINVOKE.IConnectionParameterVector_SetRange(swigCPtr, index, IConnectionParameterVector.getCPtr(values));
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public bool Contains(IConnectionParameterProxy value) {
     // Equality is decided by native code from the underlying pointer; a null value is passed as a
     // zero handle.
-    bool ret = BrimetoSsiCommonPINVOKE.IConnectionParameterVector_Contains(pq, IConnectionParameterProxy.getCPtr(value));
+    bool ret = BrimetoSsiCommonPINVOKE.IConnectionParameterVector_Contains(swigCPtr, IConnectionParameterProxy.getCPtr(value));
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public int IndexOf(IConnectionParameterProxy value) {
-    int ret = BrimetoSsiCommonPINVOKE.IConnectionParameterVector_IndexOf(pq, IConnectionParameterProxy.getCPtr(value));
+    int ret = BrimetoSsiCommonPINVOKE.IConnectionParameterVector_IndexOf(swigCPtr, IConnectionParameterProxy.getCPtr(value));
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public int LastIndexOf(IConnectionParameterProxy value) {
-    int ret = BrimetoSsiCommonPINVOKE.IConnectionParameterVector_LastIndexOf(pq, IConnectionParameterProxy.getCPtr(value));
+    int ret = BrimetoSsiCommonPINVOKE.IConnectionParameterVector_LastIndexOf(swigCPtr, IConnectionParameterProxy.getCPtr(value));
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public bool Remove(IConnectionParameterProxy value) {
     // Returns the native result: whether an element matching value was found and removed.
-    bool ret = BrimetoSsiCommonPINVOKE.IConnectionParameterVector_Remove(pq, IConnectionParameterProxy.getCPtr(value));
+    bool ret = BrimetoSsiCommonPINVOKE.IConnectionParameterVector_Remove(swigCPtr, IConnectionParameterProxy.getCPtr(value));
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

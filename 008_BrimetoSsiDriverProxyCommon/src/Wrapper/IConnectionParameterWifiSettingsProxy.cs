@@ -8,12 +8,12 @@ using System.Runtime.InteropServices;
 /// keeps the original pointer for its own native calls.
 /// </summary>
 public class IConnectionParameterWifiSettingsProxy : IConnectionParameterExternalSettingsProxy {
-  private HandleRef pr;
+  private HandleRef swigCPtr;
 
   public IConnectionParameterWifiSettingsProxy(IntPtr cPtr, bool cMemoryOwn) : base(BrimetoSsiCommonPINVOKE.IConnectionParameterWifiSettingsProxy_SWIGUpcast(cPtr), cMemoryOwn) {
     // Holding this wrapper in the HandleRef keeps it alive until a native call using the pointer
     // returns.
-    pr = new HandleRef(this, cPtr);
+    swigCPtr = new HandleRef(this, cPtr);
   }
 
   /// <summary>
@@ -21,7 +21,7 @@ public class IConnectionParameterWifiSettingsProxy : IConnectionParameterExterna
   /// method throwing.
   /// </summary>
   public static HandleRef getCPtr(IConnectionParameterWifiSettingsProxy obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.pr;
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 
   ~IConnectionParameterWifiSettingsProxy() {
@@ -32,12 +32,12 @@ public class IConnectionParameterWifiSettingsProxy : IConnectionParameterExterna
     // The lock and the cleared ownership flag make the native delete run at most once, whether
     // Dispose or the finalizer runs first.
     lock(this) {
-      if(pr.Handle != IntPtr.Zero) {
+      if(swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          BrimetoSsiCommonPINVOKE.delete_IConnectionParameterWifiSettingsProxy(pr);
+          BrimetoSsiCommonPINVOKE.delete_IConnectionParameterWifiSettingsProxy(swigCPtr);
         }
-        pr = new HandleRef(null, IntPtr.Zero);
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
       GC.SuppressFinalize(this);
       // The base wrapper is released only after this level has let go of its pointer.
@@ -50,7 +50,7 @@ public class IConnectionParameterWifiSettingsProxy : IConnectionParameterExterna
     if (obj is IConnectionParameterWifiSettingsProxy) {
       IConnectionParameterWifiSettingsProxy p = (IConnectionParameterWifiSettingsProxy)obj;
       // Equality is by native address, so two wrappers over the same native object compare equal.
-      equal = (pr.Handle.ToInt64() == p.pr.Handle.ToInt64());
+      equal = (swigCPtr.Handle.ToInt64() == p.swigCPtr.Handle.ToInt64());
     }
     return equal;
   }
@@ -58,35 +58,35 @@ public class IConnectionParameterWifiSettingsProxy : IConnectionParameterExterna
   public override int GetHashCode() {
     // On 64-bit processes the cast keeps only the low 32 bits, so distinct pointers may share a
     // hash.
-    return (int)this.pr.Handle.ToInt64();
+    return (int)this.swigCPtr.Handle.ToInt64();
   }
 
   public override ConnectionParameterTypeProxy getConnectionParameterType() {
-    int ret = BrimetoSsiCommonPINVOKE.IConnectionParameterWifiSettingsProxy_getConnectionParameterType(pr);
+    int ret = BrimetoSsiCommonPINVOKE.IConnectionParameterWifiSettingsProxy_getConnectionParameterType(swigCPtr);
     // Native errors are only recorded during the call and are rethrown here as managed exceptions.
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return (ConnectionParameterTypeProxy)ret;
   }
 
   public virtual string getIPV4Address() {
-    string ret = BrimetoSsiCommonPINVOKE.IConnectionParameterWifiSettingsProxy_getIPV4Address(pr);
+    string ret = BrimetoSsiCommonPINVOKE.IConnectionParameterWifiSettingsProxy_getIPV4Address(swigCPtr);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public virtual int getTCPIPPort() {
-    int ret = BrimetoSsiCommonPINVOKE.IConnectionParameterWifiSettingsProxy_getTCPIPPort(pr);
+    int ret = BrimetoSsiCommonPINVOKE.IConnectionParameterWifiSettingsProxy_getTCPIPPort(swigCPtr);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public virtual void setIPV4Address(string ipAddress) {
-    BrimetoSsiCommonPINVOKE.IConnectionParameterWifiSettingsProxy_setIPV4Address(pr, ipAddress);
+    BrimetoSsiCommonPINVOKE.IConnectionParameterWifiSettingsProxy_setIPV4Address(swigCPtr, ipAddress);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public virtual void setTCPIPPort(int port) {
-    BrimetoSsiCommonPINVOKE.IConnectionParameterWifiSettingsProxy_setTCPIPPort(pr, port);
+    BrimetoSsiCommonPINVOKE.IConnectionParameterWifiSettingsProxy_setTCPIPPort(swigCPtr, port);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 

@@ -6,16 +6,16 @@ using System.Runtime.InteropServices;
 
 public class IConnectionStateChangedListenerProxy : IDisposable {
 
-  private HandleRef ps;
+  private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 
   public IConnectionStateChangedListenerProxy(IntPtr cPtr, bool cMemoryOwn) {
     this.swigCMemOwn = cMemoryOwn;
-    this.ps = new HandleRef(this, cPtr);
+    this.swigCPtr = new HandleRef(this, cPtr);
   }
 
   public static HandleRef getCPtr(IConnectionStateChangedListenerProxy obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.ps;
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 
   ~IConnectionStateChangedListenerProxy() {
@@ -28,13 +28,13 @@ public class IConnectionStateChangedListenerProxy : IDisposable {
   /// </summary>
   public virtual void Dispose() {
     lock(this) {
-      if(ps.Handle != IntPtr.Zero) {
+      if(swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           swigCMemOwn = false;
-          BrimetoSsiCommonPINVOKE.delete_IConnectionStateChangedListenerProxy(ps);
+          BrimetoSsiCommonPINVOKE.delete_IConnectionStateChangedListenerProxy(swigCPtr);
           SwigDirectorDisconnect();
         }
-        ps = new HandleRef(null, IntPtr.Zero);
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
       GC.SuppressFinalize(this);
     }
@@ -44,17 +44,17 @@ public class IConnectionStateChangedListenerProxy : IDisposable {
     bool equal = false;
     if (obj is IConnectionStateChangedListenerProxy) {
       IConnectionStateChangedListenerProxy p = (IConnectionStateChangedListenerProxy)obj;
-      equal = (ps.Handle.ToInt64() == p.ps.Handle.ToInt64());
+      equal = (swigCPtr.Handle.ToInt64() == p.swigCPtr.Handle.ToInt64());
     }
     return equal;
   }
 
   public override int GetHashCode() {
-    return (int)this.ps.Handle.ToInt64();
+    return (int)this.swigCPtr.Handle.ToInt64();
   }
 
   public virtual void onConnectionStateChanged(ConnectionStateProxy state) {
-    BrimetoSsiCommonPINVOKE.IConnectionStateChangedListenerProxy_onConnectionStateChanged(ps, (int)state);
+    BrimetoSsiCommonPINVOKE.IConnectionStateChangedListenerProxy_onConnectionStateChanged(swigCPtr, (int)state);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
   }
 
@@ -87,17 +87,17 @@ public class IConnectionStateChangedListenerProxy : IDisposable {
     if (SwigDerivedClassHasMethod("onConnectionStateChanged", swigMethodTypes0)) {
       lock (cPtrToDirector) {
         // Add throws if the same native address is already registered.
-        cPtrToDirector.Add(ps.Handle, swigGCHandle);
+        cPtrToDirector.Add(swigCPtr.Handle, swigGCHandle);
       }
     }
 
     // The delegate is static, so native code holds a callback that the GC never collects.
-    BrimetoSsiCommonPINVOKE.IConnectionStateChangedListenerProxy_director_connect(ps, swigDelegate0);
+    BrimetoSsiCommonPINVOKE.IConnectionStateChangedListenerProxy_director_connect(swigCPtr, swigDelegate0);
   }
 
   private void SwigDirectorDisconnect() {
     lock (cPtrToDirector) {
-      cPtrToDirector.Remove(ps.Handle);
+      cPtrToDirector.Remove(swigCPtr.Handle);
     }
   }
 
@@ -126,7 +126,7 @@ public class IConnectionStateChangedListenerProxy : IDisposable {
     return (methodOpt != null && methodOpt.DeclaringType.IsSubclassOf(typeof(IConnectionStateChangedListenerProxy)));
   }
 
-  private static void SwigDirectorS_0(IntPtr cPtr, int state) {
+  private static void SwigDirectoronConnectionStateChanged(IntPtr cPtr, int state) {
     GCHandle directorHandle;
     lock (cPtrToDirector) {
       // The indexer throws KeyNotFoundException for an unregistered pointer; a listener already
@@ -141,7 +141,7 @@ public class IConnectionStateChangedListenerProxy : IDisposable {
   /// Kept static so the function pointer handed to native code stays valid for the life of the
   /// process.
   /// </summary>
-  private static SwigDelegateIConnectionStateChangedListenerProxy_0 swigDelegate0 = new SwigDelegateIConnectionStateChangedListenerProxy_0(SwigDirectorS_0);
+  private static SwigDelegateIConnectionStateChangedListenerProxy_0 swigDelegate0 = new SwigDelegateIConnectionStateChangedListenerProxy_0(SwigDirectoronConnectionStateChanged);
 
   private static Type[] swigMethodTypes0 = new Type[]{ typeof(ConnectionStateProxy) };
 

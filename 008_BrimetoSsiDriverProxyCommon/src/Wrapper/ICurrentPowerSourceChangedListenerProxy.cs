@@ -20,7 +20,7 @@ public class ICurrentPowerSourceChangedListenerProxy : IDisposable {
   /// find the managed object without keeping it alive.
   /// </summary>
   private static Dictionary<IntPtr, GCHandle> swigDirectorInstances = new Dictionary<IntPtr, GCHandle>();
-  public delegate void SwigDelegateICurrentPowerSourceChangedListenerProxy_0(IntPtr cx, IntPtr cy);
+  public delegate void SwigDelegateICurrentPowerSourceChangedListenerProxy_0(IntPtr cPtr, IntPtr powerSourceEvent);
   /// <summary>
   /// Held in a static field so the delegate passed to native code is never collected while native
   /// code may still call it.

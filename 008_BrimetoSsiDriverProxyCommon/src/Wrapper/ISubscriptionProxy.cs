@@ -4,19 +4,19 @@ using System.Runtime.InteropServices;
 namespace Brimeto.Ssi.DriverProxy.Common.Wrapper {
 
 /// <summary>
-/// Wraps a native subscription object; qi holds the native pointer, and swigCMemOwn says whether
+/// Wraps a native subscription object; swigCPtr holds the native pointer, and swigCMemOwn says whether
 /// this wrapper must delete it.
 /// </summary>
 public class ISubscriptionProxy : IDisposable {
-  private HandleRef qi;
+  private HandleRef swigCPtr;
   protected bool swigCMemOwn;
   public ISubscriptionProxy(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;
-    qi = new HandleRef(this, cPtr);
+    swigCPtr = new HandleRef(this, cPtr);
   }
 
   public static HandleRef getCPtr(ISubscriptionProxy obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.qi;
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 
   /// <summary>
@@ -29,17 +29,17 @@ public class ISubscriptionProxy : IDisposable {
   public virtual void Dispose() {
     lock(this)
     {
-        if (qi.Handle != IntPtr.Zero)
+        if (swigCPtr.Handle != IntPtr.Zero)
         {
             if (swigCMemOwn)
             {
                 // Cleared before the delete so a second Dispose cannot free the same native object
                 // twice.
                 swigCMemOwn = false;
-                BrimetoSsiCommonPINVOKE.delete_ISubscriptionProxy(qi);
+                BrimetoSsiCommonPINVOKE.delete_ISubscriptionProxy(swigCPtr);
             }
             // A zeroed handle makes later Dispose calls do nothing.
-            qi = new HandleRef(null, IntPtr.Zero);
+            swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
     }
     GC.SuppressFinalize(this);
@@ -56,37 +56,37 @@ public class ISubscriptionProxy : IDisposable {
 	if (p == null)
 	  br = false;
 	else
-	  br = qi.Handle.ToInt64() == p.qi.Handle.ToInt64() ? true : false;
+	  br = swigCPtr.Handle.ToInt64() == p.swigCPtr.Handle.ToInt64() ? true : false;
 
 	return br;
   }
 
   public override int GetHashCode() {
 	// Truncates the 64-bit address to int, which keeps equal wrappers on equal hash codes.
-	return (int)qi.Handle.ToInt64();
+	return (int)swigCPtr.Handle.ToInt64();
   }
 
   public virtual SubscriptionTypeProxy getSubscriptionType() {
-    SubscriptionTypeProxy ret = (SubscriptionTypeProxy)BrimetoSsiCommonPINVOKE.ISubscriptionProxy_getSubscriptionType(qi);
+    SubscriptionTypeProxy ret = (SubscriptionTypeProxy)BrimetoSsiCommonPINVOKE.ISubscriptionProxy_getSubscriptionType(swigCPtr);
     // A native error is stored as a pending exception during the call and rethrown here.
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public virtual long getStart() {
-    long ret = BrimetoSsiCommonPINVOKE.ISubscriptionProxy_getStart(qi);
+    long ret = BrimetoSsiCommonPINVOKE.ISubscriptionProxy_getStart(swigCPtr);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public virtual long getEnd() {
-    long ret = BrimetoSsiCommonPINVOKE.ISubscriptionProxy_getEnd(qi);
+    long ret = BrimetoSsiCommonPINVOKE.ISubscriptionProxy_getEnd(swigCPtr);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
   public virtual string getOption() {
-    string ret = BrimetoSsiCommonPINVOKE.ISubscriptionProxy_getOption(qi);
+    string ret = BrimetoSsiCommonPINVOKE.ISubscriptionProxy_getOption(swigCPtr);
     if (BrimetoSsiCommonPINVOKE.SWIGPendingException.Pending) throw BrimetoSsiCommonPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -283,17 +283,17 @@ public class ITCPCommunicatorProxy : ICommunicatorProxy {
     return swigRet;
   }
 
-  private static void SwigDirectoraddConnectionStateChangedListener(IntPtr swigCPtr, IntPtr _0) {
+  private static void SwigDirectoraddConnectionStateChangedListener(IntPtr swigCPtr, IntPtr listener) {
     lock(swigDelegateCache3) {
       GCHandle gch = swigDelegateCache3[swigCPtr];
-      ((ITCPCommunicatorProxy)(gch.Target)).addConnectionStateChangedListener(new IConnectionStateChangedListenerProxy(_0, false));
+      ((ITCPCommunicatorProxy)(gch.Target)).addConnectionStateChangedListener(new IConnectionStateChangedListenerProxy(listener, false));
     }
   }
 
-  private static void SwigDirectorremoveConnectionStateChangedListener(IntPtr swigCPtr, IntPtr _0) {
+  private static void SwigDirectorremoveConnectionStateChangedListener(IntPtr swigCPtr, IntPtr listener) {
     lock(swigDelegateCache4) {
       GCHandle gch = swigDelegateCache4[swigCPtr];
-      ((ITCPCommunicatorProxy)(gch.Target)).removeConnectionStateChangedListener(new IConnectionStateChangedListenerProxy(_0, false));
+      ((ITCPCommunicatorProxy)(gch.Target)).removeConnectionStateChangedListener(new IConnectionStateChangedListenerProxy(listener, false));
     }
   }
 
@@ -320,10 +320,10 @@ public class ITCPCommunicatorProxy : ICommunicatorProxy {
     }
   }
 
-  private static void SwigDirectorsetMessageReceivedListener(IntPtr swigCPtr, IntPtr _0) {
+  private static void SwigDirectorsetMessageReceivedListener(IntPtr swigCPtr, IntPtr listener) {
     lock(swigDelegateCache7) {
       GCHandle gch = swigDelegateCache7[swigCPtr];
-      ((ITCPCommunicatorProxy)(gch.Target)).setMessageReceivedListener(new IMessageReceivedListenerProxy(_0, false));
+      ((ITCPCommunicatorProxy)(gch.Target)).setMessageReceivedListener(new IMessageReceivedListenerProxy(listener, false));
     }
   }
 
@@ -350,11 +350,11 @@ public class ITCPCommunicatorProxy : ICommunicatorProxy {
   public delegate bool SwigDelegateITCPCommunicatorProxy_0(IntPtr swigCPtr);
   public delegate bool SwigDelegateITCPCommunicatorProxy_1(IntPtr swigCPtr);
   public delegate bool SwigDelegateITCPCommunicatorProxy_2(IntPtr swigCPtr);
-  public delegate void SwigDelegateITCPCommunicatorProxy_3(IntPtr swigCPtr, IntPtr _0);
-  public delegate void SwigDelegateITCPCommunicatorProxy_4(IntPtr swigCPtr, IntPtr _0);
+  public delegate void SwigDelegateITCPCommunicatorProxy_3(IntPtr swigCPtr, IntPtr listener);
+  public delegate void SwigDelegateITCPCommunicatorProxy_4(IntPtr swigCPtr, IntPtr listener);
   public delegate int SwigDelegateITCPCommunicatorProxy_5(IntPtr swigCPtr);
   public delegate void SwigDelegateITCPCommunicatorProxy_6(IntPtr swigCPtr, BrimetoSsiCommonPINVOKE.ArrayAndSizeBundle message);
-  public delegate void SwigDelegateITCPCommunicatorProxy_7(IntPtr swigCPtr, IntPtr _0);
+  public delegate void SwigDelegateITCPCommunicatorProxy_7(IntPtr swigCPtr, IntPtr listener);
   public delegate void SwigDelegateITCPCommunicatorProxy_8(IntPtr swigCPtr, BrimetoSsiCommonPINVOKE.ArrayAndSizeBundle message);
   public delegate bool SwigDelegateITCPCommunicatorProxy_9(IntPtr swigCPtr, string ipAddress, int port);
 

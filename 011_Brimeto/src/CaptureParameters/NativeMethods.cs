@@ -53,49 +53,49 @@ internal class NativeMethods {
       ExceptionArgumentCallback argumentOutOfRangeDelegate);
 
     static void SetPendingApplicationException(string message) {
-      ExceptionGuard.SetPendingException(new System.ApplicationException(message, ExceptionGuard.CreateError()));
+      ExceptionGuard.SetPendingException(new System.ApplicationException(message, ExceptionGuard.TakePendingException()));
     }
     static void SetPendingArithmeticException(string message) {
-      ExceptionGuard.SetPendingException(new System.ArithmeticException(message, ExceptionGuard.CreateError()));
+      ExceptionGuard.SetPendingException(new System.ArithmeticException(message, ExceptionGuard.TakePendingException()));
     }
     static void SetPendingDivideByZeroException(string message) {
-      ExceptionGuard.SetPendingException(new System.DivideByZeroException(message, ExceptionGuard.CreateError()));
+      ExceptionGuard.SetPendingException(new System.DivideByZeroException(message, ExceptionGuard.TakePendingException()));
     }
     static void SetPendingIndexOutOfRangeException(string message) {
-      ExceptionGuard.SetPendingException(new System.IndexOutOfRangeException(message, ExceptionGuard.CreateError()));
+      ExceptionGuard.SetPendingException(new System.IndexOutOfRangeException(message, ExceptionGuard.TakePendingException()));
     }
     static void SetPendingInvalidCastException(string message) {
-      ExceptionGuard.SetPendingException(new System.InvalidCastException(message, ExceptionGuard.CreateError()));
+      ExceptionGuard.SetPendingException(new System.InvalidCastException(message, ExceptionGuard.TakePendingException()));
     }
     static void SetPendingInvalidOperationException(string message) {
-      ExceptionGuard.SetPendingException(new System.InvalidOperationException(message, ExceptionGuard.CreateError()));
+      ExceptionGuard.SetPendingException(new System.InvalidOperationException(message, ExceptionGuard.TakePendingException()));
     }
     static void SetPendingIOException(string message) {
-      ExceptionGuard.SetPendingException(new System.IO.IOException(message, ExceptionGuard.CreateError()));
+      ExceptionGuard.SetPendingException(new System.IO.IOException(message, ExceptionGuard.TakePendingException()));
     }
     static void SetPendingNullReferenceException(string message) {
-      ExceptionGuard.SetPendingException(new System.NullReferenceException(message, ExceptionGuard.CreateError()));
+      ExceptionGuard.SetPendingException(new System.NullReferenceException(message, ExceptionGuard.TakePendingException()));
     }
     static void SetPendingOutOfMemoryException(string message) {
-      ExceptionGuard.SetPendingException(new System.OutOfMemoryException(message, ExceptionGuard.CreateError()));
+      ExceptionGuard.SetPendingException(new System.OutOfMemoryException(message, ExceptionGuard.TakePendingException()));
     }
     static void SetPendingOverflowException(string message) {
-      ExceptionGuard.SetPendingException(new System.OverflowException(message, ExceptionGuard.CreateError()));
+      ExceptionGuard.SetPendingException(new System.OverflowException(message, ExceptionGuard.TakePendingException()));
     }
     static void SetPendingSystemException(string message) {
-      ExceptionGuard.SetPendingException(new System.SystemException(message, ExceptionGuard.CreateError()));
+      ExceptionGuard.SetPendingException(new System.SystemException(message, ExceptionGuard.TakePendingException()));
     }
 
     static void SetPendingArgumentException(string message, string paramName) {
-      ExceptionGuard.SetPendingException(new System.ArgumentException(message, paramName, ExceptionGuard.CreateError()));
+      ExceptionGuard.SetPendingException(new System.ArgumentException(message, paramName, ExceptionGuard.TakePendingException()));
     }
     static void SetPendingArgumentNullException(string message, string paramName) {
-      System.Exception e = ExceptionGuard.CreateError();
+      System.Exception e = ExceptionGuard.TakePendingException();
       if (e != null) message = message + " Inner Exception: " + e.Message;
       ExceptionGuard.SetPendingException(new System.ArgumentNullException(paramName, message));
     }
     static void SetPendingArgumentOutOfRangeException(string message, string paramName) {
-      System.Exception e = ExceptionGuard.CreateError();
+      System.Exception e = ExceptionGuard.TakePendingException();
       if (e != null) message = message + " Inner Exception: " + e.Message;
       ExceptionGuard.SetPendingException(new System.ArgumentOutOfRangeException(paramName, message));
     }
@@ -109,15 +109,15 @@ internal class NativeMethods {
   protected static ExceptionCallbacks Exceptions = new ExceptionCallbacks();
 
   /// <summary>
-  /// Holds at most one exception per thread, raised by native code: IsLoaded is true while one
-  /// waits, and CreateError hands it out (null when none waits) and empties the slot.
+  /// Holds at most one exception per thread, raised by native code: Pending is true while one
+  /// waits, and TakePendingException hands it out (null when none waits) and empties the slot.
   /// </summary>
   public class ExceptionGuard {
     [ThreadStatic]
     private static Exception pendingException = null;
     private static int numExceptionsPending = 0;
 
-    public static bool IsLoaded {
+    public static bool Pending {
       get {
         bool pending = false;
         if (numExceptionsPending > 0)
@@ -136,7 +136,7 @@ internal class NativeMethods {
       }
     }
 
-    public static Exception CreateError() {
+    public static Exception TakePendingException() {
       Exception e = null;
       if (numExceptionsPending > 0) {
         if (pendingException != null) {

@@ -339,7 +339,7 @@ namespace App.Calibration
       /// The parameter order is vertical angle, horizontal angle, slope length, matching the
       /// handler below.
       /// </summary>
-      public delegate void InvalidMeasurementCallback(bool hasVj, bool hasHa, bool hasSi);
+      public delegate void InvalidMeasurementCallback(bool hasVerticalAngle, bool hasHorizontalAngle, bool hasSlopeLength);
 
       public delegate void InvalidTrackingCallback(bool a_hasRadius, bool a_hasHeading, bool a_hasVertical);
     }

@@ -35,7 +35,7 @@ public class ICameraPropertyProxy : IDisposable {
 
   public virtual double getPixelSize() {
     double ret = NativeMethods.ICameraPropertyProxy_getPixelSize(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 

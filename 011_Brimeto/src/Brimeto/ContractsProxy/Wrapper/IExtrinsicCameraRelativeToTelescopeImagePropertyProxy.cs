@@ -35,37 +35,37 @@ public class IExtrinsicCameraRelativeToTelescopeImagePropertyProxy : IDisposable
 
   public virtual double getCameraPositionX() {
     double ret = NativeMethods.IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraPositionX(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual double getCameraPositionY() {
     double ret = NativeMethods.IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraPositionY(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual double getCameraPositionZ() {
     double ret = NativeMethods.IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraPositionZ(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual double getCameraRotationX() {
     double ret = NativeMethods.IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraRotationX(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual double getCameraRotationY() {
     double ret = NativeMethods.IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraRotationY(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual double getCameraRotationZ() {
     double ret = NativeMethods.IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraRotationZ(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 

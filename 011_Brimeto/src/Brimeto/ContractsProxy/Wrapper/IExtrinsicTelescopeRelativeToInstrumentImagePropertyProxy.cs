@@ -35,37 +35,37 @@ public class IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy : IDispos
 
   public virtual double getPositionX() {
     double ret = NativeMethods.IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getPositionX(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual double getPositionY() {
     double ret = NativeMethods.IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getPositionY(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual double getPositionZ() {
     double ret = NativeMethods.IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getPositionZ(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual double getRotationX() {
     double ret = NativeMethods.IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getRotationX(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual double getRotationY() {
     double ret = NativeMethods.IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getRotationY(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual double getRotationZ() {
     double ret = NativeMethods.IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getRotationZ(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 

@@ -35,37 +35,37 @@ public class IIntrinsicCroppingPropertyProxy : IDisposable {
 
   public virtual int getImageWidth() {
     int ret = NativeMethods.IIntrinsicCroppingPropertyProxy_getImageWidth(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual int getImageHeight() {
     int ret = NativeMethods.IIntrinsicCroppingPropertyProxy_getImageHeight(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual int getSourceColumnInPixel() {
     int ret = NativeMethods.IIntrinsicCroppingPropertyProxy_getSourceColumnInPixel(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual int getSourceRowInPixel() {
     int ret = NativeMethods.IIntrinsicCroppingPropertyProxy_getSourceRowInPixel(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual int getSourceWidthInPixel() {
     int ret = NativeMethods.IIntrinsicCroppingPropertyProxy_getSourceWidthInPixel(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual int getSourceHeightInPixel() {
     int ret = NativeMethods.IIntrinsicCroppingPropertyProxy_getSourceHeightInPixel(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 

@@ -35,49 +35,49 @@ public class IIntrinsicDistortionImagePropertyProxy : IDisposable {
 
   public virtual Brimeto.Vce.Geometry.OpticLens.LensType getLens() {
     Brimeto.Vce.Geometry.OpticLens.LensType ret = (Brimeto.Vce.Geometry.OpticLens.LensType)NativeMethods.IIntrinsicDistortionImagePropertyProxy_getLens(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual double getAngularMagnification() {
     double ret = NativeMethods.IIntrinsicDistortionImagePropertyProxy_getAngularMagnification(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual double getSymmetric2() {
     double ret = NativeMethods.IIntrinsicDistortionImagePropertyProxy_getSymmetric2(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual double getSymmetric4() {
     double ret = NativeMethods.IIntrinsicDistortionImagePropertyProxy_getSymmetric4(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual double getSymmetric6() {
     double ret = NativeMethods.IIntrinsicDistortionImagePropertyProxy_getSymmetric6(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual double getSymmetric8() {
     double ret = NativeMethods.IIntrinsicDistortionImagePropertyProxy_getSymmetric8(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual double getAsymmetricRow() {
     double ret = NativeMethods.IIntrinsicDistortionImagePropertyProxy_getAsymmetricRow(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual double getAsymmetricCol() {
     double ret = NativeMethods.IIntrinsicDistortionImagePropertyProxy_getAsymmetricCol(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 

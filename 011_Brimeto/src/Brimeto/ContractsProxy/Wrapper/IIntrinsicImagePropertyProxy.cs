@@ -35,31 +35,31 @@ public class IIntrinsicImagePropertyProxy : IDisposable {
 
   public virtual int getWidthInPixel() {
     int ret = NativeMethods.IIntrinsicImagePropertyProxy_getWidthInPixel(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual int getHeightInPixel() {
     int ret = NativeMethods.IIntrinsicImagePropertyProxy_getHeightInPixel(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual double getPrincipalDistanceInPixel() {
     double ret = NativeMethods.IIntrinsicImagePropertyProxy_getPrincipalDistanceInPixel(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual double getPrincipalPointColumnInPixel() {
     double ret = NativeMethods.IIntrinsicImagePropertyProxy_getPrincipalPointColumnInPixel(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual double getPrincipalPointRowInPixel() {
     double ret = NativeMethods.IIntrinsicImagePropertyProxy_getPrincipalPointRowInPixel(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 

@@ -124,13 +124,13 @@ public class IScanDataListenerProxy : IDisposable {
   }
 
   /// <summary>
-  /// jself is the native listener pointer used as the registry key; jniSelf is the update, wrapped
+  /// jself is the native listener pointer used as the registry key; scanDataUpdate is the update, wrapped
   /// without ownership.
   /// </summary>
-  private static void SwigDirectoronScanDataUpdate(IntPtr jself, IntPtr jniSelf) {
+  private static void SwigDirectoronScanDataUpdate(IntPtr jself, IntPtr scanDataUpdate) {
     lock(mWeakReferences) {
       GCHandle handle = mWeakReferences[jself];
-      ((IScanDataListenerProxy)handle.Target)?.onScanDataUpdate(new ScanDataUpdateProxy(jniSelf, false));
+      ((IScanDataListenerProxy)handle.Target)?.onScanDataUpdate(new ScanDataUpdateProxy(scanDataUpdate, false));
     }
   }
 

@@ -105,7 +105,7 @@ public partial class IIdleAnglesChangedListenerProxy : global::System.IDisposabl
     SwigDirectorConnect();
   }
 
-  public delegate void SwigDelegateIIdleAnglesChangedListenerProxy_0(global::System.IntPtr namep, global::System.IntPtr nam);
+  public delegate void SwigDelegateIIdleAnglesChangedListenerProxy_0(global::System.IntPtr cPtr, global::System.IntPtr eventPtr);
   /// <summary>
   /// Static field, so the delegate handed to native code stays rooted and is never collected while
   /// callbacks can still arrive.
@@ -120,7 +120,7 @@ GCHandle handle = GCHandle.Alloc(this, GCHandleType.Weak);
 this.swigGCHandle = handle;
 // Adds this object to the map only when a subclass overrides onIdleAnglesChanged; otherwise no
 // managed dispatch is needed.
-if (DerivedFromJavaProxy("onIdleAnglesChanged", swigMethodTypes0)) {
+if (SwigDerivedClassHasMethod("onIdleAnglesChanged", swigMethodTypes0)) {
 lock (swigHandleMap) {
 swigHandleMap.Add(swigCPtr.Handle, swigGCHandle);
 }
@@ -131,7 +131,7 @@ swigHandleMap.Add(swigCPtr.Handle, swigGCHandle);
   /// <summary>
   /// True when a subclass overrides the method, so only then do native calls come back here.
   /// </summary>
-  private bool DerivedFromJavaProxy(string methodName, Type[] methodTypes) {
+  private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
     System.Reflection.MethodInfo methodInfo = GetType().GetMethod(methodName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, methodTypes, null);
     return methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IIdleAnglesChangedListenerProxy));
   }

@@ -63,7 +63,7 @@ public partial class ILinkQualityListenerProxy : IDisposable {
   /// Kept in a static field so the delegate handed to native code stays alive while native code may
   /// still call it.
   /// </summary>
-  private static SwigDelegateILinkQualityListenerProxy_0 linkQualityDelegate = new SwigDelegateILinkQualityListenerProxy_0(SwigDirector_connect_linkQualityEvent);
+  private static SwigDelegateILinkQualityListenerProxy_0 linkQualityDelegate = new SwigDelegateILinkQualityListenerProxy_0(SwigDirectorlinkQuality);
   private static Type[] methodTypes0 = new Type[]{typeof(LinkQualityEventProxy)};
   private static System.Collections.Generic.Dictionary<IntPtr, GCHandle> directorMap = new System.Collections.Generic.Dictionary<IntPtr, GCHandle>();
 
@@ -103,7 +103,7 @@ public partial class ILinkQualityListenerProxy : IDisposable {
     }
   }
 
-  private static void SwigDirector_connect_linkQualityEvent(IntPtr cPtr, IntPtr jarg2) {
+  private static void SwigDirectorlinkQuality(IntPtr cPtr, IntPtr jarg2) {
     lock (directorMap) {
       // Throws KeyNotFoundException when the pointer has no map entry, for example after disposal.
       GCHandle gch = directorMap[cPtr];

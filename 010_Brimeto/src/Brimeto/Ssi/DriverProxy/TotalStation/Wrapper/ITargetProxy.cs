@@ -9,7 +9,7 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper {
 /// true, and only once, through Dispose or the finalizer.
 /// </summary>
 public class ITargetProxy : IDisposable {
-  private HandleRef crt;
+  private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 
   /// <summary>
@@ -18,7 +18,7 @@ public class ITargetProxy : IDisposable {
   /// </summary>
   internal ITargetProxy(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;
-    crt = new HandleRef(this, cPtr);
+    swigCPtr = new HandleRef(this, cPtr);
   }
 
   /// <summary>
@@ -26,7 +26,7 @@ public class ITargetProxy : IDisposable {
   /// method throwing NullReferenceException.
   /// </summary>
   internal static HandleRef GetHandleRef(ITargetProxy obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.crt;
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 
   /// <summary>
@@ -42,14 +42,14 @@ public class ITargetProxy : IDisposable {
   /// </summary>
   public virtual void Dispose() {
     lock(this) {
-      if(crt.Handle != IntPtr.Zero) {
+      if(swigCPtr.Handle != IntPtr.Zero) {
         if (swigCMemOwn) {
           // Ownership is cleared before the native delete, so a second Dispose can never delete
           // the same native object twice.
           swigCMemOwn = false;
-          NativeBridge.delete_ITargetProxy(crt);
+          NativeBridge.delete_ITargetProxy(swigCPtr);
         }
-        crt = new HandleRef(null, IntPtr.Zero);
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
       // This runs even when the handle was already zero, so a disposed object is never finalized.
       GC.SuppressFinalize(this);
@@ -63,8 +63,8 @@ public class ITargetProxy : IDisposable {
   public override bool Equals(object obj) {
     bool equal = false;
     if (obj is ITargetProxy) {
-      IntPtr address = ((ITargetProxy)obj).crt.Handle;
-      equal = (address.ToInt64() == crt.Handle.ToInt64());
+      IntPtr address = ((ITargetProxy)obj).swigCPtr.Handle;
+      equal = (address.ToInt64() == swigCPtr.Handle.ToInt64());
     }
     else
       return false;
@@ -74,13 +74,13 @@ public class ITargetProxy : IDisposable {
   public override int GetHashCode() {
     // The 64-bit address is truncated to int. Equal handles still give equal hashes, so this stays
     // consistent with Equals.
-    return (int)crt.Handle.ToInt64();
+    return (int)swigCPtr.Handle.ToInt64();
   }
 
   public virtual TargetTypeProxy getTargetType() {
     // The native int is cast straight to the enum with no range check. A value the enum does not
     // define passes through unchanged.
-    int ret = NativeBridge.ITargetProxy_getTargetType(crt);
+    int ret = NativeBridge.ITargetProxy_getTargetType(swigCPtr);
     // The dispatcher is consulted only after the native call has returned, so the raw value is
     // read first and returned only if nothing is thrown.
     if (NativeBridge.ExceptionDispatcher.IsFaulted) throw NativeBridge.ExceptionDispatcher.TakePendingException();

@@ -77,7 +77,7 @@ public class ITurnToStateChangedListenerProxy : IDisposable {
   /// by locking this dictionary.
   /// </summary>
   private static Dictionary<IntPtr, GCHandle> swigDelegateHandles = new Dictionary<IntPtr, GCHandle>();
-  public delegate void TurnToStateChangedDelegate(IntPtr objTSProxyNativeListen, IntPtr jarg1);
+  public delegate void TurnToStateChangedDelegate(IntPtr cPtr, IntPtr jarg1);
   private HandleRef swigCPtr;
   private GCHandle swigSelfHandle;
 
@@ -131,14 +131,14 @@ public class ITurnToStateChangedListenerProxy : IDisposable {
     }
   }
 
-  private static void SwigDirectorturnToStateChanged(IntPtr objTSProxyNativeListen, IntPtr jarg1) {
+  private static void SwigDirectorturnToStateChanged(IntPtr cPtr, IntPtr jarg1) {
     lock (swigDelegateHandles) {
       // An unregistered pointer throws KeyNotFoundException; after collection Target is null and
       // the call is skipped.
-      ITurnToStateChangedListenerProxy objTSProxyNativeListenCS = (ITurnToStateChangedListenerProxy)swigDelegateHandles[objTSProxyNativeListen].Target;
+      ITurnToStateChangedListenerProxy listener = (ITurnToStateChangedListenerProxy)swigDelegateHandles[cPtr].Target;
       // The event wrapper does not own its native object, so disposing it leaves the caller's
       // event intact.
-      objTSProxyNativeListenCS?.turnToStateChanged(new TurnToStateChangedEventProxy(jarg1, false));
+      listener?.turnToStateChanged(new TurnToStateChangedEventProxy(jarg1, false));
     }
   }
 

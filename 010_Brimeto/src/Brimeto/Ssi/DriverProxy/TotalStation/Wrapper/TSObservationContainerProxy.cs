@@ -66,21 +66,21 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper
 
     public override bool Equals(object obj)
     {
-      IntPtr pthis;
+      IntPtr otherHandle;
 
-      TSObservationContainerProxy myType = obj as TSObservationContainerProxy;
-      if (myType == null)
+      TSObservationContainerProxy other = obj as TSObservationContainerProxy;
+      if (other == null)
       {
         return false;
       }
       else
       {
-        pthis = myType.m_pWrapMe.Handle;
+        otherHandle = other.m_pWrapMe.Handle;
       }
 
       // Two wrappers are equal when they point at the same native object, whichever wrapper
       // instance holds it.
-      bool same = ((long)pthis == (long)this.m_pWrapMe.Handle);
+      bool same = ((long)otherHandle == (long)this.m_pWrapMe.Handle);
 
       return same;
     }

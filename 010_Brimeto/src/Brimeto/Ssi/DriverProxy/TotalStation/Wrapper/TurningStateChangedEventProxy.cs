@@ -60,19 +60,19 @@ namespace Brimeto.Ssi.DriverProxy.TotalStation.Wrapper
 
     public override bool Equals(object obj)
     {
-      IntPtr pthis;
+      IntPtr otherHandle;
 
-      TurningStateChangedEventProxy myType = obj as TurningStateChangedEventProxy;
-      if (myType == null)
+      TurningStateChangedEventProxy other = obj as TurningStateChangedEventProxy;
+      if (other == null)
       {
         return false;
       }
       else
       {
-        pthis = myType.m_pWrapMe.Handle;
+        otherHandle = other.m_pWrapMe.Handle;
       }
 
-      bool same = ((long)pthis == (long)this.m_pWrapMe.Handle);
+      bool same = ((long)otherHandle == (long)this.m_pWrapMe.Handle);
 
       return same;
     }

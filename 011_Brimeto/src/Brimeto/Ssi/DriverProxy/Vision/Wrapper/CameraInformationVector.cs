@@ -53,13 +53,13 @@ public class CameraInformationVector : IEnumerable<CameraInformationProxy>, IDis
 
   public uint size() {
     uint ret = NativeMethods.CameraInformationVector_size(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public CameraInformationProxy getitem(int index) {
     CameraInformationProxy ret = (CameraInformationProxy)NativeMethods.CameraInformationVector_getitem(swigCPtr, index);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 

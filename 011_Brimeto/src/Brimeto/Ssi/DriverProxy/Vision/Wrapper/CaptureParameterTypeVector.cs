@@ -53,13 +53,13 @@ public class CaptureParameterTypeVector : IEnumerable<CaptureParameterTypeProxy>
 
   public uint size() {
     uint ret = NativeMethods.CaptureParameterTypeVector_size(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public CaptureParameterTypeProxy getitem(int index) {
     CaptureParameterTypeProxy ret = (CaptureParameterTypeProxy)NativeMethods.CaptureParameterTypeVector_getitem(swigCPtr, index);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 

@@ -53,13 +53,13 @@ public class FrameRateVector : IEnumerable<FrameRateProxy>, IDisposable {
 
   public uint size() {
     uint ret = NativeMethods.FrameRateVector_size(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public FrameRateProxy getitem(int index) {
     FrameRateProxy ret = (FrameRateProxy)NativeMethods.FrameRateVector_getitem(swigCPtr, index);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 

@@ -53,13 +53,13 @@ public class FrameTypeVector : IEnumerable<global::Brimeto.Ssi.DriverProxy.Commo
 
   public uint size() {
     uint ret = NativeMethods.FrameTypeVector_size(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public global::Brimeto.Ssi.DriverProxy.Common.Wrapper.FrameTypeProxy getitem(int index) {
     global::Brimeto.Ssi.DriverProxy.Common.Wrapper.FrameTypeProxy ret = (global::Brimeto.Ssi.DriverProxy.Common.Wrapper.FrameTypeProxy)NativeMethods.FrameTypeVector_getitem(swigCPtr, index);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 

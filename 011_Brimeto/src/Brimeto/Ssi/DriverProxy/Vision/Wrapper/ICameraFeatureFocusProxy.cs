@@ -61,23 +61,23 @@ public class ICameraFeatureFocusProxy : ICameraFeatureProxy {
     global::CaptureParameters.NativeMethods.ICameraFeatureFocusProxy_addFocusStateChangedListener(swigCPtr, IFocusStateChangedListenerProxy.GetCPtr(listener));
     // Every native call is followed by this check so an error raised by the driver surfaces as a
     // managed exception on the calling thread.
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   public virtual void removeFocusStateChangedListener(IFocusStateChangedListenerProxy listener) {
     global::CaptureParameters.NativeMethods.ICameraFeatureFocusProxy_removeFocusStateChangedListener(swigCPtr, IFocusStateChangedListenerProxy.GetCPtr(listener));
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   public virtual FocusStateProxy getCurrentFocusState() {
     FocusStateProxy ret = (FocusStateProxy)global::CaptureParameters.NativeMethods.ICameraFeatureFocusProxy_getCurrentFocusState(swigCPtr);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual bool canFocusToPixel() {
     bool ret = global::CaptureParameters.NativeMethods.ICameraFeatureFocusProxy_canFocusToPixel(swigCPtr);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
@@ -86,12 +86,12 @@ public class ICameraFeatureFocusProxy : ICameraFeatureProxy {
   /// </summary>
   public virtual void focusToPixel(double normalizedColumn, double normalizedRow, double normalizedRadius) {
     global::CaptureParameters.NativeMethods.ICameraFeatureFocusProxy_focusToPixel(swigCPtr, normalizedColumn, normalizedRow, normalizedRadius);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   public virtual void focusToDistance(double distance) {
     global::CaptureParameters.NativeMethods.ICameraFeatureFocusProxy_focusToDistance(swigCPtr, distance);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
   }
 
 }

@@ -49,7 +49,7 @@ public class ICameraFeatureImageProxy : ICameraFeatureProxy {
     ICaptureProxy ret = (cPtr == IntPtr.Zero) ? null : new ICaptureProxy(cPtr, false);
     // The wrapper is built before the error check, so if an error is pending it is thrown and the
     // wrapper is simply dropped.
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
@@ -57,7 +57,7 @@ public class ICameraFeatureImageProxy : ICameraFeatureProxy {
     // A null parameter vector is passed as a null pointer, not rejected here.
     IntPtr cPtr = global::CaptureParameters.NativeMethods.ICameraFeatureImageProxy_captureImage__SWIG_1(swigCPtr, ICaptureParameterVector.GetCPtr(captureParameters));
     ICaptureProxy ret = (cPtr == IntPtr.Zero) ? null : new ICaptureProxy(cPtr, false);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 }

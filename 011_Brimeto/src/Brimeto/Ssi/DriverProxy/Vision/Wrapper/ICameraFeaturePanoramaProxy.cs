@@ -47,33 +47,33 @@ public class ICameraFeaturePanoramaProxy : ICameraFeatureProxy {
     // Only the native pointer of the listener is passed; the managed listener must stay referenced
     // by the caller for as long as it is registered, or the garbage collector may finalize it.
     global::CaptureParameters.NativeMethods.ICameraFeaturePanoramaProxy_addPanoramaImageListener(swigCPtr, IPanoramaImageListenerProxy.getCPtr(panoramaImageListener));
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   public virtual void removePanoramaImageListener(IPanoramaImageListenerProxy panoramaImageListener) {
     // Removal is matched by native pointer, so pass the same listener instance that was added.
     global::CaptureParameters.NativeMethods.ICameraFeaturePanoramaProxy_removePanoramaImageListener(swigCPtr, IPanoramaImageListenerProxy.getCPtr(panoramaImageListener));
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   public virtual void addPanoramaStateListener(IPanoramaStateListenerProxy panoramaStateListener) {
     global::CaptureParameters.NativeMethods.ICameraFeaturePanoramaProxy_addPanoramaStateListener(swigCPtr, IPanoramaStateListenerProxy.getCPtr(panoramaStateListener));
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   public virtual void removePanoramaStateListener(IPanoramaStateListenerProxy panoramaStateListener) {
     global::CaptureParameters.NativeMethods.ICameraFeaturePanoramaProxy_removePanoramaStateListener(swigCPtr, IPanoramaStateListenerProxy.getCPtr(panoramaStateListener));
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   public virtual void addPanoramaStatusListener(IPanoramaStatusListenerProxy panoramaStatusListener) {
     global::CaptureParameters.NativeMethods.ICameraFeaturePanoramaProxy_addPanoramaStatusListener(swigCPtr, IPanoramaStatusListenerProxy.getCPtr(panoramaStatusListener));
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   public virtual void removePanoramaStatusListener(IPanoramaStatusListenerProxy panoramaStatusListener) {
     global::CaptureParameters.NativeMethods.ICameraFeaturePanoramaProxy_removePanoramaStatusListener(swigCPtr, IPanoramaStatusListenerProxy.getCPtr(panoramaStatusListener));
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   /// <summary>
@@ -82,12 +82,12 @@ public class ICameraFeaturePanoramaProxy : ICameraFeatureProxy {
   /// </summary>
   public virtual void startPanorama(ICaptureParameterVector captureParameters) {
     global::CaptureParameters.NativeMethods.ICameraFeaturePanoramaProxy_startPanorama(swigCPtr, ICaptureParameterVector.GetCPtr(captureParameters));
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   public virtual void stopPanorama() {
     global::CaptureParameters.NativeMethods.ICameraFeaturePanoramaProxy_stopPanorama(swigCPtr);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   public virtual IPanoramaEstimateProxy estimatePanorama(ICaptureParameterVector captureParameters) {
@@ -95,7 +95,7 @@ public class ICameraFeaturePanoramaProxy : ICameraFeatureProxy {
     // Unlike the capture and feature wrappers, the estimate is owned by this proxy, so disposing
     // it, or letting it be finalized, deletes the native estimate.
     IPanoramaEstimateProxy ret = (cPtr == IntPtr.Zero) ? null : new IPanoramaEstimateProxy(cPtr, true);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
@@ -103,7 +103,7 @@ public class ICameraFeaturePanoramaProxy : ICameraFeatureProxy {
     // The native int is cast directly to the enum, so a value the enum does not define passes
     // through unchecked.
     PanoramaStateProxy ret = (PanoramaStateProxy)global::CaptureParameters.NativeMethods.ICameraFeaturePanoramaProxy_getPanoramaState(swigCPtr);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 

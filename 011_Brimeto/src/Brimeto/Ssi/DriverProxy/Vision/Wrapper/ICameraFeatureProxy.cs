@@ -54,7 +54,7 @@ public class ICameraFeatureProxy : IDisposable {
 
   public virtual CameraFeatureTypeProxy getFeatureType() {
     CameraFeatureTypeProxy ret = (CameraFeatureTypeProxy)global::CaptureParameters.NativeMethods.ICameraFeatureProxy_getFeatureType(swigCPtr);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
@@ -62,7 +62,7 @@ public class ICameraFeatureProxy : IDisposable {
     // The returned vector is always wrapped with ownership, so each call yields a fresh native
     // vector that the caller should dispose.
     CaptureParameterTypeVector ret = new CaptureParameterTypeVector((IntPtr)global::CaptureParameters.NativeMethods.ICameraFeatureProxy_listSupportedCaptureParameterTypes(swigCPtr), true);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
@@ -70,7 +70,7 @@ public class ICameraFeatureProxy : IDisposable {
     // The enum travels to native code as its int value, so enum values must stay in step with the
     // native enumeration.
     bool ret = global::CaptureParameters.NativeMethods.ICameraFeatureProxy_isSupported(swigCPtr, (int)captureParameterType);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
@@ -79,7 +79,7 @@ public class ICameraFeatureProxy : IDisposable {
     // A created capture parameter is owned by the wrapper; a null pointer becomes null rather than
     // a wrapper around zero.
     ICaptureParameterProxy ret = (cPtr == IntPtr.Zero) ? null : new ICaptureParameterProxy(cPtr, true);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
@@ -92,28 +92,28 @@ public class ICameraFeatureProxy : IDisposable {
     // Without ownership, disposing the derived wrapper leaves the native feature alive for iObj
     // and any other holders.
     ICameraFeatureImageProxy ret = (cPtr == IntPtr.Zero) ? null : new ICameraFeatureImageProxy(cPtr, false);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public static ICameraFeatureVideoProxy getCameraFeatureVideo(ICameraFeatureProxy iObj) {
     IntPtr cPtr = global::CaptureParameters.NativeMethods.ICameraFeatureProxy_getCameraFeatureVideo(ICameraFeatureProxy.getCPtr(iObj));
     ICameraFeatureVideoProxy ret = (cPtr == IntPtr.Zero) ? null : new ICameraFeatureVideoProxy(cPtr, false);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public static ICameraFeatureFocusProxy getCameraFeatureFocus(ICameraFeatureProxy iObj) {
     IntPtr cPtr = global::CaptureParameters.NativeMethods.ICameraFeatureProxy_getCameraFeatureFocus(ICameraFeatureProxy.getCPtr(iObj));
     ICameraFeatureFocusProxy ret = (cPtr == IntPtr.Zero) ? null : new ICameraFeatureFocusProxy(cPtr, false);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public static ICameraFeaturePanoramaProxy getCameraFeaturePanorama(ICameraFeatureProxy iObj) {
     IntPtr cPtr = global::CaptureParameters.NativeMethods.ICameraFeatureProxy_getCameraFeaturePanorama(ICameraFeatureProxy.getCPtr(iObj));
     ICameraFeaturePanoramaProxy ret = (cPtr == IntPtr.Zero) ? null : new ICameraFeaturePanoramaProxy(cPtr, false);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 

@@ -85,25 +85,25 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper
             global::CaptureParameters.NativeMethods.ICameraFeatureVideoProxy_addVideoStreamingUpdateListener(swigCPtr, IVideoStreamingUpdateListenerProxy.getCPtr(listener));
             // Every native call is followed by this check, so a native error set during the call
             // surfaces as a managed exception.
-            if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
         }
 
         public virtual void removeVideoStreamingUpdateListener(IVideoStreamingUpdateListenerProxy listener)
         {
             global::CaptureParameters.NativeMethods.ICameraFeatureVideoProxy_removeVideoStreamingUpdateListener(swigCPtr, IVideoStreamingUpdateListenerProxy.getCPtr(listener));
-            if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
         }
 
         public virtual void addStreamingStateChangedListener(global::Brimeto.Ssi.DriverProxy.Common.Wrapper.IStreamingStateChangedListenerProxy listener)
         {
             global::CaptureParameters.NativeMethods.ICameraFeatureVideoProxy_addStreamingStateChangedListener(swigCPtr, global::Brimeto.Ssi.DriverProxy.Common.Wrapper.IStreamingStateChangedListenerProxy.getCPtr(listener));
-            if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
         }
 
         public virtual void removeStreamingStateChangedListener(global::Brimeto.Ssi.DriverProxy.Common.Wrapper.IStreamingStateChangedListenerProxy listener)
         {
             global::CaptureParameters.NativeMethods.ICameraFeatureVideoProxy_removeStreamingStateChangedListener(swigCPtr, global::Brimeto.Ssi.DriverProxy.Common.Wrapper.IStreamingStateChangedListenerProxy.getCPtr(listener));
-            if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
         }
 
         public virtual global::Brimeto.Ssi.DriverProxy.Common.Wrapper.StreamingStateProxy getVideoStreamingState()
@@ -111,26 +111,26 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper
             // The native enum value is cast straight to the proxy enum, so both must keep the same
             // numeric values.
             global::Brimeto.Ssi.DriverProxy.Common.Wrapper.StreamingStateProxy ret = (global::Brimeto.Ssi.DriverProxy.Common.Wrapper.StreamingStateProxy)global::CaptureParameters.NativeMethods.ICameraFeatureVideoProxy_getVideoStreamingState(swigCPtr);
-            if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
 
         public virtual void startVideo(ICaptureParameterVector captureParameters)
         {
             global::CaptureParameters.NativeMethods.ICameraFeatureVideoProxy_startVideo(swigCPtr, ICaptureParameterVector.GetCPtr(captureParameters));
-            if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
         }
 
         public virtual void stopVideo()
         {
             global::CaptureParameters.NativeMethods.ICameraFeatureVideoProxy_stopVideo(swigCPtr);
-            if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
         }
 
         public virtual void changeVideo(ICaptureParameterVector captureParameters)
         {
             global::CaptureParameters.NativeMethods.ICameraFeatureVideoProxy_changeVideo(swigCPtr, ICaptureParameterVector.GetCPtr(captureParameters));
-            if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
         }
 
         public virtual global::Brimeto.Ssi.DriverProxy.Common.Wrapper.ICommunicatorProxy getCommunicator()
@@ -139,14 +139,14 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper
             // The returned wrapper does not own the native communicator, so disposing it never
             // deletes it.
             global::Brimeto.Ssi.DriverProxy.Common.Wrapper.ICommunicatorProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new global::Brimeto.Ssi.DriverProxy.Common.Wrapper.ICommunicatorProxy(cPtr, false);
-            if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
 
         public virtual void setCommunicator(global::Brimeto.Ssi.DriverProxy.Common.Wrapper.ICommunicatorProxy communicator)
         {
             global::CaptureParameters.NativeMethods.ICameraFeatureVideoProxy_setCommunicator(swigCPtr, global::Brimeto.Ssi.DriverProxy.Common.Wrapper.ICommunicatorProxy.getCPtr(communicator));
-            if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
         }
 
         public virtual ImagePropertyContainerProxy getImageCalibration(double ha, double va)
@@ -157,7 +157,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper
             ImagePropertyContainerProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new ImagePropertyContainerProxy(cPtr, true);
             // If the check throws, the owning wrapper just created is left for the finalizer to
             // release.
-            if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
 

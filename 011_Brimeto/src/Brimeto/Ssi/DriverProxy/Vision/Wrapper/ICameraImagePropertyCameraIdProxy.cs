@@ -70,7 +70,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper
         public virtual int getID()
         {
             int ret = global::CaptureParameters.NativeMethods.ICameraImagePropertyCameraIdProxy_getID(swigCPtr);
-            if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
 

@@ -73,7 +73,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper
             // The string is produced by the native marshaling layer, and the error check runs
             // after it has been built.
             string ret = global::CaptureParameters.NativeMethods.ICameraImagePropertyOrientationProxy_getOrientation(swigCPtr);
-            if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
 

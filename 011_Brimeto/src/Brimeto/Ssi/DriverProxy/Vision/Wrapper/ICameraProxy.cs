@@ -78,14 +78,14 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper
             // The native value is cast directly to CameraInformationProxy, so the managed and
             // native enums must match numerically.
             CameraInformationProxy ret = (CameraInformationProxy)global::CaptureParameters.NativeMethods.ICameraProxy_getCameraInfo(swigCPtr);
-            if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
 
         public virtual bool hasProperty(ImagingPropertyTypeProxy type)
         {
             bool ret = global::CaptureParameters.NativeMethods.ICameraProxy_hasProperty(swigCPtr, (int)type);
-            if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
 
@@ -95,14 +95,14 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper
             // The result is a non-owning base-type wrapper; callers must not expect a derived
             // property type, and the camera keeps the native object.
             IImagingPropertyProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new IImagingPropertyProxy(cPtr, false);
-            if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
 
         public virtual bool hasFeature(CameraFeatureTypeProxy type)
         {
             bool ret = global::CaptureParameters.NativeMethods.ICameraProxy_hasFeature(swigCPtr, (int)type);
-            if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
 
@@ -112,7 +112,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper
             // The result is a non-owning base-type feature wrapper; a video feature would need its
             // own wrapper built from the same pointer.
             ICameraFeatureProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new ICameraFeatureProxy(cPtr, false);
-            if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
 

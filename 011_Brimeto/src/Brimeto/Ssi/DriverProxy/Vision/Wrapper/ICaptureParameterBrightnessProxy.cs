@@ -63,25 +63,25 @@ public class ICaptureParameterBrightnessProxy : System.IDisposable {
     int ret = global::CaptureParameters.NativeMethods.ICaptureParameterBrightness_getMinBrightness(swigCPtr);
     // The native call reports failure through a pending error, not the return value, so this check
     // must follow every call.
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual int getMaxBrightness() {
     int ret = global::CaptureParameters.NativeMethods.ICaptureParameterBrightness_getMaxBrightness(swigCPtr);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual int getBrightness() {
     int ret = global::CaptureParameters.NativeMethods.ICaptureParameterBrightness_getBrightness(swigCPtr);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual void setBrightness(int brightness) {
     global::CaptureParameters.NativeMethods.ICaptureParameterBrightness_setBrightness(swigCPtr, brightness);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
   }
 }
 

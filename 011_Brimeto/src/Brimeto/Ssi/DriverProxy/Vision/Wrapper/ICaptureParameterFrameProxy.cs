@@ -55,7 +55,7 @@ public class ICaptureParameterFrameProxy : IPanoramicCaptureParameterProxy {
   public virtual FrameTypeVector listAllFrameTypes() {
     // The vector wrapper owns the returned native list and frees it when disposed.
     FrameTypeVector ret = new FrameTypeVector(global::CaptureParameters.NativeMethods.ICaptureParameterFrame_listAllFrameTypes(swigCPtr), true);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
@@ -64,7 +64,7 @@ public class ICaptureParameterFrameProxy : IPanoramicCaptureParameterProxy {
     // A newly created frame is owned by the caller; disposing it deletes the native frame. A zero
     // pointer yields null.
     Brimeto.Ssi.DriverProxy.Common.Wrapper.IFrameProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new Brimeto.Ssi.DriverProxy.Common.Wrapper.IFrameProxy(cPtr, true);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
@@ -73,21 +73,21 @@ public class ICaptureParameterFrameProxy : IPanoramicCaptureParameterProxy {
     // The current frame stays owned by the native side, so the wrapper never deletes it and must
     // not outlive this parameter.
     Brimeto.Ssi.DriverProxy.Common.Wrapper.IFrameProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new Brimeto.Ssi.DriverProxy.Common.Wrapper.IFrameProxy(cPtr, false);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual void setFrame(Brimeto.Ssi.DriverProxy.Common.Wrapper.IFrameProxy frame) {
     // A null frame is passed as a zero pointer.
     global::CaptureParameters.NativeMethods.ICaptureParameterFrame_setFrame(swigCPtr, Brimeto.Ssi.DriverProxy.Common.Wrapper.IFrameProxy.getCPtr(frame));
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   public virtual Brimeto.Ssi.DriverProxy.Common.Wrapper.IFrameProxy getDefaultFrame() {
     global::System.IntPtr cPtr = global::CaptureParameters.NativeMethods.ICaptureParameterFrame_getDefaultFrame(swigCPtr);
     // The default frame is borrowed as well, the same as the result of getFrame.
     Brimeto.Ssi.DriverProxy.Common.Wrapper.IFrameProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new Brimeto.Ssi.DriverProxy.Common.Wrapper.IFrameProxy(cPtr, false);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 }

@@ -54,7 +54,7 @@ public class ICaptureParameterFrameRateMaximumProxy : IVideoCaptureParameterProx
   public virtual FrameRateVector listSupportedFrameRates() {
     // The returned list is owned by the wrapper and freed on its disposal.
     FrameRateVector ret = new FrameRateVector(global::CaptureParameters.NativeMethods.ICaptureParameterFrameRateMaximum_listSupportedFrameRates(swigCPtr), true);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
@@ -62,7 +62,7 @@ public class ICaptureParameterFrameRateMaximumProxy : IVideoCaptureParameterProx
     // The enum is passed to the native side as its integer value, so the managed and native enum
     // numbering must match.
     bool ret = global::CaptureParameters.NativeMethods.ICaptureParameterFrameRateMaximum_isSupported(swigCPtr, (int)frameRate);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
@@ -70,13 +70,13 @@ public class ICaptureParameterFrameRateMaximumProxy : IVideoCaptureParameterProx
     // The native integer is cast back unchecked; a value with no matching enum member still comes
     // through as a FrameRateProxy.
     FrameRateProxy ret = (FrameRateProxy)global::CaptureParameters.NativeMethods.ICaptureParameterFrameRateMaximum_getFrameRateMaximum(swigCPtr);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual void setFrameRateMaximum(FrameRateProxy frameRate) {
     global::CaptureParameters.NativeMethods.ICaptureParameterFrameRateMaximum_setFrameRateMaximum(swigCPtr, (int)frameRate);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
   }
 }
 

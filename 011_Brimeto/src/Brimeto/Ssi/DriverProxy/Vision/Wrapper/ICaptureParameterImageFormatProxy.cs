@@ -54,14 +54,14 @@ public class ICaptureParameterImageFormatProxy : IImageCaptureParameterProxy {
   public virtual ImageFormatTypeVector listSupportedImageFormatTypes() {
     // The returned list is owned by the wrapper and freed on its disposal.
     ImageFormatTypeVector ret = new ImageFormatTypeVector(global::CaptureParameters.NativeMethods.ICaptureParameterImageFormat_listSupportedImageFormatTypes(swigCPtr), true);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual bool isSupported(ImageFormatTypeProxy imageFormatType) {
     // The enum crosses as its integer value, so the managed and native numbering must match.
     bool ret = global::CaptureParameters.NativeMethods.ICaptureParameterImageFormat_isSupported(swigCPtr, (int)imageFormatType);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
@@ -69,7 +69,7 @@ public class ICaptureParameterImageFormatProxy : IImageCaptureParameterProxy {
     global::System.IntPtr cPtr = global::CaptureParameters.NativeMethods.ICaptureParameterImageFormat_createImageFormat(swigCPtr, (int)imageFormatType);
     // The created format is owned by the caller and deleted on Dispose; a zero pointer gives null.
     IImageFormatProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new IImageFormatProxy(cPtr, true);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
@@ -78,21 +78,21 @@ public class ICaptureParameterImageFormatProxy : IImageCaptureParameterProxy {
     // The current format is borrowed: the wrapper never deletes it and is only valid while the
     // native side keeps it alive.
     IImageFormatProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new IImageFormatProxy(cPtr, false);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual void setImageFormat(IImageFormatProxy format) {
     // A null format is passed as a zero pointer.
     global::CaptureParameters.NativeMethods.ICaptureParameterImageFormat_setImageFormat(swigCPtr, IImageFormatProxy.getCPtr(format));
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   public virtual IImageFormatProxy getDefaultImageFormat() {
     global::System.IntPtr cPtr = global::CaptureParameters.NativeMethods.ICaptureParameterImageFormat_getDefaultImageFormat(swigCPtr);
     // The default format is borrowed as well, the same as the result of getImageFormat.
     IImageFormatProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new IImageFormatProxy(cPtr, false);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 }

@@ -44,25 +44,25 @@ public class ICaptureParameterImageResolutionProxy : IDisposable {
 
   public virtual ResolutionVector listSupportedResolutions() {
     ResolutionVector ret = new ResolutionVector(NativeMethods.ICaptureParameterImageResolutionProxy_listSupportedResolutions(swigCPtr), true);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual bool isSupported(ResolutionProxy resolution) {
     bool ret = NativeMethods.ICaptureParameterImageResolutionProxy_isSupported(swigCPtr, (int)resolution);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual ResolutionProxy getResolution() {
     ResolutionProxy ret = (ResolutionProxy)NativeMethods.ICaptureParameterImageResolutionProxy_getResolution(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual void setResolution(ResolutionProxy resolution) {
     NativeMethods.ICaptureParameterImageResolutionProxy_setResolution(swigCPtr, (int)resolution);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
 }

@@ -44,24 +44,24 @@ public class ICaptureParameterOpticalZoomProxy : IDisposable {
 
   public virtual int getNumberOfSteps() {
     int ret = NativeMethods.ICaptureParameterOpticalZoomProxy_getNumberOfSteps(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual int getZoomStep() {
     int ret = NativeMethods.ICaptureParameterOpticalZoomProxy_getZoomStep(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual void setZoomStep(int zoomStep) {
     NativeMethods.ICaptureParameterOpticalZoomProxy_setZoomStep(swigCPtr, zoomStep);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   public virtual double getMagnification(int zoomStep) {
     double ret = NativeMethods.ICaptureParameterOpticalZoomProxy_getMagnification(swigCPtr, zoomStep);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 

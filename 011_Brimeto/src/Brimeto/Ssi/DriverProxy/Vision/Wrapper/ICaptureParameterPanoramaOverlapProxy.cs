@@ -44,13 +44,13 @@ public class ICaptureParameterPanoramaOverlapProxy : IDisposable {
 
   public virtual int getOverlap() {
     int ret = NativeMethods.ICaptureParameterPanoramaOverlapProxy_getOverlap(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual void setOverlap(int overlap) {
     NativeMethods.ICaptureParameterPanoramaOverlapProxy_setOverlap(swigCPtr, overlap);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
 }

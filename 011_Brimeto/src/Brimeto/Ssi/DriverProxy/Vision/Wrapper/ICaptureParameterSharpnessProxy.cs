@@ -44,19 +44,19 @@ public class ICaptureParameterSharpnessProxy : IDisposable {
 
   public virtual int getMaxSharpnessValue() {
     int ret = NativeMethods.ICaptureParameterSharpnessProxy_getMaxSharpnessValue(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual int getSharpnessModifier() {
     int ret = NativeMethods.ICaptureParameterSharpnessProxy_getSharpnessModifier(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual void setSharpnessModifier(int sharpnessModifier) {
     NativeMethods.ICaptureParameterSharpnessProxy_setSharpnessModifier(swigCPtr, sharpnessModifier);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
 }

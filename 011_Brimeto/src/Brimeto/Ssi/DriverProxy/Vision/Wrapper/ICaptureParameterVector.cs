@@ -20,7 +20,7 @@ public class ICaptureParameterVector : IDisposable {
   /// Creates an empty native vector that this wrapper owns and deletes on Dispose.
   /// </summary>
   public ICaptureParameterVector() : this(NativeMethods.new_ICaptureParameterVector(), true) {
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   internal static HandleRef GetCPtr(ICaptureParameterVector obj) {
@@ -49,7 +49,7 @@ public class ICaptureParameterVector : IDisposable {
   /// </summary>
   public void Add(ICaptureParameterProxy item) {
     NativeMethods.ICaptureParameterVector_Add(swigCPtr, ICaptureParameterProxy.getCPtr(item));
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
 }

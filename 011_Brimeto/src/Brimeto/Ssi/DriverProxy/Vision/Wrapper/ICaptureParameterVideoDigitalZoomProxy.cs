@@ -64,24 +64,24 @@ public class ICaptureParameterVideoDigitalZoomProxy : IVideoCaptureParameterProx
     int ret = NativeMethods.ICaptureParameterVideoDigitalZoomProxy_getNumberOfSteps(swigCPtr);
     // Native errors are reported out of band; checking right after the call turns them into a
     // managed exception before the result is used.
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual int getZoomStep() {
     int ret = NativeMethods.ICaptureParameterVideoDigitalZoomProxy_getZoomStep(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual void setZoomStep(int step) {
     NativeMethods.ICaptureParameterVideoDigitalZoomProxy_setZoomStep(swigCPtr, step);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   public virtual double getMagnification(int zoomStep) {
     double ret = NativeMethods.ICaptureParameterVideoDigitalZoomProxy_getMagnification(swigCPtr, zoomStep);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 

@@ -56,7 +56,7 @@ public class ICaptureParameterVideoQualityProxy : ICaptureParameterProxy {
 
   public virtual double getVideoQuality() {
     double ret = NativeMethods.ICaptureParameterVideoQualityProxy_getVideoQuality(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
@@ -66,7 +66,7 @@ public class ICaptureParameterVideoQualityProxy : ICaptureParameterProxy {
   /// </summary>
   public virtual void setVideoQuality(double quality) {
     NativeMethods.ICaptureParameterVideoQualityProxy_setVideoQuality(swigCPtr, quality);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
 }

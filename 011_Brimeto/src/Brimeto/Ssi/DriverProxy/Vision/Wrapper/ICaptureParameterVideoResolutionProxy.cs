@@ -54,20 +54,20 @@ public class ICaptureParameterVideoResolutionProxy : IVideoCaptureParameterProxy
     // The returned vector is wrapped as owning (true), so the caller must dispose it to free the
     // native list.
     ResolutionVector ret = new ResolutionVector(NativeMethods.ICaptureParameterVideoResolutionProxy_listSupportedResolutions(swigCPtr), true);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual bool isSupported(ResolutionProxy videoResolution) {
     // The enum crosses as its integer value, so its numbering must match the native enumeration.
     bool ret = NativeMethods.ICaptureParameterVideoResolutionProxy_isSupported(swigCPtr, (int)videoResolution);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual ResolutionProxy getResolution() {
     int ret = NativeMethods.ICaptureParameterVideoResolutionProxy_getResolution(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     // The cast never validates; a native value with no matching member still comes back as a
     // ResolutionProxy holding that number.
     return (ResolutionProxy)ret;
@@ -77,7 +77,7 @@ public class ICaptureParameterVideoResolutionProxy : IVideoCaptureParameterProxy
     // An unsupported resolution is not rejected here; callers can test isSupported first or rely
     // on the native error.
     NativeMethods.ICaptureParameterVideoResolutionProxy_setResolution(swigCPtr, (int)resolution);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
 }

@@ -56,7 +56,7 @@ public class ICaptureParameterVideoStreamModeProxy : IVideoCaptureParameterProxy
     // The caller owns the returned VideoStreamModeVector and should dispose it; it is a separate
     // native copy owned by the wrapper.
     VideoStreamModeVector ret = new VideoStreamModeVector(NativeMethods.ICaptureParameterVideoStreamModeProxy_listSupportedVideoStreamModes(swigCPtr), true);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
@@ -64,13 +64,13 @@ public class ICaptureParameterVideoStreamModeProxy : IVideoCaptureParameterProxy
     // The mode is passed as its integer value, so the managed and native enum numbering must stay
     // in step.
     bool ret = NativeMethods.ICaptureParameterVideoStreamModeProxy_isSupported(swigCPtr, (int)videoStreamMode);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual VideoStreamModeProxy getVideoStreamMode() {
     int ret = NativeMethods.ICaptureParameterVideoStreamModeProxy_getVideoStreamMode(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     // Unknown native values are cast through unchecked and come back as unnamed
     // VideoStreamModeProxy values.
     return (VideoStreamModeProxy)ret;
@@ -78,7 +78,7 @@ public class ICaptureParameterVideoStreamModeProxy : IVideoCaptureParameterProxy
 
   public virtual void setVideoStreamMode(VideoStreamModeProxy videoStreamMode) {
     NativeMethods.ICaptureParameterVideoStreamModeProxy_setVideoStreamMode(swigCPtr, (int)videoStreamMode);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
 }

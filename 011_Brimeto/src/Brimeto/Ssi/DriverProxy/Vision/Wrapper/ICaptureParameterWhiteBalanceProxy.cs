@@ -63,26 +63,26 @@ public class ICaptureParameterWhiteBalanceProxy : IDisposable {
   public virtual WhiteBalanceTypeVector listSupportedWhiteBalanceTypes() {
     // The returned vector owns its native storage (true) and should be disposed by the caller.
     WhiteBalanceTypeVector ret = new WhiteBalanceTypeVector(NativeMethods.ICaptureParameterWhiteBalanceProxy_listSupportedWhiteBalanceTypes(swigCPtr), true);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual bool isSupported(WhiteBalanceTypeProxy whiteBalanceType) {
     bool ret = NativeMethods.ICaptureParameterWhiteBalanceProxy_isSupported(swigCPtr, (int)whiteBalanceType);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual WhiteBalanceTypeProxy getWhiteBalanceType() {
     int ret = NativeMethods.ICaptureParameterWhiteBalanceProxy_getWhiteBalanceType(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     // No range check: a native value outside the enum still casts to WhiteBalanceTypeProxy.
     return (WhiteBalanceTypeProxy)ret;
   }
 
   public virtual void setWhiteBalanceType(WhiteBalanceTypeProxy whiteBalanceType) {
     NativeMethods.ICaptureParameterWhiteBalanceProxy_setWhiteBalanceType(swigCPtr, (int)whiteBalanceType);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
 }

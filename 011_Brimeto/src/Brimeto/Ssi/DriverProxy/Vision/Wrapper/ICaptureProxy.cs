@@ -57,7 +57,7 @@ public class ICaptureProxy : IDisposable {
 
   public virtual CaptureTypeProxy getCaptureType() {
     int ret = NativeMethods.ICaptureProxy_getCaptureType(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return (CaptureTypeProxy)ret;
   }
 
@@ -67,7 +67,7 @@ public class ICaptureProxy : IDisposable {
     ICaptureProxy ret = (cPtr == IntPtr.Zero) ? null : new ICaptureProxy(cPtr, true);
     // Native errors are checked after the call, so a clone made before a failure is dropped
     // without being disposed here.
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 

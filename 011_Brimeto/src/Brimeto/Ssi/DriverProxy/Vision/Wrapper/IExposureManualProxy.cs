@@ -55,19 +55,19 @@ public class IExposureManualProxy : IExposureProxy {
   /// </summary>
   public virtual double getMinExposureMilliseconds() {
     double ret = NativeMethods.IExposureManualProxy_getMinExposureMilliseconds(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual double getMaxExposureMilliseconds() {
     double ret = NativeMethods.IExposureManualProxy_getMaxExposureMilliseconds(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual double getMilliseconds() {
     double ret = NativeMethods.IExposureManualProxy_getMilliseconds(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
@@ -77,7 +77,7 @@ public class IExposureManualProxy : IExposureProxy {
   /// </summary>
   public virtual void setMilliseconds(double milliseconds) {
     NativeMethods.IExposureManualProxy_setMilliseconds(swigCPtr, milliseconds);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
 }

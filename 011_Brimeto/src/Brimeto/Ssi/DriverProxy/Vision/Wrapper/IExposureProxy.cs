@@ -54,7 +54,7 @@ public class IExposureProxy : IDisposable {
     int ret = NativeMethods.IExposureProxy_getExposureType(swigCPtr);
     // A pending native error turns into a managed exception before the raw int is cast to the
     // enum.
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return (ExposureTypeProxy)ret;
   }
 

@@ -64,11 +64,11 @@ public class IFocusStateChangedListenerProxy : global::System.IDisposable {
     NativeMethods.IFocusStateChangedListenerProxy_focusStateChanged(swigCPtr, FocusStateChangedEventProxy.GetNativeHandle(arg0));
     // Native errors are recorded rather than thrown across the boundary, and are rethrown here
     // after each call.
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   public IFocusStateChangedListenerProxy() : this(NativeMethods.new_IFocusStateChangedListenerProxy(), true) {
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     SwigDirectorConnect();
   }
 

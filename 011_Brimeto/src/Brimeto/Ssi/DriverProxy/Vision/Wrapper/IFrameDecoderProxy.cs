@@ -53,7 +53,7 @@ public class IFrameDecoderProxy : global::System.IDisposable {
 
   public virtual FrameDecoderTypeProxy Type() {
     int ret = NativeMethods.IFrameDecoderProxy_Type(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     // The native integer is cast without a range check, so an unknown value yields an unnamed enum
     // member.
     return (FrameDecoderTypeProxy)ret;
@@ -64,7 +64,7 @@ public class IFrameDecoderProxy : global::System.IDisposable {
   /// </summary>
   public virtual void InitDecoder(int width, int height) {
     NativeMethods.IFrameDecoderProxy_InitDecoder(swigCPtr, width, height);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   /// <summary>
@@ -73,13 +73,13 @@ public class IFrameDecoderProxy : global::System.IDisposable {
   /// </summary>
   public virtual int DecodeFrame(byte[] h264Buffer, byte[] rgbBuffer) {
     int ret = NativeMethods.IFrameDecoderProxy_DecodeFrame(swigCPtr, h264Buffer, h264Buffer.Length, rgbBuffer, rgbBuffer.Length);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public virtual void CloseDecoder() {
     NativeMethods.IFrameDecoderProxy_CloseDecoder(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
 }

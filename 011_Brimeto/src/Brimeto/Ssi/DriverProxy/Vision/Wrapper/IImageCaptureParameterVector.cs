@@ -124,7 +124,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper {
     }
     public uint size() {
       uint ret = global::CaptureParameters.NativeMethods.IImageCaptureParameterVector_size(swigCPtr);
-      if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+      if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
       return ret;
     }
 
@@ -132,7 +132,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper {
       IntPtr cPtr = global::CaptureParameters.NativeMethods.IImageCaptureParameterVector_getitem(swigCPtr, index);
       // Items are not owned; they stay valid only while this vector's native storage lives.
       IImageCaptureParameterProxy ret = (cPtr == IntPtr.Zero) ? null : new IImageCaptureParameterProxy(cPtr, false);
-      if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+      if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
       return ret;
     }
 
@@ -141,7 +141,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper {
     /// constructor has already wrapped the pointer.
     /// </summary>
     public IImageCaptureParameterVector() : this(global::CaptureParameters.NativeMethods.new_IImageCaptureParameterVector(), true) {
-      if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+      if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     }
     
   }

@@ -64,7 +64,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper
       int ret = global::CaptureParameters.NativeMethods.IImageCaptureProxy_getStreamLength(swigCPtr);
       // The native side records an error rather than throwing across the boundary; it is checked
       // after every call so failures surface as managed exceptions.
-      if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+      if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
       return ret;
     }
     /// <summary>
@@ -72,32 +72,32 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper
     /// </summary>
     public virtual int getStream(byte[] buffer) {
       int ret = global::CaptureParameters.NativeMethods.IImageCaptureProxy_getStream(swigCPtr, buffer, buffer.Length);
-      if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+      if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
       return ret;
     }
     public virtual uint getWidth() {
       uint ret = global::CaptureParameters.NativeMethods.IImageCaptureProxy_getWidth(swigCPtr);
-      if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+      if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
       return ret;
     }
     public virtual uint getHeight() {
       uint ret = global::CaptureParameters.NativeMethods.IImageCaptureProxy_getHeight(swigCPtr);
-      if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+      if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
       return ret;
     }
     public virtual ImageFormatTypeProxy getFormat() {
       ImageFormatTypeProxy ret = (ImageFormatTypeProxy)global::CaptureParameters.NativeMethods.IImageCaptureProxy_getFormat(swigCPtr);
-      if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+      if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
       return ret;
     }
     public virtual long getTimeStamp() {
       long ret = global::CaptureParameters.NativeMethods.IImageCaptureProxy_getTimeStamp(swigCPtr);
-      if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+      if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
       return ret;
     }
     public virtual bool hasProperty(ImagingPropertyTypeProxy type) {
       bool ret = global::CaptureParameters.NativeMethods.IImageCaptureProxy_hasProperty(swigCPtr, (int)type);
-      if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+      if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
       return ret;
     }
     public virtual IImagingPropertyProxy getProperty(ImagingPropertyTypeProxy type) {
@@ -105,7 +105,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper
       // The returned property is not owned; it must not outlive this capture, and disposing it
       // never frees native memory.
       IImagingPropertyProxy ret = (cPtr == IntPtr.Zero) ? null : new IImagingPropertyProxy(cPtr, false);
-      if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+      if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
       return ret;
     }
     /// <summary>
@@ -115,7 +115,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper
     public static IImageCaptureProxy getIImageCapture(ICaptureProxy iObj) {
       IntPtr cPtr = global::CaptureParameters.NativeMethods.IImageCaptureProxy_getIImageCapture(ICaptureProxy.getCPtr(iObj));
       IImageCaptureProxy ret = (cPtr == IntPtr.Zero) ? null : new IImageCaptureProxy(cPtr, false);
-      if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+      if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
       return ret;
     }
     

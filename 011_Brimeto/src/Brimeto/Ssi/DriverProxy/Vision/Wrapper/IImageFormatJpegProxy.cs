@@ -51,7 +51,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper
     }
     public virtual double getQuality() {
       double ret = global::CaptureParameters.NativeMethods.IImageFormatJpegProxy_getQuality(swigCPtr);
-      if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+      if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
       return ret;
     }
     /// <summary>
@@ -60,7 +60,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper
     /// </summary>
     public virtual void setQuality(double quality) {
       global::CaptureParameters.NativeMethods.IImageFormatJpegProxy_setQuality(swigCPtr, quality);
-      if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+      if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
     }
     
   }

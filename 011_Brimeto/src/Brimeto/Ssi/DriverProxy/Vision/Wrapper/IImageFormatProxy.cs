@@ -57,7 +57,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper
 
     public virtual ImageFormatTypeProxy getFormatType() {
       ImageFormatTypeProxy ret = (ImageFormatTypeProxy)global::CaptureParameters.NativeMethods.IImageFormatProxy_getFormatType(swigCPtr);
-      if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+      if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
       return ret;
     }
 
@@ -68,7 +68,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper
     public virtual IImageFormatProxy clone() {
       IntPtr cPtr = global::CaptureParameters.NativeMethods.IImageFormatProxy_clone(swigCPtr);
       IImageFormatProxy ret = (cPtr == IntPtr.Zero) ? null : new IImageFormatProxy(cPtr, true);
-      if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+      if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
       return ret;
     }
 
@@ -79,7 +79,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper
     public static IImageFormatJpegProxy getIImageFormatJpeg(IImageFormatProxy iObj) {
       IntPtr cPtr = global::CaptureParameters.NativeMethods.IImageFormatProxy_getIImageFormatJpeg(IImageFormatProxy.getCPtr(iObj));
       IImageFormatJpegProxy ret = (cPtr == IntPtr.Zero) ? null : new IImageFormatJpegProxy(cPtr, false);
-      if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+      if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
       return ret;
     }
     

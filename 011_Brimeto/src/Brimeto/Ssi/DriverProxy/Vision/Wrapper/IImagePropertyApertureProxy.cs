@@ -54,7 +54,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper
     /// </summary>
     public virtual double getFocalNumber() {
       double ret = global::CaptureParameters.NativeMethods.IImagePropertyApertureProxy_getFocalNumber(swigCPtr);
-      if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+      if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
       return ret;
     }
     

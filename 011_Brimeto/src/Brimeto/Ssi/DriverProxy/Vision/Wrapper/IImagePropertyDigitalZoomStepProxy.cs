@@ -55,7 +55,7 @@ public class IImagePropertyDigitalZoomStepProxy : IImagingPropertyProxy {
   public virtual int getZoomStep() {
     int ret = NativeMethods.IImagePropertyDigitalZoomStepProxy_getZoomStep(swigCPtr);
     // Any error the native call left in the guard is thrown even though a value came back.
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 

@@ -54,7 +54,7 @@ public class IImagePropertyExposureCompensationProxy : IImagingPropertyProxy {
   public virtual double getExposureValue() {
     double ret = NativeMethods.IImagePropertyExposureCompensationProxy_getExposureValue(swigCPtr);
     // A native error takes precedence over the returned double, which is then discarded.
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 

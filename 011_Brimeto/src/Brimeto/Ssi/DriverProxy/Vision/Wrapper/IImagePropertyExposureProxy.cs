@@ -56,7 +56,7 @@ public class IImagePropertyExposureProxy : IImagingPropertyProxy {
     // The returned exposure is wrapped without ownership, so disposing it never frees native
     // memory; it must not outlive this property.
     IExposureProxy ret = (cPtr == IntPtr.Zero) ? null : new IExposureProxy(cPtr, false);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 

@@ -56,7 +56,7 @@ public class IImagePropertyExtrinsicCameraRelativeToTelescopeProxy : IImagingPro
     // Overrides the base so the type is read through the derived native entry; the int result is
     // cast directly to the enum without a range check.
     ImagingPropertyTypeProxy ret = (ImagingPropertyTypeProxy)NativeMethods.IImagePropertyExtrinsicCameraRelativeToTelescopeProxy_getImagingPropertyType(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
@@ -66,7 +66,7 @@ public class IImagePropertyExtrinsicCameraRelativeToTelescopeProxy : IImagingPro
     // Wrapped without ownership; the contract object stays tied to the native object behind this
     // property and must not be used after it is deleted.
     Brimeto.ContractsProxy.Wrapper.IExtrinsicCameraRelativeToTelescopeImagePropertyProxy ret = (cPtr == IntPtr.Zero) ? null : new Brimeto.ContractsProxy.Wrapper.IExtrinsicCameraRelativeToTelescopeImagePropertyProxy(cPtr, false);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 

@@ -59,7 +59,7 @@ public class IImagePropertyExtrinsicTelescopeRelativeToInstrumentProxy : IImagin
     int ret = global::CaptureParameters.NativeMethods.GetExtrinsicTelescopePropertyType(swigCPtr);
     // A native error is recorded rather than thrown across the boundary; it is rethrown here
     // before the result is used.
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
       return (ImagingPropertyTypeProxy)ret;
   }
 
@@ -70,7 +70,7 @@ public class IImagePropertyExtrinsicTelescopeRelativeToInstrumentProxy : IImagin
     // A zero pointer maps to null; otherwise the returned wrapper borrows the object and never
     // frees it.
     Brimeto.ContractsProxy.Wrapper.IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy ret = (cPtr == IntPtr.Zero) ? null : new Brimeto.ContractsProxy.Wrapper.IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy(cPtr, false);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
       return ret;
   }
 

@@ -54,7 +54,7 @@ public class IImagePropertyFlipProxy : IImagingPropertyProxy {
     int ret = global::CaptureParameters.NativeMethods.GetFlipTypeValue(swigCPtr);
     // Any pending native error is thrown before the raw integer is cast, so no stale value is
     // returned.
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
       // The native integer is cast without range checks; an unknown value becomes an unnamed enum
       // member.
       return (FlipTypeProxy)ret;

@@ -58,7 +58,7 @@ public class IImagePropertyIntrinsicDistortionProxy : IImagingPropertyProxy {
     // The contract wrapper is created non-owning; its lifetime depends on the native object behind
     // iObj.
     Brimeto.ContractsProxy.Wrapper.IIntrinsicDistortionImagePropertyProxy ret = (cPtr == IntPtr.Zero) ? null : new Brimeto.ContractsProxy.Wrapper.IIntrinsicDistortionImagePropertyProxy(cPtr, false);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
       return ret;
   }
 

@@ -55,7 +55,7 @@ public class IImagePropertyIntrinsicImageProxy : IImagingPropertyProxy {
     // Returns null when the native side yields no cropping view; the result is borrowed and must
     // not outlive iObj.
     Brimeto.ContractsProxy.Wrapper.IIntrinsicCroppingPropertyProxy ret = (cPtr == IntPtr.Zero) ? null : new Brimeto.ContractsProxy.Wrapper.IIntrinsicCroppingPropertyProxy(cPtr, false);
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
       return ret;
   }
 

@@ -55,7 +55,7 @@ public class IImagePropertyIntrinsicProxy : IImagingPropertyProxy {
     IntPtr cPtr = global::CaptureParameters.NativeMethods.GetIntrinsicContractPtr(IImagePropertyIntrinsicProxy.getCPtr(iObj));
     Brimeto.ContractsProxy.Wrapper.IIntrinsicImagePropertyProxy ret = (cPtr == IntPtr.Zero) ? null : new Brimeto.ContractsProxy.Wrapper.IIntrinsicImagePropertyProxy(cPtr, false);
     // The error check runs after the wrapper is built, so a pending native error discards it.
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
       return ret;
   }
 

@@ -54,7 +54,7 @@ public class IImagePropertyJpegSettingsProxy : IImagingPropertyProxy {
     double ret = global::CaptureParameters.NativeMethods.GetJpegQuality(swigCPtr);
     // A pending native error is thrown instead of returning the possibly meaningless quality
     // value.
-    if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+    if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
       return ret;
   }
 

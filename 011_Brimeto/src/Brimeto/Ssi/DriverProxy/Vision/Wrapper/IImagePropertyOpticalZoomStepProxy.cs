@@ -63,7 +63,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper {
             int ret = CaptureParameters.NativeMethods.IImagePropertyOpticalZoomStep_getZoomStep(swigCPtr);
             // Native errors are raised here rather than returned. Any pending native error turns
             // into a .NET exception, and the result is discarded.
-            if (CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
     }

@@ -57,7 +57,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper {
             // The native integer is cast directly to the enum. A value with no matching member
             // still casts without error.
             WhiteBalanceTypeProxy ret = (WhiteBalanceTypeProxy)CaptureParameters.NativeMethods.IImagePropertyWhiteBalance_getWhiteBalanceType(swigCPtr);
-            if (CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
     }

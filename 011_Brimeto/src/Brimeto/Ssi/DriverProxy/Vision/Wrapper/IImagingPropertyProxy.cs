@@ -57,7 +57,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper {
 
         public virtual ImagingPropertyTypeProxy getImagingPropertyType() {
             ImagingPropertyTypeProxy ret = (ImagingPropertyTypeProxy)CaptureParameters.NativeMethods.IImagingProperty_getImagingPropertyType(swigCPtr);
-            if (CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
 
@@ -71,7 +71,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper {
             IImagingPropertyProxy ret = (cPtr == IntPtr.Zero) ? null : new IImagingPropertyProxy(cPtr, true);
             // The error check comes after wrapping. If it throws, an owning wrapper already
             // created is left to the finalizer.
-            if (CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
         
@@ -84,84 +84,84 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper {
             // A null iObj is passed as a zero handle through getCPtr, not dereferenced here.
             IntPtr cPtr = CaptureParameters.NativeMethods.getImagePropertyCameraSpecs(IImagingPropertyProxy.getCPtr(iObj));
             IImagePropertyCameraSpecsProxy ret = (cPtr == IntPtr.Zero) ? null : new IImagePropertyCameraSpecsProxy(cPtr, false);
-            if (CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
         
         public static IImagePropertyExtrinsicCameraRelativeToTelescopeProxy getImagePropertyExtrinsicCameraRelativeToTelescope(IImagingPropertyProxy iObj) {
             IntPtr cPtr = CaptureParameters.NativeMethods.getImagePropertyExtrinsicCameraRelativeToTelescope(IImagingPropertyProxy.getCPtr(iObj));
             IImagePropertyExtrinsicCameraRelativeToTelescopeProxy ret = (cPtr == IntPtr.Zero) ? null : new IImagePropertyExtrinsicCameraRelativeToTelescopeProxy(cPtr, false);
-            if (CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
         
         public static IImagePropertyExtrinsicTelescopeRelativeToInstrumentProxy getImagePropertyExtrinsicTelescopeRelativeToInstrument(IImagingPropertyProxy iObj) {
             IntPtr cPtr = CaptureParameters.NativeMethods.getImagePropertyExtrinsicTelescopeRelativeToInstrument(IImagingPropertyProxy.getCPtr(iObj));
             IImagePropertyExtrinsicTelescopeRelativeToInstrumentProxy ret = (cPtr == IntPtr.Zero) ? null : new IImagePropertyExtrinsicTelescopeRelativeToInstrumentProxy(cPtr, false);
-            if (CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
         
         public static IImagePropertyIntrinsicProxy getImagePropertyIntrinsic(IImagingPropertyProxy iObj) {
             IntPtr cPtr = CaptureParameters.NativeMethods.getImagePropertyIntrinsic(IImagingPropertyProxy.getCPtr(iObj));
             IImagePropertyIntrinsicProxy ret = (cPtr == IntPtr.Zero) ? null : new IImagePropertyIntrinsicProxy(cPtr, false);
-            if (CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
         
         public static IImagePropertyIntrinsicDistortionProxy getImagePropertyIntrinsicDistortion(IImagingPropertyProxy iObj) {
             IntPtr cPtr = CaptureParameters.NativeMethods.getImagePropertyIntrinsicDistortion(IImagingPropertyProxy.getCPtr(iObj));
             IImagePropertyIntrinsicDistortionProxy ret = (cPtr == IntPtr.Zero) ? null : new IImagePropertyIntrinsicDistortionProxy(cPtr, false);
-            if (CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
         
         public static IImagePropertyIntrinsicImageProxy getImagePropertyIntrinsicImage(IImagingPropertyProxy iObj) {
             IntPtr cPtr = CaptureParameters.NativeMethods.getImagePropertyIntrinsicImage(IImagingPropertyProxy.getCPtr(iObj));
             IImagePropertyIntrinsicImageProxy ret = (cPtr == IntPtr.Zero) ? null : new IImagePropertyIntrinsicImageProxy(cPtr, false);
-            if (CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
         
         public static IImagePropertyWhiteBalanceProxy getImagePropertyWhiteBalance(IImagingPropertyProxy iObj) {
             IntPtr cPtr = CaptureParameters.NativeMethods.getImagePropertyWhiteBalance(IImagingPropertyProxy.getCPtr(iObj));
             IImagePropertyWhiteBalanceProxy ret = (cPtr == IntPtr.Zero) ? null : new IImagePropertyWhiteBalanceProxy(cPtr, false);
-            if (CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
         
         public static IImagePropertyDigitalZoomStepProxy getImagePropertyDigitalZoomStep(IImagingPropertyProxy iObj) {
             IntPtr cPtr = CaptureParameters.NativeMethods.getImagePropertyDigitalZoomStep(IImagingPropertyProxy.getCPtr(iObj));
             IImagePropertyDigitalZoomStepProxy ret = (cPtr == IntPtr.Zero) ? null : new IImagePropertyDigitalZoomStepProxy(cPtr, false);
-            if (CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
         
         public static IImagePropertyOpticalZoomStepProxy getImagePropertyOpticalZoomStep(IImagingPropertyProxy iObj) {
             IntPtr cPtr = CaptureParameters.NativeMethods.getImagePropertyOpticalZoomStep(IImagingPropertyProxy.getCPtr(iObj));
             IImagePropertyOpticalZoomStepProxy ret = (cPtr == IntPtr.Zero) ? null : new IImagePropertyOpticalZoomStepProxy(cPtr, false);
-            if (CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
         
         public static ICameraImagePropertyCameraIdProxy getCameraImagePropertyCameraId(IImagingPropertyProxy iObj) {
             IntPtr cPtr = CaptureParameters.NativeMethods.getCameraImagePropertyCameraId(IImagingPropertyProxy.getCPtr(iObj));
             ICameraImagePropertyCameraIdProxy ret = (cPtr == IntPtr.Zero) ? null : new ICameraImagePropertyCameraIdProxy(cPtr, false);
-            if (CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
         
         public static IImagePropertyFlipProxy getImagePropertyFlip(IImagingPropertyProxy iObj) {
             IntPtr cPtr = CaptureParameters.NativeMethods.getImagePropertyFlip(IImagingPropertyProxy.getCPtr(iObj));
             IImagePropertyFlipProxy ret = (cPtr == IntPtr.Zero) ? null : new IImagePropertyFlipProxy(cPtr, false);
-            if (CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
         
         public static ICameraImagePropertyOrientationProxy getCameraImagePropertyOrientation(IImagingPropertyProxy iObj) {
             IntPtr cPtr = CaptureParameters.NativeMethods.getCameraImagePropertyOrientation(IImagingPropertyProxy.getCPtr(iObj));
             ICameraImagePropertyOrientationProxy ret = (cPtr == IntPtr.Zero) ? null : new ICameraImagePropertyOrientationProxy(cPtr, false);
-            if (CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
     }

@@ -56,7 +56,7 @@ public class IPanoramaEstimateProxy : IDisposable {
   /// </summary>
   public virtual int getImagesCompleted() {
     int ret = NativeMethods.IPanoramaEstimateProxy_getImagesCompleted(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
@@ -65,7 +65,7 @@ public class IPanoramaEstimateProxy : IDisposable {
   /// </summary>
   public virtual int getImagesTotal() {
     int ret = NativeMethods.IPanoramaEstimateProxy_getImagesTotal(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
@@ -73,7 +73,7 @@ public class IPanoramaEstimateProxy : IDisposable {
     // The time estimate wrapper does not own its native object; keep this estimate alive while
     // using it.
     Brimeto.Ssi.DriverProxy.Common.Wrapper.TimeEstimateProxy ret = new Brimeto.Ssi.DriverProxy.Common.Wrapper.TimeEstimateProxy(NativeMethods.IPanoramaEstimateProxy_getTimeEstimate(swigCPtr), false);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 

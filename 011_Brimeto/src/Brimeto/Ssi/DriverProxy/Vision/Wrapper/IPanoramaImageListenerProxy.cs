@@ -59,13 +59,13 @@ public class IPanoramaImageListenerProxy : IDisposable {
 
   public IPanoramaImageListenerProxy() : this(NativeMethods.new_IPanoramaImageListenerProxy(), true) {
     // Checked before connecting, so a failed native construction never registers a callback.
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     SwigDirectorConnect();
   }
 
   public virtual void onPanoramaUpdate(PanoramaUpdateEventProxy panoramaUpdate) {
     NativeMethods.IPanoramaImageListenerProxy_onPanoramaUpdate(swigCPtr, PanoramaUpdateEventProxy.getCPtr(panoramaUpdate));
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   private void SwigDirectorConnect() {
@@ -120,16 +120,16 @@ public class IPanoramaImageListenerProxy : IDisposable {
   private static System.Collections.Generic.Dictionary<IntPtr, GCHandle> swigDelegateObjects = new System.Collections.Generic.Dictionary<IntPtr, GCHandle>();
 
   [UnmanagedFunctionPointer(CallingConvention.StdCall)]
-  public delegate void SwigDelegateIPanoramaImageListenerProxy_0(IntPtr panoramaUpdate, IntPtr panoramaUpdateCPtr);
+  public delegate void SwigDelegateIPanoramaImageListenerProxy_0(IntPtr cPtr, IntPtr panoramaUpdate);
 
-  private static void SwigDirectoronPanoramaUpdate(IntPtr panoramaUpdate, IntPtr panoramaUpdateCPtr) {
+  private static void SwigDirectoronPanoramaUpdate(IntPtr cPtr, IntPtr panoramaUpdate) {
     lock (swigDelegateObjects) {
       // Looks up the managed object by its native pointer; throws if the pointer was never
       // registered or already removed by Dispose.
-      IPanoramaImageListenerProxy obj = (IPanoramaImageListenerProxy)swigDelegateObjects[panoramaUpdate].Target;
+      IPanoramaImageListenerProxy obj = (IPanoramaImageListenerProxy)swigDelegateObjects[cPtr].Target;
       // The event wrapper is created with ownership false, so it never deletes the native event
       // the driver passed in.
-      obj?.onPanoramaUpdate(new PanoramaUpdateEventProxy(panoramaUpdateCPtr , false));
+      obj?.onPanoramaUpdate(new PanoramaUpdateEventProxy(panoramaUpdate , false));
     }
   }
 }

@@ -59,13 +59,13 @@ public class IPanoramaStateListenerProxy : IDisposable {
   }
 
   public IPanoramaStateListenerProxy() : this(NativeMethods.new_IPanoramaStateListenerProxy(), true) {
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     SwigDirectorConnect();
   }
 
   public virtual void onPanoramaStateChange(PanoramaStateUpdateEventProxy panoramaStateUpdate) {
     NativeMethods.IPanoramaStateListenerProxy_onPanoramaStateChange(swigCPtr, PanoramaStateUpdateEventProxy.getCPtr(panoramaStateUpdate));
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   private void SwigDirectorConnect() {
@@ -119,15 +119,15 @@ public class IPanoramaStateListenerProxy : IDisposable {
   private static System.Collections.Generic.Dictionary<IntPtr, GCHandle> swigDelegateObjects = new System.Collections.Generic.Dictionary<IntPtr, GCHandle>();
 
   [UnmanagedFunctionPointer(CallingConvention.StdCall)]
-  public delegate void SwigDelegateIPanoramaStateListenerProxy_0(IntPtr panoramaStateUpdate, IntPtr panoramaStateUpdateCPtr);
+  public delegate void SwigDelegateIPanoramaStateListenerProxy_0(IntPtr cPtr, IntPtr panoramaStateUpdate);
 
-  private static void SwigDirectoronPanoramaStateChange(IntPtr panoramaStateUpdate, IntPtr panoramaStateUpdateCPtr) {
+  private static void SwigDirectoronPanoramaStateChange(IntPtr cPtr, IntPtr panoramaStateUpdate) {
     lock (swigDelegateObjects) {
       // The first argument is the native listener pointer used as the key; a missing entry raises
       // KeyNotFoundException inside the callback.
-      IPanoramaStateListenerProxy obj = (IPanoramaStateListenerProxy)swigDelegateObjects[panoramaStateUpdate].Target;
+      IPanoramaStateListenerProxy obj = (IPanoramaStateListenerProxy)swigDelegateObjects[cPtr].Target;
       // Ownership false: the driver keeps the native event, and this wrapper must not delete it.
-      obj?.onPanoramaStateChange(new PanoramaStateUpdateEventProxy(panoramaStateUpdateCPtr , false));
+      obj?.onPanoramaStateChange(new PanoramaStateUpdateEventProxy(panoramaStateUpdate , false));
     }
   }
 }

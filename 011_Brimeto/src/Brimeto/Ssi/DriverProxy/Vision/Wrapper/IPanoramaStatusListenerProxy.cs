@@ -74,26 +74,26 @@ public class IPanoramaStatusListenerProxy : IDisposable {
   public IPanoramaStatusListenerProxy() : this(NativeMethods.new_IPanoramaStatusListenerProxy(), true) {
     // The native constructor reports failure through the guard, so it is checked before any
     // director wiring is done.
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     SwigDirectorConnect();
   }
 
   public virtual void onPanoramaStatusChange(PanoramaStatusUpdateEventProxy panoramaStatusUpdate) {
     NativeMethods.IPanoramaStatusListenerProxy_onPanoramaStatusChange(swigCPtr, PanoramaStatusUpdateEventProxy.getCPtr(panoramaStatusUpdate));
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   private void SwigDirectorConnect() {
     GCHandle thisGch = GCHandle.Alloc(this, GCHandleType.Weak);
     swigGCHandle = thisGch;
 
-    bool methodInvoked = false;
+    bool hasDerivedMethod = false;
 
     // Only wrappers whose type declares a matching onPanoramaStatusChange are registered for
     // callbacks.
-    methodInvoked = SwigDerivedClassHasMethod("onPanoramaStatusChange", SwigMethodTypes0);
+    hasDerivedMethod = SwigDerivedClassHasMethod("onPanoramaStatusChange", SwigMethodTypes0);
 
-    if (methodInvoked) {
+    if (hasDerivedMethod) {
       Dictionary<IntPtr, GCHandle> wrapperDict = _swigGlobalReferences;
       lock (wrapperDict) {
         // The weak handle is keyed by the native pointer, so Add throws if two live wrappers share
@@ -145,10 +145,10 @@ public class IPanoramaStatusListenerProxy : IDisposable {
 
   public delegate void SwigDelegateIPanoramaStatusListenerProxy_0(IntPtr jself, IntPtr panoramaStatusUpdate);
 
-  private static SwigDelegateIPanoramaStatusListenerProxy_0 swigDelegate0 = new SwigDelegateIPanoramaStatusListenerProxy_0(SwigDirectordef);
+  private static SwigDelegateIPanoramaStatusListenerProxy_0 swigDelegate0 = new SwigDelegateIPanoramaStatusListenerProxy_0(SwigDirectoronPanoramaStatusChange);
 
   private static Type[] SwigMethodTypes0 = new Type[] { typeof(PanoramaStatusUpdateEventProxy) };
-  private static void SwigDirectordef(IntPtr jself, IntPtr panoramaStatusUpdate) {
+  private static void SwigDirectoronPanoramaStatusChange(IntPtr jself, IntPtr panoramaStatusUpdate) {
     IPanoramaStatusListenerProxy obj = null;
     Dictionary<IntPtr, GCHandle> swigGlobalReferences = _swigGlobalReferences;
     lock (swigGlobalReferences) {

@@ -127,7 +127,7 @@ public class IPanoramicCaptureParameterVector : IDisposable, IEnumerable<IPanora
 
   public uint size() {
     uint ret = NativeMethods.IPanoramicCaptureParameterVector_size(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
@@ -135,7 +135,7 @@ public class IPanoramicCaptureParameterVector : IDisposable, IEnumerable<IPanora
     IntPtr cPtr = NativeMethods.IPanoramicCaptureParameterVector_getitem(swigCPtr, index);
     // A null native pointer becomes null rather than a wrapper around zero.
     IPanoramicCaptureParameterProxy ret = (cPtr == IntPtr.Zero) ? null : new IPanoramicCaptureParameterProxy(cPtr, false);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
@@ -143,7 +143,7 @@ public class IPanoramicCaptureParameterVector : IDisposable, IEnumerable<IPanora
   /// A vector built here owns its native list and frees it on Dispose.
   /// </summary>
   public IPanoramicCaptureParameterVector() : this(NativeMethods.new_IPanoramicCaptureParameterVector(), true) {
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
 }

@@ -83,14 +83,14 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper
             CameraInformationVector ret = new CameraInformationVector(global::CaptureParameters.NativeMethods.ISsiVision_listAvailableCameras(swigCPtr), true);
             // Native errors are only picked up after the call returns. Throwing here drops an
             // owned result to its finalizer.
-            if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
         
         public virtual bool hasCamera(CameraInformationProxy cameraInformation)
         {
             bool ret = global::CaptureParameters.NativeMethods.ISsiVision_hasCamera(swigCPtr, (int)cameraInformation);
-            if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
         
@@ -100,7 +100,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper
             // The camera stays owned by the driver (false), so disposing the proxy leaves it
             // alive. A zero pointer yields null.
             ICameraProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new ICameraProxy(cPtr, false);
-            if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
         
@@ -110,7 +110,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper
             // Decoders are created for the caller and owned (true), so the caller must dispose
             // them.
             IFrameDecoderProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new IFrameDecoderProxy(cPtr, true);
-            if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
         
@@ -122,7 +122,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper
         {
             global::System.IntPtr cPtr = global::CaptureParameters.NativeMethods.getSsiVision__SWIG_0(global::Brimeto.Ssi.DriverProxy.Common.Wrapper.ISsiInterfaceProxy.getCPtr(iObj));
             ISsiVisionProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new ISsiVisionProxy(cPtr, false);
-            if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
     }

@@ -168,7 +168,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper
         public uint size()
         {
             uint ret = global::CaptureParameters.NativeMethods.IVideoCaptureParameterVector_size(swigCPtr);
-            if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
 
@@ -178,7 +178,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper
             // The items belong to the vector (false). A proxy must not be used after the vector is
             // disposed.
             IVideoCaptureParameterProxy ret = (cPtr == global::System.IntPtr.Zero) ? null : new IVideoCaptureParameterProxy(cPtr, false);
-            if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
 
@@ -187,7 +187,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper
         /// </summary>
         public IVideoCaptureParameterVector() : this(global::CaptureParameters.NativeMethods.new_IVideoCaptureParameterVector(), true)
         {
-            if (global::CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw global::CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (global::CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw global::CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
         }
     }
 

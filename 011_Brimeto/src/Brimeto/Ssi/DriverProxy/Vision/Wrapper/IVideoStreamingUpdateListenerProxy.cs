@@ -64,7 +64,7 @@ public class IVideoStreamingUpdateListenerProxy : IDisposable {
 
   public virtual void videoStreamigUpdate(VideoStreamingUpdateEventProxy arg0) {
     NativeMethods.IVideoStreamingUpdateListenerProxy_videoStreamigUpdate(swigCPtr, VideoStreamingUpdateEventProxy.getCPtr(arg0));
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   /// <summary>
@@ -72,7 +72,7 @@ public class IVideoStreamingUpdateListenerProxy : IDisposable {
   /// an override.
   /// </summary>
   public IVideoStreamingUpdateListenerProxy() : this(NativeMethods.new_IVideoStreamingUpdateListenerProxy(), true) {
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     SwigDirectorConnect();
   }
  

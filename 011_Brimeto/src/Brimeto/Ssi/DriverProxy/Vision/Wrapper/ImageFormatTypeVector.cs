@@ -79,13 +79,13 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper {
 
         public uint size() {
             uint ret = CaptureParameters.NativeMethods.ImageFormatTypeVector_size(swigCPtr);
-            if (CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
 
         public ImageFormatTypeProxy getitem(int index) {
             ImageFormatTypeProxy ret = (ImageFormatTypeProxy)CaptureParameters.NativeMethods.ImageFormatTypeVector_getitem(swigCPtr, index);
-            if (CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
             return ret;
         }
 
@@ -93,7 +93,7 @@ namespace Brimeto.Ssi.DriverProxy.Vision.Wrapper {
         /// Creates an empty native vector that this wrapper owns and deletes on Dispose.
         /// </summary>
         public ImageFormatTypeVector() : this(CaptureParameters.NativeMethods.new_ImageFormatTypeVector(), true) {
-            if (CaptureParameters.NativeMethods.ExceptionGuard.IsLoaded) throw CaptureParameters.NativeMethods.ExceptionGuard.CreateError();
+            if (CaptureParameters.NativeMethods.ExceptionGuard.Pending) throw CaptureParameters.NativeMethods.ExceptionGuard.TakePendingException();
         }
         
         /// <summary>

@@ -60,18 +60,18 @@ public class ImagePropertyContainerProxy : IDisposable {
   }
 
   public ImagePropertyContainerProxy() : this(NativeMethods.new_ImagePropertyContainerProxy(), true) {
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   public ImagingPropertyTypeVector listSupportedPropertyTypes() {
     ImagingPropertyTypeVector ret = new ImagingPropertyTypeVector(NativeMethods.ImagePropertyContainerProxy_listSupportedPropertyTypes(swigCPtr), true);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public bool hasProperty(ImagingPropertyTypeProxy type) {
     bool ret = NativeMethods.ImagePropertyContainerProxy_hasProperty(swigCPtr, (int)type);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
@@ -80,13 +80,13 @@ public class ImagePropertyContainerProxy : IDisposable {
     // A zero pointer means the property is absent and gives null; the result does not own the
     // native property, so it must not outlive this container.
     IImagingPropertyProxy ret = (cPtr == IntPtr.Zero) ? null : new IImagingPropertyProxy(cPtr, false);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public void addProperty(IImagingPropertyProxy imageProperty) {
     NativeMethods.ImagePropertyContainerProxy_addProperty(swigCPtr, IImagingPropertyProxy.getCPtr(imageProperty));
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
 }

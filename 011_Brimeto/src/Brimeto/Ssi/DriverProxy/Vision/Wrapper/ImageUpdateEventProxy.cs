@@ -55,14 +55,14 @@ public class ImageUpdateEventProxy : IDisposable {
   /// The new native event is owned by this wrapper and deleted on Dispose or finalization.
   /// </summary>
   public ImageUpdateEventProxy(IImageCaptureProxy image) : this(NativeMethods.new_ImageUpdateEventProxy(IImageCaptureProxy.getCPtr(image)), true) {
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   public IImageCaptureProxy getImage() {
     // The returned image wrapper does not own its native object, so it is valid only while this
     // event is alive.
     IImageCaptureProxy ret = new IImageCaptureProxy(NativeMethods.ImageUpdateEventProxy_getImage(swigCPtr), false);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 

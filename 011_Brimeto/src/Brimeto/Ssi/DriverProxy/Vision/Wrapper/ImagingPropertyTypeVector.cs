@@ -132,19 +132,19 @@ public class ImagingPropertyTypeVector : IDisposable, IEnumerable<ImagingPropert
 
   public uint size() {
     uint ret = NativeMethods.ImagingPropertyTypeVector_size(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
 
   public ImagingPropertyTypeVector() : this(NativeMethods.new_ImagingPropertyTypeVector(), true) {
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
 
   public ImagingPropertyTypeProxy getitem(int index) {
     int ret = NativeMethods.ImagingPropertyTypeVector_getitem(swigCPtr, index);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     // The native int is cast without checking, so an unknown value yields an undefined enum member
     // rather than an error.
     return (ImagingPropertyTypeProxy)ret;

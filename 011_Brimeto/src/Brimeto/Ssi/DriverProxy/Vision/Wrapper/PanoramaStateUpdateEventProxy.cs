@@ -59,7 +59,7 @@ public class PanoramaStateUpdateEventProxy : IDisposable {
   /// The enum goes to native code as its int value; the new native event is owned here.
   /// </summary>
   public PanoramaStateUpdateEventProxy(PanoramaStateProxy panoramaState) : this(NativeMethods.new_PanoramaStateUpdateEventProxy((int)panoramaState), true) {
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   /// <summary>
@@ -67,7 +67,7 @@ public class PanoramaStateUpdateEventProxy : IDisposable {
   /// </summary>
   public PanoramaStateProxy getState() {
     PanoramaStateProxy ret = (PanoramaStateProxy)NativeMethods.PanoramaStateUpdateEventProxy_getState(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 

@@ -57,14 +57,14 @@ public class PanoramaStatusUpdateEventProxy : IDisposable {
   /// A null estimate is passed as a zero pointer; the native event is owned here.
   /// </summary>
   public PanoramaStatusUpdateEventProxy(IPanoramaEstimateProxy estimate) : this(NativeMethods.new_PanoramaStatusUpdateEventProxy(IPanoramaEstimateProxy.getCPtr(estimate)), true) {
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   public IPanoramaEstimateProxy getEstimate() {
     // The returned estimate does not own its native object, so it must not be used after this
     // event is disposed.
     IPanoramaEstimateProxy ret = new IPanoramaEstimateProxy(NativeMethods.PanoramaStatusUpdateEventProxy_getEstimate(swigCPtr), false);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 

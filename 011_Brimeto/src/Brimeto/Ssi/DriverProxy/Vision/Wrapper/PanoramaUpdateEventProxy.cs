@@ -57,12 +57,12 @@ public class PanoramaUpdateEventProxy : IDisposable {
   /// A null capture is passed as a zero pointer; the native event is owned here.
   /// </summary>
   public PanoramaUpdateEventProxy(ICaptureProxy capture, int index) : this(NativeMethods.new_PanoramaUpdateEventProxy(ICaptureProxy.getCPtr(capture), index), true) {
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   public int getImageIndex() {
     int ret = NativeMethods.PanoramaUpdateEventProxy_getImageIndex(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
@@ -70,7 +70,7 @@ public class PanoramaUpdateEventProxy : IDisposable {
     // The returned capture does not own its native object, so it is valid only while this event's
     // native object lives.
     ICaptureProxy ret = new ICaptureProxy(NativeMethods.PanoramaUpdateEventProxy_getCapture(swigCPtr), false);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 

@@ -123,18 +123,18 @@ public class ResolutionVector : IDisposable, IEnumerable<ResolutionProxy>, IEnum
   public ResolutionVector() : this(NativeMethods.new_ResolutionVector(), true) {
     // Native errors are recorded by ExceptionGuard and rethrown after every call rather than
     // returned.
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   public uint size() {
     uint ret = NativeMethods.ResolutionVector_size(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public ResolutionProxy getitem(int index) {
     ResolutionProxy ret = (ResolutionProxy)NativeMethods.ResolutionVector_getitem(swigCPtr, index);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 

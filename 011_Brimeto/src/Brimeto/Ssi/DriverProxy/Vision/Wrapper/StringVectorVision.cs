@@ -120,19 +120,19 @@ public class StringVectorVision : IDisposable, IEnumerable<string>, IEnumerable 
   }
 
   public StringVectorVision() : this(NativeMethods.new_StringVectorVision(), true) {
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   public uint size() {
     uint ret = NativeMethods.StringVectorVision_size(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public string getitem(int index) {
     string ret = NativeMethods.StringVectorVision_getitem(swigCPtr, index);
     // Native errors are recorded by ExceptionGuard and rethrown after the call.
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 

@@ -125,18 +125,18 @@ public class VideoStreamModeVector : IDisposable, IEnumerable<VideoStreamModePro
     uint ret = NativeMethods.VideoStreamModeVector_size(swigCPtr);
     // Native errors are recorded on a side channel rather than unwound across the boundary, so
     // each call checks for a pending error and rethrows it as a managed exception.
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public VideoStreamModeProxy getitem(int index) {
     VideoStreamModeProxy ret = (VideoStreamModeProxy)NativeMethods.VideoStreamModeVector_getitem(swigCPtr, index);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public VideoStreamModeVector() : this(NativeMethods.new_VideoStreamModeVector(), true) {
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
 }

@@ -56,14 +56,14 @@ public class VideoStreamingUpdateEventProxy : IDisposable {
   }
 
   public VideoStreamingUpdateEventProxy(IImageCaptureProxy imageCapture) : this(NativeMethods.new_VideoStreamingUpdateEventProxy__SWIG_0(IImageCaptureProxy.getCPtr(imageCapture)), true) {
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
   public IImageCaptureProxy getImageCapture() {
     // The returned wrapper is created with ownership false, so disposing it never frees the
     // capture object this event still points to.
     IImageCaptureProxy ret = new IImageCaptureProxy(NativeMethods.VideoStreamingUpdateEventProxy_getImageCapture(swigCPtr), false);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 }

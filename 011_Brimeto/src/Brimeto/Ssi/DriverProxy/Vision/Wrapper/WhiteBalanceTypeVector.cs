@@ -122,7 +122,7 @@ public class WhiteBalanceTypeVector : IDisposable, IEnumerable<WhiteBalanceTypeP
 
   public uint size() {
     uint ret = NativeMethods.WhiteBalanceTypeVector_size(swigCPtr);
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
@@ -130,12 +130,12 @@ public class WhiteBalanceTypeVector : IDisposable, IEnumerable<WhiteBalanceTypeP
     WhiteBalanceTypeProxy ret = (WhiteBalanceTypeProxy)NativeMethods.WhiteBalanceTypeVector_getitem(swigCPtr, index);
     // A native failure is left pending in the guard rather than thrown across the boundary;
     // checking it after each call turns it into a managed exception.
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
     return ret;
   }
 
   public WhiteBalanceTypeVector() : this(NativeMethods.new_WhiteBalanceTypeVector(), true) {
-    if (NativeMethods.ExceptionGuard.IsLoaded) throw NativeMethods.ExceptionGuard.CreateError();
+    if (NativeMethods.ExceptionGuard.Pending) throw NativeMethods.ExceptionGuard.TakePendingException();
   }
 
 }
