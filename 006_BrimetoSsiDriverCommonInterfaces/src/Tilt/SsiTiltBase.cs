@@ -65,14 +65,14 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Tilt
             remove
             {
                 EventHandler<StreamingStateChangedEventArgs> eventHandler = null;
-                var streamingState = m_streamingStateChanged;
+                var streamingStateChanged = m_streamingStateChanged;
                 do
                 {
-                    eventHandler = streamingState;
+                    eventHandler = streamingStateChanged;
                     // Delegate subtraction takes away the last matching occurrence only, so a
                     // handler that was added twice must be removed twice.
-                    streamingState = System.Threading.Interlocked.CompareExchange(ref m_streamingStateChanged, eventHandler - value, streamingState);
-                } while (streamingState != eventHandler);
+                    streamingStateChanged = System.Threading.Interlocked.CompareExchange(ref m_streamingStateChanged, eventHandler - value, streamingStateChanged);
+                } while (streamingStateChanged != eventHandler);
             }
         }
 

@@ -318,9 +318,9 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge
                 }
                 if (typeof(T) == typeof(ISsiDiagnostics))
                 {
-                    var ssiDiagnauxImpl = new SsiDiagnostics(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiDiagnostics));
-                    _interfaceDictionary.Add(typeof(ISsiDiagnostics), ssiDiagnauxImpl);
-                    return (T)(object)ssiDiagnauxImpl;
+                    var ssiDiagnosticsImpl = new SsiDiagnostics(this, _sensorProxy.getInterface(SsiInterfaceTypeProxy.IT_SsiDiagnostics));
+                    _interfaceDictionary.Add(typeof(ISsiDiagnostics), ssiDiagnosticsImpl);
+                    return (T)(object)ssiDiagnosticsImpl;
                 }
                 if (typeof(T) == typeof(ISsiFirmwareUpdateBeta))
                 {
@@ -462,9 +462,9 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge
                 _interfaceDictionary.Clear();
                 // The native settings object is kept in a field for the life of the connection
                 // instead of living only as a local for this call.
-                _cPConnectionJettingsProxy = CreateConnectionSettingsProxy(connectionSettings);
+                _connectionSettingsProxy = CreateConnectionSettingsProxy(connectionSettings);
                 ConnectionSettings = connectionSettings;
-                _sensorProxy.connect(_cPConnectionJettingsProxy);
+                _sensorProxy.connect(_connectionSettingsProxy);
             }
         }
 
@@ -532,7 +532,7 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge
         }
 
         public string BrimetoId { get; set; }
-        private ConnectionSettingsProxy _cPConnectionJettingsProxy;
+        private ConnectionSettingsProxy _connectionSettingsProxy;
         private readonly object _connectionLock = new object();
 
         #endregion

@@ -114,47 +114,47 @@ namespace CaptureParameters
 		/// case throws, so a new CaptureParameterTypeProxy value needs both a case here and an
 		/// entry in CaptureParameterTypeMap.
 		/// </summary>
-		internal static ICaptureParameter CreateCaptureParameter(ICaptureParameterProxy protoceptor)
+		internal static ICaptureParameter CreateCaptureParameter(ICaptureParameterProxy captureParameterProxy)
 		{
-			var type = protoceptor.getType();
+			var type = captureParameterProxy.getType();
 
 			switch (type)
 			{
 				case CaptureParameterTypeProxy.CPT_Brightness:
-					return new BrightnessCaptureParameter(protoceptor);
+					return new BrightnessCaptureParameter(captureParameterProxy);
 
 				case CaptureParameterTypeProxy.CPT_Frame:
-					return new FrameCaptureParameter(protoceptor);
+					return new FrameCaptureParameter(captureParameterProxy);
 
 				case CaptureParameterTypeProxy.CPT_FrameRateMaximum:
-					return new FrameRateCaptureParameter(protoceptor);
+					return new FrameRateCaptureParameter(captureParameterProxy);
 
 				case CaptureParameterTypeProxy.CPT_ImageFormat:
-					return new ImageFormatCaptureParameter(protoceptor);
+					return new ImageFormatCaptureParameter(captureParameterProxy);
 
 				case CaptureParameterTypeProxy.CPT_OpticalZoom:
-					return new OpticalZoomCaptureParameter(protoceptor);
+					return new OpticalZoomCaptureParameter(captureParameterProxy);
 
 				case CaptureParameterTypeProxy.CPT_PanoramaOverlap:
-					return new PanoramaOverlapCaptureParameter(protoceptor);
+					return new PanoramaOverlapCaptureParameter(captureParameterProxy);
 
 				case CaptureParameterTypeProxy.CPT_Sharpness:
-					return new SharpnessCaptureParameter(protoceptor);
+					return new SharpnessCaptureParameter(captureParameterProxy);
 
 				case CaptureParameterTypeProxy.CPT_VideoDigitalZoom:
-					return new VideoDigitalZoomCaptureParameter(protoceptor);
+					return new VideoDigitalZoomCaptureParameter(captureParameterProxy);
 
 				case CaptureParameterTypeProxy.CPT_VideoQuality:
-					return new VideoQualityCaptureParameter(protoceptor);
+					return new VideoQualityCaptureParameter(captureParameterProxy);
 
 				case CaptureParameterTypeProxy.CPT_VideoResolution:
-					return new VideoResolutionParameter(protoceptor);
+					return new VideoResolutionParameter(captureParameterProxy);
 
 				case CaptureParameterTypeProxy.CPT_WhiteBalance:
-					return new WhiteBalanceParameter(protoceptor);
+					return new WhiteBalanceParameter(captureParameterProxy);
 
 				case CaptureParameterTypeProxy.CPT_ImageResolution:
-					return new CaptureParameter2(protoceptor);
+					return new ImageResolutionCaptureParameter(captureParameterProxy);
 			}
 			throw new SsiException("captureParameterProxy is not supported",-1);
 		}
@@ -167,10 +167,10 @@ namespace CaptureParameters
 		/// The sensor is kept only so it can be passed into the video and panorama feature
 		/// wrappers.
 		/// </summary>
-		public ProxyCamera(ProxySensor sensor, ICameraProxy protoceptor)
+		public ProxyCamera(ProxySensor sensor, ICameraProxy cameraProxy)
 		{
 			_sensor = sensor;
-			ProxyObject = protoceptor;
+			ProxyObject = cameraProxy;
 		}
 
 		private readonly Dictionary<CameraFeatureType, ICameraFeature> _featureCache = new Dictionary<CameraFeatureType, ICameraFeature>();

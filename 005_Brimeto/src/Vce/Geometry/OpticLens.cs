@@ -176,9 +176,9 @@ namespace Brimeto.Vce.Geometry
             return tangentialComponent + radialComponent + decenteringComponent + defectComponent;
         }
         /// <summary>
-        /// Gets a gradient for each component of the object angle, and per row of resultant exit angle.
+        /// Gets the inverse of the Jacobian, a gradient for each component of the object angle, and per row of resultant exit angle.
         /// </summary>
-        private double[,] Jacobian(BiVector3D objectAngle, double epsilon)
+        private double[,] InverseJacobian(BiVector3D objectAngle, double epsilon)
         {
             // Step is relative to the angle size, so a zero angle gives a zero step and a division
             // by zero below.
@@ -265,7 +265,7 @@ namespace Brimeto.Vce.Geometry
             {
                 // Newton step: the inverse Jacobian times the residual between target and current
                 // exit angle.
-                double[,] jInv = Jacobian(tangentialComponent, dEpsilon);
+                double[,] jInv = InverseJacobian(tangentialComponent, dEpsilon);
 
                 BiVector3D diff = objectAngle - ExitAngle(tangentialComponent);
                 BiVector3D ds = new BiVector3D(

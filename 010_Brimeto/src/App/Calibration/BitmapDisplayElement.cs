@@ -81,10 +81,10 @@ namespace App.Calibration
       {
         try
         {
-          int width, height, bmpHeight, bmpBitCount;
+          int width, height, rowStride, bmpBitCount;
 
-          tbyte = ConvertToRAW(Bitmap, MaxHeight, MaxWidth, out width, out height, out bmpHeight, out bmpBitCount);
-          return ConvertBitmap(tbyte, width, height, bmpHeight, bmpBitCount, Luminance);
+          tbyte = ConvertToRAW(Bitmap, MaxHeight, MaxWidth, out width, out height, out rowStride, out bmpBitCount);
+          return ConvertBitmap(tbyte, width, height, rowStride, bmpBitCount, Luminance);
         }
         catch (Exception)
         {
@@ -97,7 +97,7 @@ namespace App.Calibration
     private static byte[] ConvertToRAW(
       Stream Bitmap, int MaxBitmapHeight, int MaxBitmapWidth,
       out int Width, out int Height,
-      out int bmpHeight, out int bmpBitCount)
+      out int rowStride, out int bmpBitCount)
     {
       int dataPos=0;  // Data position of bitmap
 
@@ -134,7 +134,7 @@ namespace App.Calibration
         bmpBitCount = BitConverter.ToInt16(_sWinBitmapHeader, 28);
         // The row stride is rounded up to 4 bytes. Example: width 10 at 24 bpp gives 240 bits,
         // padded to 256, so 32 bytes.
-        bmpHeight = (Width * bmpBitCount + 31 & ~31) / 8;
+        rowStride = (Width * bmpBitCount + 31 & ~31) / 8;
         int compression = BitConverter.ToInt32(_sWinBitmapHeader, 30);
 
         // Only uncompressed 24- or 32-bit pixels are accepted, since the conversion reads three
@@ -170,9 +170,9 @@ namespace App.Calibration
         if (rawHeight >= 0)
         {
           // bottom-up bitmap: read the rows in reverse order
-          for (int i = (Height - 1) * bmpHeight; i >= 0; i -= bmpHeight)
+          for (int i = (Height - 1) * rowStride; i >= 0; i -= rowStride)
           {
-            theBitmapReader.Read(temp2Bitmap, i, bmpHeight);
+            theBitmapReader.Read(temp2Bitmap, i, rowStride);
           }
         }
         return temp2Bitmap;
@@ -182,7 +182,7 @@ namespace App.Calibration
         // The out parameters must be assigned before rethrowing, so they are zeroed.
         Width = 0;
         Height = 0;
-        bmpHeight = 0;
+        rowStride = 0;
         bmpBitCount = 0;
         throw;
       }

@@ -61,11 +61,9 @@ namespace App.Calibration
 		{
 			if (parameterType == TargetAimingParameterType.LostTargetFollowTime)
 			{
-				// Placeholder instance with value 0.0 and 10.0 as its second argument;
-				// GetTargetAimingParameter overwrites the value with the one read from the driver.
-				double lostTargetFollowTime = 0.0;
-				double num = 10.0;
-				return new TargetAimingParameterLostTargetFollowTime(lostTargetFollowTime, num);
+				// Placeholder instance with the bounds 0.0 and 10.0; GetTargetAimingParameter
+				// overwrites the value with the one read from the driver.
+				return new TargetAimingParameterLostTargetFollowTime(0.0, 10.0);
 			}
 			throw new ArgumentException("Unsupported parameter type. Use ListSupportedParameterTypes to see which are supported");
 		}

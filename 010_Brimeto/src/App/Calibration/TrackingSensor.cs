@@ -84,7 +84,7 @@ namespace App.Calibration
                 IObservationContainer observationContainer = null;
                 // Starts true and turns false only when mapping the observation container throws,
                 // which marks the observation as invalid.
-                bool clientTriggered = true;
+                bool isValidObservation = true;
                 try
                 {
                     observationContainer = ObservationContainerAdapter.MapFromPrivateImplementationObjectToSsiObject(arg0.getObservationContainer());
@@ -94,11 +94,11 @@ namespace App.Calibration
                     // the method throws if the observation is not valid;
                     // in this case we get the observation container via the nothrow method.
 
-                    clientTriggered = false;
+                    isValidObservation = false;
                 }
                 // Valid observations are enqueued with a null exception, and the handler returns
                 // so the invalid path below never runs for them.
-                if (clientTriggered)
+                if (isValidObservation)
                 {
                     var validQueue = this.EventInvokeQueue;
                     if (validQueue == null)

@@ -48,10 +48,10 @@ namespace Brimeto.Ssi.DriverCommon
 		{
 			// The cast needs every CreateSensorInternal result to derive from SensorBase, or this
 			// throws InvalidCastException.
-			ISensor driverExtension = CreateSensorInternal();
-			((SensorBase)driverExtension).Driver = this;
-			sensors.Add(driverExtension);
-			return driverExtension;
+			ISensor sensor = CreateSensorInternal();
+			((SensorBase)sensor).Driver = this;
+			sensors.Add(sensor);
+			return sensor;
 		}
 
 		protected abstract ISensor CreateSensorInternal();

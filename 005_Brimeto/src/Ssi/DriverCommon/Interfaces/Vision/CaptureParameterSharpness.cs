@@ -15,8 +15,8 @@ public class CaptureParameterSharpness : ICaptureParameterSharpness
     /// This field backs SharpnessModifier despite its name, and the field below backs
     /// MaxSharpnessValue.
     /// </summary>
-    private int _contrast;
-    private int _maxContrast;
+    private int _sharpnessModifier;
+    private int _maxSharpness;
 
     #endregion Attributes
 
@@ -34,8 +34,8 @@ public class CaptureParameterSharpness : ICaptureParameterSharpness
     /// </summary>
     public int MaxSharpnessValue
     {
-        get => _maxContrast;
-        private set => _maxContrast = value;
+        get => _maxSharpness;
+        private set => _maxSharpness = value;
     }
 
     /// <summary>
@@ -44,7 +44,7 @@ public class CaptureParameterSharpness : ICaptureParameterSharpness
     /// </summary>
     public int SharpnessModifier
     {
-        get => _contrast;
+        get => _sharpnessModifier;
         set
         {
             // The range is 0 to MaxSharpnessValue inclusive. If the maximum is below 0, every
@@ -59,7 +59,7 @@ public class CaptureParameterSharpness : ICaptureParameterSharpness
             }
             else
             {
-                _contrast = value;
+                _sharpnessModifier = value;
             }
         }
     }
@@ -78,7 +78,7 @@ public class CaptureParameterSharpness : ICaptureParameterSharpness
         // The maximum is stored first. The default modifier is written straight to the field, so
         // it is not checked against 0 or the maximum.
         MaxSharpnessValue = maxSharpness;
-        _contrast = defaultSharpnessModifier;
+        _sharpnessModifier = defaultSharpnessModifier;
     }
 
     #endregion Constructor

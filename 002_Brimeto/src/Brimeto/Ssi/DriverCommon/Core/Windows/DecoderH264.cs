@@ -141,7 +141,7 @@ namespace Brimeto.Ssi.DriverCommon.Core.Windows
         /// <param name="height">height of the video</param>
         /// <param name="pBuf10">pointer to decoded frame</param>
         /// <returns>Image stream</returns>
-        private static Stream H264toImageStream(int width, int height, IntPtr pBuf10)
+        private static Stream H264toImageStream(int width, int height, IntPtr decodedFrame)
         {
             //Create BitmapFile header 14 bytes
             var fileHeader = new BitmapFileHeader()
@@ -185,16 +185,16 @@ namespace Brimeto.Ssi.DriverCommon.Core.Windows
             hq.Free();
 
             //Now copy headers and pixel data into one bytes array
-            var huh = new byte[headerBytes.Length + infBytes.Length + infoHeader.SizeImage];
-            Array.Copy(headerBytes, 0, huh, 0, headerBytes.Length);
-            Array.Copy(infBytes, 0, huh, headerBytes.Length, infBytes.Length);
+            var bitmapFileBytes = new byte[headerBytes.Length + infBytes.Length + infoHeader.SizeImage];
+            Array.Copy(headerBytes, 0, bitmapFileBytes, 0, headerBytes.Length);
+            Array.Copy(infBytes, 0, bitmapFileBytes, headerBytes.Length, infBytes.Length);
             // The pixels are copied out of the shared buffer, so the next PushData can overwrite
             // it without changing this stream.
-            Marshal.Copy(pBuf10, huh, headerBytes.Length + infBytes.Length, infoHeader.SizeImage);
+            Marshal.Copy(decodedFrame, bitmapFileBytes, headerBytes.Length + infBytes.Length, infoHeader.SizeImage);
 
             // The stream is read-only, and its buffer is publicly visible, so callers can get the
             // array without a copy.
-            return new MemoryStream(huh, 0, huh.Length, false, true);
+            return new MemoryStream(bitmapFileBytes, 0, bitmapFileBytes.Length, false, true);
 
         }
 

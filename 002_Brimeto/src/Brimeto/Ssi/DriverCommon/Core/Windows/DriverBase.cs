@@ -32,17 +32,17 @@ namespace Brimeto.Ssi.DriverCommon.Core.Windows
             // first loads, without touching the system path.
             var path = Environment.GetEnvironmentVariable("Path");
 
-            var x64 = Path.Combine(dir, Is64Bit ? "x64" : "x86");
+            var nativeLibraryDirectory = Path.Combine(dir, Is64Bit ? "x64" : "x86");
 
             // A check on the contained text stops the folder from being added again when several
             // drivers are built in the same process.
-            if (path != null && path.Contains(x64))
+            if (path != null && path.Contains(nativeLibraryDirectory))
             {
                 return;
             }
 
             // When Path is null the result starts with ";", which adds only an empty entry.
-            Environment.SetEnvironmentVariable("Path", string.Format("{0};{1}", path, x64), EnvironmentVariableTarget.Process);
+            Environment.SetEnvironmentVariable("Path", string.Format("{0};{1}", path, nativeLibraryDirectory), EnvironmentVariableTarget.Process);
         }
     }
 }

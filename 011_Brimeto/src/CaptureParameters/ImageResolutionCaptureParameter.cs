@@ -8,16 +8,16 @@ using Brimeto.Ssi.Interfaces.Vision.Image;
 
 namespace CaptureParameters
 {
-    internal class CaptureParameter2 : ICaptureParameterImageResolution, IImageCaptureParameter, ICaptureParameter, IPanoramicCaptureParameter, IProxyObjectHolder<ICaptureParameterProxy>
+    internal class ImageResolutionCaptureParameter : ICaptureParameterImageResolution, IImageCaptureParameter, ICaptureParameter, IPanoramicCaptureParameter, IProxyObjectHolder<ICaptureParameterProxy>
     {
         private readonly ICaptureParameterProxy captureParameterProxy;
 
         /// <summary>
         /// The proxy passed in is kept as is and returned by ProxyObject.
         /// </summary>
-        public CaptureParameter2(ICaptureParameterProxy ys)
+        public ImageResolutionCaptureParameter(ICaptureParameterProxy captureParameterProxy)
         {
-            captureParameterProxy = ys;
+            this.captureParameterProxy = captureParameterProxy;
         }
 
         private class ResolutionMap : MappingTable<ResolutionMap, Resolution, ResolutionProxy>
