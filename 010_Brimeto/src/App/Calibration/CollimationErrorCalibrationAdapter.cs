@@ -49,9 +49,9 @@ namespace App.Calibration
                     // The native step vector is kept in a field alongside the mapped list rather
                     // than only as a local.
                     _proxySteps = _proxy.getSteps();
-                    foreach (var proxySensor in _proxySteps)
+                    foreach (var stepProxy in _proxySteps)
                     {
-                        _steps.Add(_stepMapper.MapStep(proxySensor));
+                        _steps.Add(_stepMapper.MapStep(stepProxy));
                     }
                 }
 
