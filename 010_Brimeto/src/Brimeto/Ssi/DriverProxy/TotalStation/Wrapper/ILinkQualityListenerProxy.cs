@@ -81,12 +81,13 @@ public partial class ILinkQualityListenerProxy : IDisposable {
     // Held weakly, so the director map alone does not keep the listener alive.
     swigDelegate0 = GCHandle.Alloc(this, GCHandleType.Weak);
     // The listener is entered in the map only when a derived class overrides linkQuality.
-    if (SwigDerivedClassHasMethod("linkQuality", methodTypes0)) {
+    bool hasLinkQuality = SwigDerivedClassHasMethod("linkQuality", methodTypes0);
+    if (hasLinkQuality) {
       lock (directorMap) {
         directorMap.Add(swigCPtr.Handle, swigDelegate0);
       }
     }
-    NativeBridge.ILinkQualityListenerProxy_director_connect(swigCPtr, SwigDerivedClassHasMethod("linkQuality", methodTypes0) ? linkQualityDelegate : null);
+    NativeBridge.ILinkQualityListenerProxy_director_connect(swigCPtr, hasLinkQuality ? linkQualityDelegate : null);
   }
 
   /// <summary>
