@@ -143,14 +143,16 @@ namespace Brimeto.Ssi.DriverCommon.Core.Windows
         /// <returns>Image stream</returns>
         private static Stream H264toImageStream(int width, int height, IntPtr decodedFrame)
         {
+            int offBits = Marshal.SizeOf(typeof(BitmapFileHeader)) + Marshal.SizeOf(typeof(BitmapInfoHeader));
+            int imageSize = width * height * 4;
             //Create BitmapFile header 14 bytes
             var fileHeader = new BitmapFileHeader()
             {
                 Type = 0x4d42, //will write 'BM' in little endian format
-                Size = Marshal.SizeOf(typeof(BitmapFileHeader)) + Marshal.SizeOf(typeof(BitmapInfoHeader)) + width * height * 4,
+                Size = offBits + imageSize,
                 Reserved1 = 0,
                 Reserved2 = 0,
-                OffBits = Marshal.SizeOf(typeof(BitmapFileHeader)) + Marshal.SizeOf(typeof(BitmapInfoHeader))
+                OffBits = offBits
             };
 
             //Create BitmapInfo header 40 bytes
@@ -164,7 +166,7 @@ namespace Brimeto.Ssi.DriverCommon.Core.Windows
                 Planes = 1,
                 BitCount = 32,
                 Compression = 0,//BI_RGB; uncompressed format
-                SizeImage = width * height * 4,
+                SizeImage = imageSize,
                 XPelsPerMeter = 0,
                 YPelsPerMeter = 0,
                 ClrUsed = 0,
