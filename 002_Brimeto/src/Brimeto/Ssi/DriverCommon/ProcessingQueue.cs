@@ -53,9 +53,7 @@ namespace Brimeto.Ssi.DriverCommon
                     }
                     work = _queue.Dequeue();
                 }
-                var handler = DoWork;
-                if (handler != null)
-                    handler(this, new ProcessingQueueEventArgs<T>(work));
+                DoWork?.Invoke(this, new ProcessingQueueEventArgs<T>(work));
             }
         }
     }

@@ -149,15 +149,8 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Vision.Video
 				if (value == _streamingState)
 					return;
 				_streamingState = value;
-				// The field is read once into a local, so a handler removed after the test
-				// cannot leave a null call.
-				var handler = _videoStreamingStateChanged;
-				if (handler != null)
-				{
-					// The handler runs on the thread that sets the state, before the setter
-					// returns.
-					handler(this, new StreamingStateChangedEventArgs(_streamingState));
-				}
+				// The handler runs on the thread that sets the state, before the setter returns.
+				_videoStreamingStateChanged?.Invoke(this, new StreamingStateChangedEventArgs(_streamingState));
 			}
 		}
 		
@@ -240,8 +233,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.Vision.Video
 		{
 			// Handlers run on the calling thread. With no subscribers, the frame is dropped
 			// silently.
-			var handler = _videoUpdate;
-			if (handler != null) handler(this, eventArgs);
+			_videoUpdate?.Invoke(this, eventArgs);
 		}
 	}
 }
