@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Concurrent;
 using Brimeto.Ssi.Connection;
 using Brimeto.Ssi.DriverProxy.TotalStation.Windows.Bridge;
 
@@ -23,13 +25,25 @@ namespace Brimeto.Ssi.Tests
 
     internal static class NativeInstrument
     {
-        public static ISensor Connect()
+        public static ConnectionSettings Settings(ISensor sensor, string host = "127.0.0.1", ICommunicator communicator = null, bool puk = false)
+        {
+            var ip = (IConnectionParameterIPSettings)sensor.CreateConnectionParameter(ConnectionParameterType.TcpIpSettings);
+            ip.Host = host;
+            if (communicator != null) ip.Communicator = communicator;
+            if (!puk) return new ConnectionSettings(ConnectionType.ConnectionTypeTcpIp, ip);
+            var p = (IConnectionParameterPuk)sensor.CreateConnectionParameter(ConnectionParameterType.Puk);
+            p.Puk = "12345678";
+            return new ConnectionSettings(ConnectionType.ConnectionTypeTcpIp, ip, p);
+        }
+
+        public static ISensor Connect(string host = "127.0.0.1", ICommunicator communicator = null, bool puk = false)
         {
             var sensor = new TestDriver().CreateSensor();
-            var ip = (IConnectionParameterIPSettings)sensor.CreateConnectionParameter(ConnectionParameterType.TcpIpSettings);
-            ip.Host = "127.0.0.1";
-            sensor.Connect(new ConnectionSettings(ConnectionType.ConnectionTypeTcpIp, ip));
+            sensor.Connect(Settings(sensor, host, communicator, puk));
             return sensor;
         }
+
+        // The next event, or a timeout.
+        public static T Next<T>(BlockingCollection<T> events) => events.TryTake(out T e, 5000) ? e : throw new TimeoutException();
     }
 }

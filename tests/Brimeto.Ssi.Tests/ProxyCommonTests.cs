@@ -13,6 +13,7 @@ using Brimeto.Ssi.Interfaces.SensorProperties;
 using Brimeto.Ssi.Interfaces.Subscriptions;
 using Brimeto.Ssi.Interfaces.Tilt;
 using Xunit;
+using static Brimeto.Ssi.Tests.NativeInstrument;
 
 namespace Brimeto.Ssi.Tests
 {
@@ -38,26 +39,9 @@ namespace Brimeto.Ssi.Tests
         // The next count events, after which no other one comes.
         private static T[] Events<T>(BlockingCollection<T> events, int count)
         {
-            var all = Enumerable.Range(0, count).Select(i => events.TryTake(out T e, 5000) ? e : throw new TimeoutException()).ToArray();
+            var all = Enumerable.Range(0, count).Select(i => NativeInstrument.Next(events)).ToArray();
             Assert.False(events.TryTake(out _, 200));
             return all;
-        }
-
-        private static ConnectionSettings Settings(ISensor sensor, string host = "127.0.0.1", ICommunicator communicator = null, bool puk = false)
-        {
-            var ip = (IConnectionParameterIPSettings)sensor.CreateConnectionParameter(ConnectionParameterType.TcpIpSettings);
-            ip.Host = host;
-            if (communicator != null) ip.Communicator = communicator;
-            var p = (IConnectionParameterPuk)sensor.CreateConnectionParameter(ConnectionParameterType.Puk);
-            p.Puk = "12345678";
-            return puk ? new ConnectionSettings(ConnectionType.ConnectionTypeTcpIp, ip, p) : new ConnectionSettings(ConnectionType.ConnectionTypeTcpIp, ip);
-        }
-
-        private static ISensor Connect(string host = "127.0.0.1", ICommunicator communicator = null, bool puk = false)
-        {
-            var sensor = new TestDriver().CreateSensor();
-            sensor.Connect(Settings(sensor, host, communicator, puk));
-            return sensor;
         }
 
         [Fact]

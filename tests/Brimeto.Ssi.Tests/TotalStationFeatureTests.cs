@@ -14,6 +14,7 @@ using Brimeto.Ssi.Interfaces.TotalStation.Observations;
 using Brimeto.Ssi.Interfaces.TotalStation.TargetAiming;
 using Brimeto.Ssi.Interfaces.TotalStation.Targets;
 using Xunit;
+using static Brimeto.Ssi.Tests.NativeInstrument;
 
 namespace Brimeto.Ssi.Tests
 {
@@ -38,7 +39,6 @@ namespace Brimeto.Ssi.Tests
             public DisplayElementType Type => DisplayElementType.Text;
         }
 
-        private static T Next<T>(BlockingCollection<T> events) => events.TryTake(out T e, 5000) ? e : throw new TimeoutException();
 
         [Fact]
         public void ChangesFace()

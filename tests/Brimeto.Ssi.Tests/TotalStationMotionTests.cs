@@ -19,7 +19,7 @@ namespace Brimeto.Ssi.Tests
     public class TotalStationMotionTests
     {
         private static T[] Events<T>(BlockingCollection<T> events, int count) =>
-            Enumerable.Range(0, count).Select(i => events.TryTake(out T e, 5000) ? e : throw new TimeoutException()).OrderBy(e => e).ToArray();
+            Enumerable.Range(0, count).Select(i => NativeInstrument.Next(events)).OrderBy(e => e).ToArray();
 
         // Turns to the angles with a speed and the servo focus at the distance.
         private static void TurnTo(ISensor sensor, double ha, double va, double distance)

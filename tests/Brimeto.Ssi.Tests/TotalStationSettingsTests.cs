@@ -134,7 +134,8 @@ namespace Brimeto.Ssi.Tests
             var old = radio.GetRadioConfiguration();
             var outside = new RadioConfiguration(RadioMode.Single, 1, 16, 0, 255, 40, old.NetworkId + 1);
             Assert.Equal(4, Assert.Throws<SsiException>(() => radio.SetRadioConfiguration(outside)).ErrorCode);
-            Assert.Equal(new[] { old.Channel, old.NetworkId }, new[] { radio.GetRadioConfiguration().Channel, radio.GetRadioConfiguration().NetworkId });
+            var kept = radio.GetRadioConfiguration();
+            Assert.Equal(new[] { old.Channel, old.NetworkId }, new[] { kept.Channel, kept.NetworkId });
         }
 
         [Fact]

@@ -14,6 +14,7 @@ using Brimeto.Ssi.Interfaces.Vision.Image;
 using Brimeto.Ssi.Interfaces.Vision.Panorama;
 using Brimeto.Ssi.Interfaces.Vision.Property;
 using Xunit;
+using static Brimeto.Ssi.Tests.NativeInstrument;
 
 namespace Brimeto.Ssi.Tests
 {
@@ -28,7 +29,6 @@ namespace Brimeto.Ssi.Tests
 
         private static T P<T>(ICameraFeature feature, CaptureParameterType type) => (T)feature.CreateCaptureParameter(type);
 
-        private static T Next<T>(BlockingCollection<T> events) => events.TryTake(out T e, 5000) ? e : throw new System.TimeoutException();
 
         [Theory]
         [InlineData("frames.h264", 64, 48)]
