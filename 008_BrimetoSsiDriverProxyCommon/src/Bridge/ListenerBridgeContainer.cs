@@ -105,10 +105,10 @@ namespace Brimeto.Ssi.DriverProxy.Common.Bridge
     {
       try
       {
-        EventArgsQueue.Add( item );
-        // Captured into a local so the work item keeps this queue even if Unsubscribe later
-        // replaces the field with a new one.
+        // Captured into a local before the Add, so the item and the work item use the same queue
+        // even if Unsubscribe replaces the field with a new one in between.
         BlockingCollection< TEventArgs > queue = EventArgsQueue;
+        queue.Add( item );
         ThreadPool.QueueUserWorkItem( state =>
         {
           try
