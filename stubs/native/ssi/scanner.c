@@ -198,11 +198,7 @@ LISTENER(ScanProgressListener, progress)
 LISTENER(ScanStateListener, state)
 LISTENER(ScanDataListener, data)
 /* Calls each listener of the scanning sensor's list with the event (the lock held). */
-#define FIRE(list, event) do { \
-        listeners *l = &sc.of[slot(sc.sensor)].list; \
-        for (int i = 0; i < l->count; i++) \
-            ((void (*)(void *, void *))l->item[i]->cb[0])(l->item[i], event); \
-    } while (0)
+#define FIRE(list, event) listeners_call(&sc.of[slot(sc.sensor)].list, event)
 
 EXPORT int CSharp_ScanStateUpdateProxy_getScanState(event *e) { return e->value; }
 EXPORT estimate *CSharp_ScanProgressUpdateProxy_getEstimate(progress_update *u) { return &u->estimate; }
@@ -380,8 +376,7 @@ EXPORT int CSharp_IScanEstimateProxy_getPointsNumberPredicted(estimate *e) { ret
 static void set_state(int state)
 {
     sc.state = state;
-    event e = { { K_EVENT, 0 }, state };
-    FIRE(state, &e);
+    listeners_notify(&sc.of[slot(sc.sensor)].state, state);
     pthread_cond_broadcast(&sc.changed);
 }
 static void *scan(void *unused)

@@ -66,12 +66,18 @@ void listeners_remove(listeners *l, director *d)
         }
 }
 
-/* Hands each listener an event with the value (a number or an object) through its first callback. */
+/* Hands each listener the event through its first callback. */
+void listeners_call(listeners *l, void *event)
+{
+    for (int i = 0; i < l->count; i++)
+        ((void (*)(void *, void *))l->item[i]->cb[0])(l->item[i], event);
+}
+
+/* Hands each listener an event with the value (a number or an object). */
 void listeners_notify(listeners *l, intptr_t value)
 {
     event e = { { K_EVENT, 0 }, value };
-    for (int i = 0; i < l->count; i++)
-        ((void (*)(void *, void *))l->item[i]->cb[0])(l->item[i], &e);
+    listeners_call(l, &e);
 }
 
 /* Strings returned to managed code are freed by its marshaller, so each is a fresh copy. */

@@ -92,6 +92,7 @@ void vec_add(vec *v, intptr_t item);
 vec *vec_list(const int *items, int count);
 void listeners_add(listeners *l, director *d);
 void listeners_remove(listeners *l, director *d);
+void listeners_call(listeners *l, void *event);
 void listeners_notify(listeners *l, intptr_t value);
 char *ssi_string(const char *s);
 /* Errors go to the module whose call raised them: each file defines MODULE before it includes this header. */
@@ -111,6 +112,7 @@ void calibration_release(sensor *s);
  * station's observations (ts_motion.c serves them; the tracking hands them out too). */
 typedef struct { obj h; double ha, va; } angles;
 typedef struct { obj h; int type; angles ul, lr; } frame;
+EXPORT double CSharp_IFrameBoundsProxy_getHorizontalSpan(frame *f);
 typedef struct { obj h; uint32_t elapsed, remaining, predicted; } time_estimate;
 typedef struct { obj h; int type; angles angles; double value; } observation;
 typedef struct { obj h; int count; observation item[3]; } observations;

@@ -424,9 +424,7 @@ LISTENERS(ICameraFeatureVideoProxy, StreamingStateChangedListener, video_state_l
 DELETE(VideoStreamingUpdateEventProxy)
 EXPORT capture *CSharp_VideoStreamingUpdateEventProxy_getImageCapture(event *e) { return (capture *)e->value; }
 /* The streaming-state listener and its event (the Common module's). */
-EXPORT director *CSharp_new_IStreamingStateChangedListenerProxy(void) { return ssi_new(K_DIRECTOR, sizeof(director)); }
-EXPORT void CSharp_delete_IStreamingStateChangedListenerProxy(obj *o) { ssi_free(o); }
-EXPORT void CSharp_IStreamingStateChangedListenerProxy_director_connect(director *d, void *cb) { d->cb[0] = cb; }
+DIRECTOR(IStreamingStateChangedListenerProxy)
 EXPORT int CSharp_StreamingStateChangedEventProxy_getStreamingState(event *e) { return e->value; }
 EXPORT void CSharp_delete_StreamingStateChangedEventProxy(obj *o) { ssi_free(o); }
 
@@ -538,7 +536,7 @@ static grid grid_of(vec *parameters)
         if (p->type == CPT_Frame)
             g.f = p->frame ? *p->frame : p->default_frame;
     }
-    g.hspan = fmod(g.f.lr.ha - g.f.ul.ha + 4 * M_PI, 2 * M_PI);
+    g.hspan = CSharp_IFrameBoundsProxy_getHorizontalSpan(&g.f);
     g.vspan = g.f.lr.va - g.f.ul.va;
     g.columns = fmax(1, ceil(g.hspan / (FOV * (100 - overlap) / 100) - 1e-9));
     g.rows = fmax(1, ceil(fabs(g.vspan) / (FOV * 0.75 * (100 - overlap) / 100) - 1e-9));
@@ -572,8 +570,7 @@ EXPORT void CSharp_ICameraFeaturePanoramaProxy_startPanorama(camfeature *f, vec 
         ssi_instrument.ha = ssi_ha(g.f.ul.ha + (i % g.columns + 0.5) * g.hspan / g.columns, -1);
         ssi_instrument.va = g.f.ul.va + (i / g.columns + 0.5) * g.vspan / g.rows;
         image_event image = { { K_EVENT, 0 }, take(c, parameters), i };
-        for (int l = 0; l < c->pano_image_listeners.count; l++)
-            ((void (*)(void *, void *))c->pano_image_listeners.item[l]->cb[0])(c->pano_image_listeners.item[l], &image);
+        listeners_call(&c->pano_image_listeners, &image);
         e = plan(g, i + 1);
         listeners_notify(&c->pano_status_listeners, (intptr_t)&e);
     }
