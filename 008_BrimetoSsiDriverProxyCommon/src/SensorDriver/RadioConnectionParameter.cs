@@ -37,12 +37,13 @@ namespace SensorDriver {
 		}
 
 		public void UpdateFromProxy() {
-			base.Channel = Settings.getChannel();
-			ChannelMaximum = Settings.getChannelMaximum();
-			ChannelMinimum = Settings.getChannelMinimum();
-			base.NetworkId = Settings.getNetworkId();
-			NetworkIdMaximum = Settings.getNetworkIdMaximum();
-			NetworkIdMinimum = Settings.getNetworkIdMinimum();
+			var settings = Settings;
+			base.Channel = settings.getChannel();
+			ChannelMaximum = settings.getChannelMaximum();
+			ChannelMinimum = settings.getChannelMinimum();
+			base.NetworkId = settings.getNetworkId();
+			NetworkIdMaximum = settings.getNetworkIdMaximum();
+			NetworkIdMinimum = settings.getNetworkIdMinimum();
 		}
 	}
 }

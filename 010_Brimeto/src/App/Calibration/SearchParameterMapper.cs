@@ -64,8 +64,9 @@ namespace App.Calibration
             switch (parameter)
             {
                 case ISearchParameterRelativeAngles relative:
-                    ISearchParameterProxy.getSearchParameterRelativeAngles(proxy).setHorizontalAngle(relative.HorizontalAngle);
-                    ISearchParameterProxy.getSearchParameterRelativeAngles(proxy).setVerticalAngle(relative.VerticalAngle);
+                    var relativeProxy = ISearchParameterProxy.getSearchParameterRelativeAngles(proxy);
+                    relativeProxy.setHorizontalAngle(relative.HorizontalAngle);
+                    relativeProxy.setVerticalAngle(relative.VerticalAngle);
                     break;
                 case ISearchParameterHorizontalAngle horizontal:
                     ISearchParameterProxy.getSearchParameterHorizontalAngle(proxy).setHorizontalAngle(horizontal.HorizontalAngle);

@@ -133,8 +133,9 @@ namespace App.Calibration
                     ITurnToFeatureProxy.getTurnToFeatureSpeed(featureProxy).setSpeed(speed.Speed);
                 else if (feature is ITurnToFeatureDualSpeed dualSpeed)
                 {
-                    ITurnToFeatureProxy.getTurnToFeatureDualSpeed(featureProxy).setHorizontalAngleSpeed(dualSpeed.HorizontalAngleSpeed);
-                    ITurnToFeatureProxy.getTurnToFeatureDualSpeed(featureProxy).setVerticalAngleSpeed(dualSpeed.VerticalAngleSpeed);
+                    var dualSpeedProxy = ITurnToFeatureProxy.getTurnToFeatureDualSpeed(featureProxy);
+                    dualSpeedProxy.setHorizontalAngleSpeed(dualSpeed.HorizontalAngleSpeed);
+                    dualSpeedProxy.setVerticalAngleSpeed(dualSpeed.VerticalAngleSpeed);
                 }
                 else
                     ITurnToFeatureProxy.getTurnToFeatureServoFocus(featureProxy).setSlopeDistance(((ITurnToFeatureServoFocus)feature).SlopeDistance);
