@@ -40,6 +40,8 @@ namespace Brimeto.Ssi.Tests
             Assert.Throws<ArgumentOutOfRangeException>(() => new CaptureParameterBrightnessReferenceWindow(0.5, 2, 0.5));
             var e = new ExposureManual(10, 1, 100);
             Range(v => e.Milliseconds = v, () => e.Milliseconds, 1, 100, 0.5);
+            var zoom = new CaptureParameterOpticalZoom(new[] { 1.0, 2.0 }, 0);
+            Assert.Equal(1.0, zoom.GetMagnification(zoom.ZoomStep));
         }
 
         [Fact]

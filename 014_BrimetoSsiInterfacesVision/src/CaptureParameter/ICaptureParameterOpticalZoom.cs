@@ -1,7 +1,7 @@
 namespace Brimeto.Ssi.Interfaces.Vision.CaptureParameter
 {
     /// <summary>
-    /// Optical zoom step; steps count from 1 to NumberOfSteps.
+    /// Optical zoom step; steps count from 0 to NumberOfSteps-1.
     /// </summary>
     public interface ICaptureParameterOpticalZoom : IImageCaptureParameter
     {

@@ -43,11 +43,11 @@ public class CaptureParameterOpticalZoom : ICaptureParameterOpticalZoom
 
     /// <summary>
     /// Returns the magnification for the requested zoom step.
-    /// Valid steps range is from 1 to NumberOfSteps.
+    /// Valid steps range is from 0 to NumberOfSteps-1, as for ZoomStep.
     /// </summary>
     /// <param name="zoomStep">Requested zoom step.</param>
     /// <returns>magnification</returns>
-    public double GetMagnification(int zoomStep) => _magnifications[zoomStep - 1];
+    public double GetMagnification(int zoomStep) => _magnifications[zoomStep];
 
     #endregion
 
