@@ -585,8 +585,8 @@ internal class NativeMethods {
   [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IFrameDecoderProxy_CloseDecoder")]
   public static extern void IFrameDecoderProxy_CloseDecoder(HandleRef jarg1);
 
-  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_DowncastIImageCaptureParameterProxy")]
-  public static extern IntPtr DowncastIImageCaptureParameterProxy(IntPtr jarg1);
+  [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_IImageCaptureParameterProxy_SWIGUpcast")]
+  public static extern IntPtr IImageCaptureParameterProxy_SWIGUpcast(IntPtr jarg1);
 
   [DllImport("Brimeto.Ssi.CSWrapped.Vision.dll", EntryPoint="CSharp_delete_IImageCaptureParameterProxy")]
   public static extern void delete_IImageCaptureParameterProxy(HandleRef jarg1);

@@ -237,7 +237,7 @@ PARAM_CAST(OpticalZoom, CPT_OpticalZoom) PARAM_CAST(ImageFormat, CPT_ImageFormat
 PARAM_CAST(VideoResolution, CPT_VideoResolution) PARAM_CAST(PanoramaOverlap, CPT_PanoramaOverlap) PARAM_CAST(Frame, CPT_Frame)
 DELETE(ICaptureParameterImageFormat) UPCAST(ICaptureParameterImageFormat) DELETE(ICaptureParameterVideoResolutionProxy)
 UPCAST(ICaptureParameterVideoResolutionProxy) UPCAST(IPanoramicCaptureParameterProxy) UPCAST(IVideoCaptureParameter)
-EXPORT void *CSharp_DowncastIImageCaptureParameterProxy(void *p) { return p; }
+UPCAST(IImageCaptureParameterProxy)
 static void set(param *p, int value, int ok)
 {
     if (ok)

@@ -8,10 +8,10 @@ public class IImageCaptureParameterProxy : ICaptureParameterProxy {
   private HandleRef swigCPtr;
 
   /// <summary>
-  /// The base wraps the pointer converted by DowncastIImageCaptureParameterProxy, while this class
+  /// The base wraps the pointer converted by IImageCaptureParameterProxy_SWIGUpcast, while this class
   /// keeps the pointer it was given.
   /// </summary>
-  internal IImageCaptureParameterProxy(IntPtr cPtr, bool cMemoryOwn) : base(NativeMethods.DowncastIImageCaptureParameterProxy(cPtr), cMemoryOwn) {
+  internal IImageCaptureParameterProxy(IntPtr cPtr, bool cMemoryOwn) : base(NativeMethods.IImageCaptureParameterProxy_SWIGUpcast(cPtr), cMemoryOwn) {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
