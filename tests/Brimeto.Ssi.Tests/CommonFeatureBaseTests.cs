@@ -114,6 +114,7 @@ namespace Brimeto.Ssi.Tests
 
         [Theory]
         [InlineData(11, Channel.Channel11)]
+        [InlineData(36, Channel.Channel12)]
         [InlineData(40, Channel.Channel13)]
         [InlineData(140, Channel.Channel30)]
         [InlineData(165, Channel.Channel35)]
@@ -121,6 +122,7 @@ namespace Brimeto.Ssi.Tests
         {
             Assert.Equal(channel, ChannelHelper.Map(number));
             Assert.Equal(number, ChannelHelper.Map(channel));
+            Assert.Contains(channel, ChannelHelper.All());
         }
     }
 }

@@ -13,21 +13,21 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.WifiConfiguration
     {
         /// <summary>
         /// Relies on the member name being "Channel" followed by digits; the inverse of Map(int), so
-        /// Channel13 gives radio channel 40.
+        /// Channel12 gives radio channel 36.
         /// </summary>
         public static int Map(Channel channel)
         {
             // A value without a defined name prints as a number, and one whose digits don't parse
             // throws FormatException.
             int index = int.Parse(channel.ToString().Replace("Channel", ""));
-            // The 5 GHz members number radio channels 40-64, 100-140 and 149-165 in steps of 4.
-            return index < 13 ? index : index < 20 ? 40 + 4 * (index - 13) : index < 31 ? 100 + 4 * (index - 20) : 149 + 4 * (index - 31);
+            // The 5 GHz members number radio channels 36-64, 100-140 and 149-165 in steps of 4.
+            return index < 12 ? index : index < 20 ? 36 + 4 * (index - 12) : index < 31 ? 100 + 4 * (index - 20) : 149 + 4 * (index - 31);
         }
 
         public static Channel Map(int channel)
         {
-            // Only the listed radio channels are accepted; 12, 13, 14, 36 and the gaps between 5
-            // GHz steps all reach the default and throw.
+            // Only the listed radio channels are accepted; 12, 13, 14 and the gaps between 5 GHz
+            // steps all reach the default and throw.
             switch (channel)
             {
                 case 1:
@@ -52,8 +52,10 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.WifiConfiguration
                     return Channel.Channel10;
                 case 11:
                     return Channel.Channel11;
-                // Channel12 is skipped, so radio channel 40 maps to Channel13, and each step of 4
-                // advances one enum member up to 64.
+                // Radio channel 36 maps to Channel12, and each step of 4 advances one enum member up
+                // to 64.
+                case 36:
+                    return Channel.Channel12;
                 case 40:
                     return Channel.Channel13;
                 case 44:
@@ -118,7 +120,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.WifiConfiguration
         }
 
         /// <summary>
-        /// Returns a new list each call, 2.4 GHz first and then 5 GHz, 34 entries in total.
+        /// Returns a new list each call, 2.4 GHz first and then 5 GHz, 35 entries in total.
         /// </summary>
         public static IEnumerable<Channel> All()
         {
@@ -145,7 +147,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.WifiConfiguration
 
         public static IEnumerable<Channel> FiveGhz()
         {
-            // Starts at Channel13; Channel12 is in neither band list.
+            yield return Channel.Channel12;
             yield return Channel.Channel13;
             yield return Channel.Channel14;
             yield return Channel.Channel15;
